@@ -1,0 +1,146 @@
+namespace DrabeVia
+{
+    partial class frmOneClassApplyList
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmOneClassApplyList));
+            this.ucDataGridView1 = new CommonCtrls.UCDataGridView();
+            this.bcPanel1 = new CommonCtrls.BaseCtrls.BCPanel();
+            this.lbSeniorQuery = new CommonCtrls.BaseCtrls.BCLabel();
+            this.btnQuery = new CommonCtrls.BaseCtrls.BCButton();
+            this.ucSeniorQuery1 = new CommonCtrls.UCSeniorQuery();
+            this.ucSeniorQueryW1 = new CommonCtrls.UCSeniorQueryW();
+            ((System.ComponentModel.ISupportInitialize)(this.bcPanel1)).BeginInit();
+            this.bcPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // ucDataGridView1
+            // 
+            this.ucDataGridView1.ButtonAddText = "新增(&N)";
+            this.ucDataGridView1.ButtonDeleteText = "删除(&D)";
+            this.ucDataGridView1.ButtonEditText = "编辑(&E)";
+            this.ucDataGridView1.ButtonUploadText = "提交(&U)";
+            this.ucDataGridView1.Caption = "购买申请列表";
+            this.ucDataGridView1.ChemicalVisible = true;
+            this.ucDataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ucDataGridView1.IsRegister = true;
+            this.ucDataGridView1.Location = new System.Drawing.Point(0, 29);
+            this.ucDataGridView1.Name = "ucDataGridView1";
+            this.ucDataGridView1.PopControls = ((System.Collections.Generic.List<string>)(resources.GetObject("ucDataGridView1.PopControls")));
+            this.ucDataGridView1.ShowDeleteButton = false;
+            this.ucDataGridView1.Size = new System.Drawing.Size(980, 419);
+            this.ucDataGridView1.TabIndex = 3;
+            // 
+            // bcPanel1
+            // 
+            this.bcPanel1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.bcPanel1.Controls.Add(this.lbSeniorQuery);
+            this.bcPanel1.Controls.Add(this.btnQuery);
+            this.bcPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.bcPanel1.Location = new System.Drawing.Point(0, 0);
+            this.bcPanel1.Name = "bcPanel1";
+            this.bcPanel1.Size = new System.Drawing.Size(980, 29);
+            this.bcPanel1.TabIndex = 2;
+            // 
+            // lbSeniorQuery
+            // 
+            this.lbSeniorQuery.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lbSeniorQuery.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbSeniorQuery.ForeColor = System.Drawing.Color.Blue;
+            this.lbSeniorQuery.Image = global::DrabeVia.Properties.Resources.down;
+            this.lbSeniorQuery.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lbSeniorQuery.Location = new System.Drawing.Point(717, 7);
+            this.lbSeniorQuery.Name = "lbSeniorQuery";
+            this.lbSeniorQuery.Size = new System.Drawing.Size(71, 18);
+            this.lbSeniorQuery.TabIndex = 6;
+            this.lbSeniorQuery.Text = "高级查询";
+            this.lbSeniorQuery.Click += new System.EventHandler(this.lbSeniorQuery_Click);
+            // 
+            // btnQuery
+            // 
+            this.btnQuery.Image = global::DrabeVia.Properties.Resources.search;
+            this.btnQuery.Location = new System.Drawing.Point(632, 3);
+            this.btnQuery.Name = "btnQuery";
+            this.btnQuery.Size = new System.Drawing.Size(75, 23);
+            this.btnQuery.TabIndex = 1;
+            this.btnQuery.Text = "查询(&Q)";
+            this.btnQuery.UseVisualStyleBackColor = false;
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
+            // 
+            // ucSeniorQuery1
+            // 
+            this.ucSeniorQuery1.ChemicalVisible = true;
+            this.ucSeniorQuery1.CompanyType = null;
+            this.ucSeniorQuery1.IsRegister = true;
+            this.ucSeniorQuery1.Location = new System.Drawing.Point(0, 48);
+            this.ucSeniorQuery1.Name = "ucSeniorQuery1";
+            this.ucSeniorQuery1.Size = new System.Drawing.Size(579, 80);
+            this.ucSeniorQuery1.TabIndex = 7;
+            this.ucSeniorQuery1.Visible = false;
+            // 
+            // ucSeniorQueryW1
+            // 
+            this.ucSeniorQueryW1.ChemicalVisible = true;
+            this.ucSeniorQueryW1.CompanyType = null;
+            this.ucSeniorQueryW1.IsRegister = true;
+            this.ucSeniorQueryW1.Location = new System.Drawing.Point(0, 134);
+            this.ucSeniorQueryW1.Name = "ucSeniorQueryW1";
+            this.ucSeniorQueryW1.Size = new System.Drawing.Size(871, 44);
+            this.ucSeniorQueryW1.TabIndex = 8;
+            this.ucSeniorQueryW1.Visible = false;
+            // 
+            // frmOneClassApplyList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(980, 448);
+            this.Controls.Add(this.ucSeniorQueryW1);
+            this.Controls.Add(this.ucSeniorQuery1);
+            this.Controls.Add(this.ucDataGridView1);
+            this.Controls.Add(this.bcPanel1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "frmOneClassApplyList";
+            this.Text = "第一类化学品购买许可证申请";
+            this.Load += new System.EventHandler(this.frmOneClassApplyList_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.bcPanel1)).EndInit();
+            this.bcPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private CommonCtrls.UCDataGridView ucDataGridView1;
+        private CommonCtrls.BaseCtrls.BCPanel bcPanel1;
+        private CommonCtrls.BaseCtrls.BCButton btnQuery;
+        private CommonCtrls.BaseCtrls.BCLabel lbSeniorQuery;
+        private CommonCtrls.UCSeniorQuery ucSeniorQuery1;
+        private CommonCtrls.UCSeniorQueryW ucSeniorQueryW1;
+
+    }
+}
