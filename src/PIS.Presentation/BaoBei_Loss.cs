@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using CommonCtrls;
 using PIS;
+using Utils = PIS.Utils;
 using P = PIS.Entities;
 using KernelUtils.TypeHelper;
 using WebAccess;

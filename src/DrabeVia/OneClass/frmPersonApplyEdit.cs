@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using PIS.Utils;
-using PIS.Utils.SysEnums;
+using static PIS.Utils.SysEnums;
 using PIS.Entities;
 using WebAccess;
 using CommonCtrls;

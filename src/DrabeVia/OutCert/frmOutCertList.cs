@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using PIS.Utils;
-using PIS.Utils.SysEnums;
+using static PIS.Utils.SysEnums;
 using WebAccess;
 using CommonCtrls;
 using KernelUtils;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CommonCtrls;
 using KernelUtils;
-using OBLALOR.Utils;
+using PIS.Utils;
 using WebAccess;
 
 namespace DrabeVia

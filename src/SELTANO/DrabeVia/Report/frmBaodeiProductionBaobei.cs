@@ -135,7 +135,7 @@ namespace DrabeVia
                             " FROM (SELECT  " + Fields.WII_DATE + "," + Fields.WII_PC_CATE_CODE + "," + Fields.WII_PC_CATE_NAME + "," + Fields.WII_UNIT + "," + Fields.WII_QTY + "," + Fields.WI_NAME + " FROM BS_WAREHOUSE_INPUT WHERE " + sqlWhere + " AND WII_TYPE='0701'";
             string strSql2 = ") GROUP BY " + Fields.WII_PC_CATE_NAME + "," + Fields.WII_PC_CATE_CODE + "," + Fields.WI_NAME + "," + Fields.WII_DATE;
             DataTable dt = new DataTable();
-            dt = Itcn.Data.SqliteOperateDataHelper.ExecuteDataTable(strSql + strSql2);
+            dt = Elvonex.Data.SqliteOperateDataHelper.ExecuteDataTable(strSql + strSql2);
             dt.Columns.Add(Fields.WII_DATE,Type.GetType("System.String"));
             dt.Columns.Add(Fields.CHEMICAL, Type.GetType("System.String"));
             foreach (DataRow dr in dt.Rows)

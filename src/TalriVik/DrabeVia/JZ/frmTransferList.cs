@@ -205,7 +205,7 @@ namespace DrabeVia
 
 
             string where1 = where.Replace("#", "'");
-            FindCount = Itcn.Data.ConfigHelper.GetBuylisenceCount(where1, "vl_tralicense_apply");
+            FindCount = Elvonex.Data.ConfigHelper.GetBuylisenceCount(where1, "vl_tralicense_apply");
             AllPage = ucDataGridView1.GetAllPage(FindCount, PageCount);
             ucDataGridView1.lb2.Text = "共" + AllPage + "页";
             ucDataGridView1.lb1.Text = "当前是第1页";

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using CommonCtrls;
 using CommonCtrls.BaseCtrls;
 using KernelUtils;
-using PIS.Utils.SysEnums;
+using static PIS.Utils.SysEnums;
 using WebAccess;
 
 namespace DrabeVia

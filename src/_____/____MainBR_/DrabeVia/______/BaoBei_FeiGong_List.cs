@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using CommonCtrls;
 using PIS.Utils;
-using PIS.Utils.SysEnums;
+using static PIS.Utils.SysEnums;
 using WebAccess;
 using KernelUtils;
 

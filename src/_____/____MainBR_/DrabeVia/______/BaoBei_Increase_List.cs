@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using KernelUtils;
 using CommonCtrls;
 using PIS.Utils;
-using PIS.Utils.SysEnums;
+using static PIS.Utils.SysEnums;
 using WebAccess;
 
 namespace DrabeVia

@@ -1,0 +1,22 @@
+// 首次提交的文件 using 了、却没用到其中任何类型的命名空间：各放一个占位类型，让命名空间存在
+namespace PIS.BLL { internal static class NamespacePlaceholder { } }
+namespace PIS.ObjectModel { internal static class NamespacePlaceholder { } }
+namespace PIS.ObjectGroups { internal static class NamespacePlaceholder { } }
+namespace PIS.Ground.Basic { internal static class NamespacePlaceholder { } }
+namespace PIS.DBUtils { internal static class NamespacePlaceholder { } }
+namespace PIS.Components { internal static class NamespacePlaceholder { } }
+namespace PIS.Biz.Msg { internal static class NamespacePlaceholder { } }
+namespace PIS.Attachment { internal static class NamespacePlaceholder { } }
+namespace PIS.WebAccess { internal static class NamespacePlaceholder { } }
+namespace ConfigData { internal static class NamespacePlaceholder { } }
+namespace MsgMgr { internal static class NamespacePlaceholder { } }
+namespace ObjectGroups { internal static class NamespacePlaceholder { } }
+namespace Sterm { internal static class NamespacePlaceholder { } }
+namespace MessageManagement { internal static class NamespacePlaceholder { } }
+namespace ELCS.Framework { internal static class NamespacePlaceholder { } }
+namespace CommonCtrls.Entities { internal static class NamespacePlaceholder { } }
+namespace CommonCtrls.Public { internal static class NamespacePlaceholder { } }
+namespace CommonCtrls.Common { internal static class NamespacePlaceholder { } }
+namespace CommonCtrls.CodeCtrls { internal static class NamespacePlaceholder { } }
+namespace CommonCtrls.UserCtrls.BaseForm { internal static class NamespacePlaceholder { } }
+namespace CoreCtrls.DevExpUtils { internal static class NamespacePlaceholder { } }
