@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+
+namespace CommonCtrls.BaseCtrls
+{
+    /// <summary>面板</summary>
+    public class BCPanel : PanelControl
+    {
+    }
+}
