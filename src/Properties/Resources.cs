@@ -26,13 +26,13 @@ namespace DrabeVia.Properties
         internal static Bitmap gmsq1 { get { return Blank(160, 120, Color.SeaGreen); } }
         internal static Bitmap yssq { get { return Blank(160, 120, Color.DarkOrange); } }
         internal static Bitmap xkzcxydy { get { return Blank(160, 120, Color.IndianRed); } }
-        internal static Bitmap login { get { return Blank(600, 360, Color.AliceBlue); } }
+        internal static Bitmap login { get { return Blank(600, 360, Color.FromArgb(30, 80, 140)); } }
         internal static Bitmap loadingLine { get { return Blank(300, 8, Color.SteelBlue); } }
         internal static Bitmap bt_login1 { get { return Blank(90, 32, Color.SteelBlue); } }
         internal static Bitmap bt_login2 { get { return Blank(90, 32, Color.RoyalBlue); } }
         internal static Bitmap bt_exit1 { get { return Blank(90, 32, Color.Gray); } }
         internal static Bitmap bt_exit2 { get { return Blank(90, 32, Color.DimGray); } }
-        internal static Bitmap C__login { get { return Blank(600, 360, Color.AliceBlue); } }
+        internal static Bitmap C__login { get { return Blank(600, 360, Color.FromArgb(30, 80, 140)); } }
         internal static Bitmap C__login_lgn { get { return Blank(90, 32, Color.SteelBlue); } }
         internal static Bitmap C__login_lgn2 { get { return Blank(90, 32, Color.RoyalBlue); } }
         internal static Bitmap C__login_exit { get { return Blank(90, 32, Color.Gray); } }

@@ -1,0 +1,96 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PIS.Entities;
+using PIS.Utils;
+
+namespace DrabeVia
+{
+    /// <summary>
+    /// 主窗体：菜单、首页、按名称打开窗体
+    /// </summary>
+    public class frmMain : Form
+    {
+        private MenuStrip menuStrip1 = new MenuStrip();
+        private TabControl tabForms = new TabControl();
+
+        public frmMain()
+        {
+            Text = "易制毒化学品企业端 - " + Statics.EI_NAME;
+            WindowState = FormWindowState.Maximized;
+            tabForms.Dock = DockStyle.Fill;
+            tabForms.DoubleClick += delegate { CloseTab(tabForms.SelectedTab); };
+            Controls.Add(tabForms);
+            Controls.Add(menuStrip1);
+            MainMenuStrip = menuStrip1;
+            BuildMenu();
+
+            NotifyAndSubscribe.Subscribe<EventArgs<string, Main>>().Handler += (s, e) => OpenForm(e.Arg);
+            NotifyAndSubscribe.Subscribe<EventArgs<string, Main, BS_BUYLICENSE_APPLY>>().Handler += (s, e) => OpenForm(e.Arg);
+            NotifyAndSubscribe.Subscribe<EventArgs<string, Main, BS_TRALICENSE_APPLY>>().Handler += (s, e) => OpenForm(e.Arg);
+
+            ShowInTab(new Main());
+            FormClosed += delegate { Statics.IsExit = true; Application.Exit(); };
+        }
+
+        /// <summary>
+        /// 菜单：分组、标题、窗体
+        /// </summary>
+        private static readonly Tuple<string, string, Func<Form>>[] MenuItems =
+        {
+            Tuple.Create<string, string, Func<Form>>("首页", "首页", () => new Main()),
+        };
+
+        private void BuildMenu()
+        {
+            foreach (var group in MenuItems.GroupBy(m => m.Item1))
+            {
+                ToolStripMenuItem top = new ToolStripMenuItem(group.Key);
+                foreach (var item in group)
+                {
+                    Func<Form> create = item.Item3;
+                    top.DropDownItems.Add(item.Item2, null, delegate { ShowInTab(create()); });
+                }
+                menuStrip1.Items.Add(top);
+            }
+            menuStrip1.Items.Add(new ToolStripMenuItem("关闭当前页", null, delegate { CloseTab(tabForms.SelectedTab); }));
+        }
+
+        /// <summary>
+        /// 按类名打开窗体
+        /// </summary>
+        public Form OpenForm(string name)
+        {
+            Type type = typeof(frmMain).Assembly.GetType("DrabeVia." + name)
+                ?? typeof(frmMain).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && typeof(Form).IsAssignableFrom(t));
+            if (type == null)
+            {
+                MessageBox.Show("找不到功能：" + name, "提示");
+                return null;
+            }
+            return ShowInTab((Form)Activator.CreateInstance(type));
+        }
+
+        private Form ShowInTab(Form form)
+        {
+            TabPage page = new TabPage(form.Text) { Tag = form };
+            form.TopLevel = false;
+            form.FormBorderStyle = FormBorderStyle.None;
+            form.Dock = DockStyle.Fill;
+            form.FormClosed += delegate { tabForms.TabPages.Remove(page); };
+            page.Controls.Add(form);
+            tabForms.TabPages.Add(page);
+            tabForms.SelectedTab = page;
+            form.Show();
+            return form;
+        }
+
+        private void CloseTab(TabPage page)
+        {
+            if (page != null && tabForms.TabPages.IndexOf(page) > 0)
+            {
+                ((Form)page.Tag).Close();
+            }
+        }
+    }
+}
