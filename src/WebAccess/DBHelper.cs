@@ -1,0 +1,118 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using Elvonex.Data;
+using PIS.Utils;
+
+namespace WebAccess
+{
+    /// <summary>
+    /// 本地库（Statics.LocalDBFile）的准备：下载前后的清理、建表、连接
+    /// </summary>
+    public static class DBHelper
+    {
+        /// <summary>下载中的本地库文件，下载完成后才改名为 LocalDBFile</summary>
+        internal static string PartFile
+        {
+            get { return Statics.LocalDBFile + ".part"; }
+        }
+
+        /// <summary>删除上次没有下载完整的本地库</summary>
+        public static void DeleteLocalRegDB()
+        {
+            if (File.Exists(PartFile)) File.Delete(PartFile);
+        }
+
+        public static bool CheckIsNeedMakeLocalDB()
+        {
+            return !File.Exists(Statics.LocalDBFile);
+        }
+
+        /// <summary>按程序目录下 Data\schema.sql 补建本地库中缺少的表和视图</summary>
+        public static void DoingUpdateBRSchema(string dbFile, string pwd)
+        {
+            string schema = Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"), "schema.sql");
+            using (SQLiteConnection conn = Open(dbFile, pwd))
+            using (SQLiteCommand cmd = new SQLiteCommand(File.ReadAllText(schema), conn))
+            {
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        public static void ConnectToLocalDB()
+        {
+            using (SQLiteConnection conn = Open(Statics.LocalDBFile, Statics.LocalDBPwd))
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM BS_ENTERPRISE_INFO", conn))
+            {
+                cmd.ExecuteScalar();
+            }
+            Statics.IsConnect = true;
+        }
+
+        /// <summary>本地库中保存的登录账号（没有本地库时为空）</summary>
+        public static string GetLocalAccount()
+        {
+            if (!File.Exists(Statics.LocalDBFile)) return "";
+            try
+            {
+                return Convert.ToString(SqliteHelper.ExecuteScalar("SELECT ID FROM SYS_ENTERPRISE_USER LIMIT 1"));
+            }
+            catch (SQLiteException)
+            {
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// 本地库属于别的企业时把它改名为 pis_{EM_ID}.db 留存，并换回本企业以前留存的库
+        /// </summary>
+        internal static void UseLocalDBOf(string emId)
+        {
+            string file = Statics.LocalDBFile;
+            if (File.Exists(file))
+            {
+                string other = "";
+                try
+                {
+                    using (SQLiteConnection conn = Open(file, Statics.LocalDBPwd))
+                    {
+                        if (Convert.ToInt32(Scalar(conn, "SELECT COUNT(*) FROM BS_ENTERPRISE_INFO WHERE EM_ID=@EM", emId)) > 0) return;
+                        other = Convert.ToString(Scalar(conn, "SELECT EM_ID FROM BS_ENTERPRISE_INFO LIMIT 1", null));
+                    }
+                }
+                catch (SQLiteException)
+                {
+                }
+                SQLiteConnection.ClearAllPools();
+                string keep = KeptFile(string.IsNullOrEmpty(other) ? "unknown" : other);
+                if (File.Exists(keep)) File.Delete(keep);
+                File.Move(file, keep);
+            }
+            if (File.Exists(KeptFile(emId))) File.Move(KeptFile(emId), file);
+        }
+
+        private static string KeptFile(string emId)
+        {
+            string f = Statics.LocalDBFile;
+            return Path.Combine(Path.GetDirectoryName(f), Path.GetFileNameWithoutExtension(f) + "_" + emId + Path.GetExtension(f));
+        }
+
+        private static object Scalar(SQLiteConnection conn, string sql, string em)
+        {
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
+            {
+                cmd.Parameters.AddWithValue("@EM", em);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        internal static SQLiteConnection Open(string file, string pwd)
+        {
+            SQLiteConnectionStringBuilder cs = new SQLiteConnectionStringBuilder { DataSource = file };
+            if (!string.IsNullOrEmpty(pwd)) cs.Password = pwd;
+            SQLiteConnection conn = new SQLiteConnection(cs.ToString());
+            conn.Open();
+            return conn;
+        }
+    }
+}
