@@ -39,10 +39,22 @@ namespace Elvonex.Data
         {
             using (SQLiteConnection conn = CreateConnection())
             using (SQLiteCommand cmd = CreateCommand(conn, sql, ps))
-            using (SQLiteDataAdapter da = new SQLiteDataAdapter(cmd))
+            using (SQLiteDataReader rd = cmd.ExecuteReader())
             {
                 DataTable dt = new DataTable();
-                da.Fill(dt);
+                for (int i = 0; i < rd.FieldCount; i++)
+                {
+                    // 表达式列（SUM 等）无声明类型，其值逐行可为整数或小数：按 object 装入，免得按首行类型截断
+                    string name = rd.GetName(i);
+                    dt.Columns.Add(dt.Columns.Contains(name) ? name + i : name,
+                        string.IsNullOrEmpty(rd.GetDataTypeName(i)) ? typeof(object) : rd.GetFieldType(i));
+                }
+                object[] values = new object[rd.FieldCount];
+                while (rd.Read())
+                {
+                    rd.GetValues(values);
+                    dt.Rows.Add(values);
+                }
                 return dt;
             }
         }

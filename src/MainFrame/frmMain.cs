@@ -17,6 +17,7 @@ namespace DrabeVia
         public frmMain()
         {
             Text = "易制毒化学品企业端 - " + Statics.EI_NAME;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
             tabForms.Dock = DockStyle.Fill;
             tabForms.DoubleClick += delegate { CloseTab(tabForms.SelectedTab); };
@@ -29,7 +30,7 @@ namespace DrabeVia
             NotifyAndSubscribe.Subscribe<EventArgs<string, Main, BS_BUYLICENSE_APPLY>>().Handler += (s, e) => OpenForm(e.Arg);
             NotifyAndSubscribe.Subscribe<EventArgs<string, Main, BS_TRALICENSE_APPLY>>().Handler += (s, e) => OpenForm(e.Arg);
 
-            ShowInTab(new Main());
+            ShowInTab(new Main(), "首页");
             FormClosed += delegate { Statics.IsExit = true; Application.Exit(); };
         }
 
@@ -39,6 +40,18 @@ namespace DrabeVia
         private static readonly Tuple<string, string, Func<Form>>[] MenuItems =
         {
             Tuple.Create<string, string, Func<Form>>("首页", "首页", () => new Main()),
+            Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),
+            Tuple.Create<string, string, Func<Form>>("库存", "仓库列表", () => new frmStorageList()),
+            Tuple.Create<string, string, Func<Form>>("库存", "库存变更记录", () => new WarehouseStore_ChangedLog()),
+            Tuple.Create<string, string, Func<Form>>("台账", "购买台账", () => new frmBuyLedger()),
+            Tuple.Create<string, string, Func<Form>>("台账", "销售台账", () => new frmSellLedgercs()),
+            Tuple.Create<string, string, Func<Form>>("台账", "使用台账", () => new frmUseLedger()),
+            Tuple.Create<string, string, Func<Form>>("台账", "生产台账", () => new frmProductionLedger()),
+            Tuple.Create<string, string, Func<Form>>("台账", "运输台账", () => new frmTrainLedger()),
+            Tuple.Create<string, string, Func<Form>>("台账", "进口台账", () => new frmImportLedger()),
+            Tuple.Create<string, string, Func<Form>>("台账", "出口台账", () => new frmExportLedger()),
+            Tuple.Create<string, string, Func<Form>>("台账", "仓储台账", () => new frmStorageLedger()),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "从业人员", () => new frmEmployeeList()),
         };
 
         private void BuildMenu()
@@ -49,7 +62,7 @@ namespace DrabeVia
                 foreach (var item in group)
                 {
                     Func<Form> create = item.Item3;
-                    top.DropDownItems.Add(item.Item2, null, delegate { ShowInTab(create()); });
+                    top.DropDownItems.Add(item.Item2, null, delegate { ShowInTab(create(), item.Item2); });
                 }
                 menuStrip1.Items.Add(top);
             }
@@ -68,12 +81,13 @@ namespace DrabeVia
                 MessageBox.Show("找不到功能：" + name, "提示");
                 return null;
             }
-            return ShowInTab((Form)Activator.CreateInstance(type));
+            Form form = (Form)Activator.CreateInstance(type);
+            return ShowInTab(form, form.Text);
         }
 
-        private Form ShowInTab(Form form)
+        private Form ShowInTab(Form form, string title)
         {
-            TabPage page = new TabPage(form.Text) { Tag = form };
+            TabPage page = new TabPage(title) { Tag = form };
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;

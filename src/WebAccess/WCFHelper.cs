@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using System.Threading;
 using Elvonex.Data;
 using PISWebService;
 
@@ -42,6 +43,10 @@ namespace WebAccess
 
         public R Call<R>(Func<T, R> op)
         {
+            // Mono's WCF client hangs on the UI thread after a few calls when the WinForms
+            // synchronization context is current: call without it
+            SynchronizationContext ui = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             T ch = CreateChannel();
             ICommunicationObject co = (ICommunicationObject)ch;
             try
@@ -54,6 +59,10 @@ namespace WebAccess
             {
                 co.Abort();
                 throw;
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(ui);
             }
         }
 
