@@ -164,6 +164,9 @@ namespace CommonCtrls
             set
             {
                 dataSource = value;
+                if (boundView != null) boundView.ListChanged -= BoundView_ListChanged;
+                boundView = value as DataView ?? (value is DataTable ? ((DataTable)value).DefaultView : null);
+                if (boundView != null) boundView.ListChanged += BoundView_ListChanged;
                 EnsureColumns();
                 if (value == null) items = new List<object>();
                 else if (value is DataTable) items = ((DataTable)value).DefaultView.Cast<object>().ToList();
@@ -171,6 +174,19 @@ namespace CommonCtrls
                 else items = ((IEnumerable)value).Cast<object>().ToList();
                 Fill();
             }
+        }
+
+        // 绑定 DataTable/DataView 时随其行的增删改刷新（同一轮消息只刷新一次）
+        DataView boundView;
+        bool refillPending;
+
+        void BoundView_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (refillPending) return;
+            refillPending = true;
+            DataView view = boundView;
+            MethodInvoker refill = () => { refillPending = false; if (view == boundView) { items = view.Cast<object>().ToList(); Fill(); } };
+            if (IsHandleCreated) BeginInvoke(refill); else refill();
         }
 
         /// <summary>表格（可作 UCExportBtn.GridView）</summary>
@@ -259,10 +275,9 @@ namespace CommonCtrls
             List<DataGridColumns> cols = columns ?? new List<DataGridColumns>();
             for (int r = 0; r < items.Count; r++)
             {
-                object[] cells = new object[cols.Count];
-                for (int i = 0; i < cols.Count; i++) cells[i] = DisplayText(r, items[r], cols[i]);
-                int index = grid.Rows.Add(cells);
-                grid.Rows[index].Tag = items[r];
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()]; // 行先入表：CustomRowCellEdit 经 GetRow(rowHandle) 取记录
+                row.Tag = items[r];
+                for (int i = 0; i < cols.Count; i++) row.Cells[i].Value = DisplayText(r, items[r], cols[i]);
             }
             foreach (DataGridViewColumn c in grid.Columns)
                 c.HeaderCell.SortGlyphDirection = sortField != null && c.Index < cols.Count && cols[c.Index].SortField == sortField

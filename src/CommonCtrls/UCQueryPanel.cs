@@ -135,7 +135,7 @@ namespace CommonCtrls
                     conds.Add(f + " LIKE '%" + Escape(c[0].Text.Trim()) + "%'");
             }
             string s = string.Concat(conds.Select(x => " AND " + x));
-            return fragment ? s : "1=1" + s;
+            return fragment ? s : "1=1" + s + " "; // 尾随空格：调用方常直接接 "AND ..."
         }
 
         protected static string Escape(string s)
