@@ -12,13 +12,10 @@ namespace CommonCtrls
     /// GetQueryFilter(字段1, 字段2, ...) 按同样顺序把输入项对应到字段，返回 SQL 条件。
     /// 类别：D 日期范围，S 申请状态，Z 证书状态，C 单位（CompanyName/CompanyType 改标题），
     /// L 许可证（LicenseName），Y 类型（LicenseType），其余为文本（模糊匹配）。
-    /// 输入项按宽度自动换行：第一行常显，“高级查询”加高面板显示其余各行。…W 为宽屏版本。
+    /// …W 为宽屏版本。
     /// </summary>
     public class UCQueryPanel : BCUserControl
     {
-        static readonly string[] ApplyStatus = { "9101 草稿", "9102 已提交", "9104 已受理", "9105 已审核", "9106 已批准", "9107 已退回", "9108 已撤销", "9109 已作废" };
-        static readonly string[] LicenseStatus = { "9201 有效", "9203 已注销", "9204 已核销", "9205 已核销", "9207 已作废" };
-
         readonly FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, Margin = new Padding(0) };
         readonly List<char> kinds = new List<char>();
         readonly List<Label> labels = new List<Label>();
@@ -68,7 +65,10 @@ namespace CommonCtrls
             {
                 ComboBox cb = new ComboBox { Left = 78, Width = 110, DropDownStyle = ComboBoxStyle.DropDownList };
                 cb.Items.Add("全部");
-                cb.Items.AddRange(kind == 'S' ? ApplyStatus : LicenseStatus);
+                // 申请状态 / 证书状态：数据字典 91 / 92 类（登录时装入 StaticData）
+                List<PIS.Entities.SYS_DATA_DICT> dict;
+                if (StaticData.DataDicts.TryGetValue(kind == 'S' ? "91" : "92", out dict))
+                    cb.Items.AddRange(dict.Select(d => (object)(d.DD_CODE + " " + d.DD_NAME)).ToArray());
                 cb.SelectedIndex = 0;
                 Cell(caption, 110).Controls.Add(cb);
                 inputs.Add(new Control[] { cb });
@@ -132,7 +132,12 @@ namespace CommonCtrls
                     if (cb.SelectedIndex > 0) conds.Add(f + " = '" + cb.Text.Substring(0, 4) + "'");
                 }
                 else if (c[0].Text.Trim() != "")
-                    conds.Add(f + " LIKE '%" + Escape(c[0].Text.Trim()) + "%'");
+                {
+                    // 代码列（化学品、类型）也可按名称查
+                    string like = " LIKE '%" + Escape(c[0].Text.Trim()) + "%'";
+                    conds.Add("(" + f + like + " OR " + f + " IN (SELECT CC_CODE FROM SYS_CHEMICALS_CATE WHERE CC_NAME" + like
+                        + ") OR " + f + " IN (SELECT DD_CODE FROM SYS_DATA_DICT WHERE DD_NAME" + like + "))");
+                }
             }
             string s = string.Concat(conds.Select(x => " AND " + x));
             return fragment ? s : "1=1" + s + " "; // 尾随空格：调用方常直接接 "AND ..."
@@ -176,7 +181,7 @@ namespace CommonCtrls
     public class UCSenQueryProIn : UCQueryPanel
     {
         public UCSenQueryProIn() : base("D登记日期|L许可证号|T仓库|T化学品") { }
-        /// <summary>窄屏时由窗体置 true：面板只显示第一行，其余经“高级查询”展开</summary>
+        /// <summary>窄屏时由窗体置 true（仅记录）</summary>
         public bool IsHide { get; set; }
     }
     public class UCSenQueryProInW : UCSenQueryProIn { }

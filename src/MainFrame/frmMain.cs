@@ -39,7 +39,6 @@ namespace DrabeVia
         /// </summary>
         private static readonly Tuple<string, string, Func<Form>>[] MenuItems =
         {
-            Tuple.Create<string, string, Func<Form>>("首页", "首页", () => new Main()),
             Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),
             Tuple.Create<string, string, Func<Form>>("库存", "仓库列表", () => new frmStorageList()),
             Tuple.Create<string, string, Func<Form>>("库存", "库存变更记录", () => new WarehouseStore_ChangedLog()),
@@ -66,6 +65,7 @@ namespace DrabeVia
                 }
                 menuStrip1.Items.Add(top);
             }
+            menuStrip1.Items.Insert(0, new ToolStripMenuItem("首页", null, delegate { tabForms.SelectedIndex = 0; }));
             menuStrip1.Items.Add(new ToolStripMenuItem("关闭当前页", null, delegate { CloseTab(tabForms.SelectedTab); }));
         }
 

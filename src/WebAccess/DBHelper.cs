@@ -87,6 +87,7 @@ namespace WebAccess
                 string keep = KeptFile(string.IsNullOrEmpty(other) ? "unknown" : other);
                 if (File.Exists(keep)) File.Delete(keep);
                 File.Move(file, keep);
+                File.Delete(file + ".since"); // 增量同步的时间戳属于移走的库：换回的库从头取一次
             }
             if (File.Exists(KeptFile(emId))) File.Move(KeptFile(emId), file);
         }

@@ -210,8 +210,16 @@ namespace WebAccess
                         new SQLiteParameter("@S", StatusSubmitted));
                     foreach (DataRow row in dt.Rows)
                     {
-                        UploadRow(f, table, row);
-                        n++;
+                        try
+                        {
+                            UploadRow(f, table, row);
+                            n++;
+                        }
+                        catch (Exception ex)
+                        {
+                            // 一条上报失败不挡住其余各条；下一轮再试
+                            LogHelper.WriteLog("上报失败：" + table + " " + row["ID"], ex);
+                        }
                     }
                 }
             }

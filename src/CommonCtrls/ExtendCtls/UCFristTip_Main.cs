@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
 using CommonCtrls.BaseCtrls;
@@ -32,7 +31,7 @@ namespace CommonCtrls.ExtendCtls
             if (!DesignMode) BindData();
         }
 
-        /// <summary>重新统计待办事项（本地库未建立时不显示）</summary>
+        /// <summary>重新统计待办事项</summary>
         public void BindData()
         {
             lvTip.Items.Clear();
@@ -40,25 +39,18 @@ namespace CommonCtrls.ExtendCtls
             string draft = "STATUS='" + WebAccessBase.StatusDraft + "'";
             string waiting = "STATUS='" + WebAccessBase.StatusSubmitted + "' AND IFNULL(SEQ_NO,'')=''";
             string live = " AND IFNULL(ISDELETE,0)<>1";
-            try
-            {
-                AddCount("条入库备案尚未提交", "BS_WAREHOUSE_INPUT WHERE EM_ID=" + em + " AND " + draft + live);
-                AddCount("条出库备案尚未提交", "BS_WAREHOUSE_OUTPUT WHERE EM_ID=" + em + " AND " + draft + live);
-                AddCount("条许可申请尚未提交", "VL_ZALL_LIST_APPLY WHERE EM_ID=" + em + " AND " + draft);
-                AddCount("条已提交的备案、申请等待上报取得业务编号",
-                    "(SELECT ID FROM BS_WAREHOUSE_INPUT WHERE EM_ID=" + em + " AND " + waiting + live
-                    + " UNION ALL SELECT ID FROM BS_WAREHOUSE_OUTPUT WHERE EM_ID=" + em + " AND " + waiting + live
-                    + " UNION ALL SELECT ID FROM VL_ZALL_LIST_APPLY WHERE EM_ID=" + em + " AND " + waiting + ")");
-                DataTable dt = SqliteOperateDataHelper.ExecuteDataTable(
-                    "SELECT REM_INFO_TYPENAME, REM_INFO_CONTENT FROM REM_INFO WHERE EM_ID=" + em + " ORDER BY REM_INFO_TYPE DESC");
-                foreach (DataRow r in dt.Rows)
-                    lvTip.Items.Add(("" + r[0] == "" ? "" : "【" + r[0] + "】") + r[1]);
-                if (lvTip.Items.Count == 0) lvTip.Items.Add("暂无待办事项");
-            }
-            catch (SQLiteException)
-            {
-                lvTip.Items.Clear();
-            }
+            AddCount("条入库备案尚未提交", "BS_WAREHOUSE_INPUT WHERE EM_ID=" + em + " AND " + draft + live);
+            AddCount("条出库备案尚未提交", "BS_WAREHOUSE_OUTPUT WHERE EM_ID=" + em + " AND " + draft + live);
+            AddCount("条许可申请尚未提交", "VL_ZALL_LIST_APPLY WHERE EM_ID=" + em + " AND " + draft);
+            AddCount("条已提交的备案、申请等待上报取得业务编号",
+                "(SELECT ID FROM BS_WAREHOUSE_INPUT WHERE EM_ID=" + em + " AND " + waiting + live
+                + " UNION ALL SELECT ID FROM BS_WAREHOUSE_OUTPUT WHERE EM_ID=" + em + " AND " + waiting + live
+                + " UNION ALL SELECT ID FROM VL_ZALL_LIST_APPLY WHERE EM_ID=" + em + " AND " + waiting + ")");
+            DataTable dt = SqliteOperateDataHelper.ExecuteDataTable(
+                "SELECT REM_INFO_TYPENAME, REM_INFO_CONTENT FROM REM_INFO WHERE EM_ID=" + em + " ORDER BY REM_INFO_TYPE DESC");
+            foreach (DataRow r in dt.Rows)
+                lvTip.Items.Add(("" + r[0] == "" ? "" : "【" + r[0] + "】") + r[1]);
+            if (lvTip.Items.Count == 0) lvTip.Items.Add("暂无待办事项");
         }
 
         void AddCount(string text, string from)

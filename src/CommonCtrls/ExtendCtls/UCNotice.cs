@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
 using CommonCtrls.BaseCtrls;
@@ -32,21 +31,15 @@ namespace CommonCtrls.ExtendCtls
             if (!DesignMode) BindData();
         }
 
-        /// <summary>重新读取最新通知（本地库未建立时不显示）</summary>
+        /// <summary>重新读取最新通知</summary>
         public void BindData()
         {
             lvNotice.Items.Clear();
-            try
+            foreach (INFO_NOTICE n in InfoNoticeHelper.Default.Query2())
             {
-                foreach (INFO_NOTICE n in InfoNoticeHelper.Default.Query2())
-                {
-                    ListViewItem item = new ListViewItem(n.TITLE) { Tag = n };
-                    item.SubItems.Add(n.CREATEDATE.Year > 1 ? n.CREATEDATE.ToString("yyyy-MM-dd") : "");
-                    lvNotice.Items.Add(item);
-                }
-            }
-            catch (SQLiteException)
-            {
+                ListViewItem item = new ListViewItem(n.TITLE) { Tag = n };
+                item.SubItems.Add(n.CREATEDATE.Year > 1 ? n.CREATEDATE.ToString("yyyy-MM-dd") : "");
+                lvNotice.Items.Add(item);
             }
         }
 

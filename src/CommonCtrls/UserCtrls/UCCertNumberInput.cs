@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -42,14 +41,7 @@ namespace CommonCtrls.UserCtrls
                 return;
             }
             string v = no.Replace("'", "''");
-            BS_LICENSE lic = null;
-            try
-            {
-                lic = WebAccessBase.Select<BS_LICENSE>("LICENSE_NO='" + v + "' OR SECURITYNUMBER='" + v + "'").FirstOrDefault();
-            }
-            catch (SQLiteException)
-            {
-            }
+            BS_LICENSE lic = WebAccessBase.Select<BS_LICENSE>("LICENSE_NO='" + v + "' OR SECURITYNUMBER='" + v + "'").FirstOrDefault();
             if (lic == null)
             {
                 lblResult.Text = "未找到该许可证";

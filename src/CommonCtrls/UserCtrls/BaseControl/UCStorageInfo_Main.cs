@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
 using CommonCtrls.BaseCtrls;
@@ -47,26 +46,20 @@ namespace CommonCtrls.UserCtrls.BaseControl
             if (!DesignMode) BindData();
         }
 
-        /// <summary>重新读取库存（本地库未建立时不显示）</summary>
+        /// <summary>重新读取库存</summary>
         public void BindData()
         {
             lvStore.Items.Clear();
-            try
+            DataTable dt = SqliteOperateDataHelper.ExecuteDataTable(
+                "SELECT PC_CATE_CODE, MAX(PC_CATE_NAME) AS PC_CATE_NAME, MAX(CHEMICAL_TYPE) AS CHEMICAL_TYPE, UNIT, TOTAL(QTY) AS QTY"
+                + " FROM VL_STORE_QUERY WHERE EM_ID='" + (Statics.EM_ID ?? "").Replace("'", "''") + "'"
+                + " GROUP BY PC_CATE_CODE, UNIT HAVING TOTAL(QTY) <> 0 ORDER BY PC_CATE_CODE");
+            foreach (DataRow r in dt.Rows)
             {
-                DataTable dt = SqliteOperateDataHelper.ExecuteDataTable(
-                    "SELECT PC_CATE_CODE, MAX(PC_CATE_NAME) AS PC_CATE_NAME, MAX(CHEMICAL_TYPE) AS CHEMICAL_TYPE, UNIT, TOTAL(QTY) AS QTY"
-                    + " FROM VL_STORE_QUERY WHERE EM_ID='" + (Statics.EM_ID ?? "").Replace("'", "''") + "'"
-                    + " GROUP BY PC_CATE_CODE, UNIT HAVING TOTAL(QTY) <> 0 ORDER BY PC_CATE_CODE");
-                foreach (DataRow r in dt.Rows)
-                {
-                    ListViewItem item = new ListViewItem("" + r["PC_CATE_NAME"]);
-                    if (ChemicalVisible) item.SubItems.Add("" + r["CHEMICAL_TYPE"]);
-                    item.SubItems.Add(Convert.ToDecimal(r["QTY"]).ToString("0.####") + r["UNIT"]);
-                    lvStore.Items.Add(item);
-                }
-            }
-            catch (SQLiteException)
-            {
+                ListViewItem item = new ListViewItem("" + r["PC_CATE_NAME"]);
+                if (ChemicalVisible) item.SubItems.Add("" + r["CHEMICAL_TYPE"]);
+                item.SubItems.Add(Convert.ToDecimal(r["QTY"]).ToString("0.####") + r["UNIT"]);
+                lvStore.Items.Add(item);
             }
         }
 
