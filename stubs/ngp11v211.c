@@ -9,7 +9,6 @@ int C_GetSlotList(int tokenPresent, int *slots, int *count) { *count = 0; return
 int C_GetTokenInfo(int slot, void *info) { return CKR_TOKEN_NOT_PRESENT; }
 int C_OpenSession(int slot, int flags, void *app, void *notify, int *session) { return CKR_TOKEN_NOT_PRESENT; }
 int C_CloseSession(int session) { return CKR_TOKEN_NOT_PRESENT; }
-int C_CloseAllSessions(int slot) { return CKR_TOKEN_NOT_PRESENT; }
 int C_Login(int session, int type, const char *pin, int len) { return CKR_TOKEN_NOT_PRESENT; }
 int C_Logout(int session) { return CKR_TOKEN_NOT_PRESENT; }
 int C_SetPIN(int session, const char *oldPin, int oldLen, const char *newPin, int newLen) { return CKR_TOKEN_NOT_PRESENT; }

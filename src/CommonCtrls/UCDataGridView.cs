@@ -298,7 +298,7 @@ namespace CommonCtrls
                 text = ChangeColumnDisPlayText(text);
             if (CustomRowCellEdit != null)
             {
-                RowCellCustomDrawEventArgs e = new RowCellCustomDrawEventArgs(rowHandle, new DevExpress.XtraGrid.Columns.GridColumn { FieldName = col.FieldName }, v, text);
+                RowCellCustomDrawEventArgs e = new RowCellCustomDrawEventArgs(rowHandle, new DevExpress.XtraGrid.Columns.GridColumn { FieldName = col.FieldName }, text);
                 CustomRowCellEdit(this, e);
                 text = e.DisplayText;
             }

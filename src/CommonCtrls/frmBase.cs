@@ -154,13 +154,7 @@ namespace CommonCtrls
         /// <summary>启用/禁用 container 内的输入控件与按钮（面板、标签等只向下递归）</summary>
         public void SetEnabled(Control container, bool enabled)
         {
-            foreach (Control c in container.Controls)
-            {
-                if (c is DevExpress.XtraEditors.BaseEdit || c is ButtonBase || c is ListControl || c is DataGridView || c is UpDownBase || c is TextBoxBase || c is DateTimePicker)
-                    c.Enabled = enabled;
-                else
-                    SetEnabled(c, enabled);
-            }
+            BaseCtrls.BCUserControl.SetInputsEnabled(container, enabled);
         }
         #endregion
 

@@ -12,7 +12,12 @@ namespace Elvonex.Data
     {
         public static SQLiteConnection CreateConnection()
         {
-            SQLiteConnection conn = new SQLiteConnection("Data Source=" + Statics.LocalDBFile);
+            return CreateConnection(Statics.LocalDBFile);
+        }
+
+        public static SQLiteConnection CreateConnection(string file)
+        {
+            SQLiteConnection conn = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = file }.ToString());
             conn.Open();
             return conn;
         }

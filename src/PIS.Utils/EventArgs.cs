@@ -1,10 +1,8 @@
 namespace PIS.Utils
 {
-    // 消息参数：类型参数组合即消息键（见 NotifyAndSubscribe），Arg..Arg4 为第 1..5 个类型参数的值
+    // 消息参数：类型参数组合即消息键（见 NotifyAndSubscribe），Arg、Arg1 为第 1、2 个类型参数的值
     public class EventArgs<T1> : System.EventArgs
     {
-        public EventArgs() { }
-        public EventArgs(T1 arg) { Arg = arg; }
         public T1 Arg { get; set; }
     }
 
@@ -22,27 +20,17 @@ namespace PIS.Utils
         public EventArgs(T1 arg) { Arg = arg; }
         public T1 Arg { get; set; }
         public T2 Arg1 { get; set; }
-        public T3 Arg2 { get; set; }
     }
 
     public class EventArgs<T1, T2, T3, T4> : System.EventArgs
     {
-        public EventArgs() { }
-        public EventArgs(T1 arg) { Arg = arg; }
         public T1 Arg { get; set; }
         public T2 Arg1 { get; set; }
-        public T3 Arg2 { get; set; }
-        public T4 Arg3 { get; set; }
     }
 
     public class EventArgs<T1, T2, T3, T4, T5> : System.EventArgs
     {
-        public EventArgs() { }
-        public EventArgs(T1 arg) { Arg = arg; }
         public T1 Arg { get; set; }
         public T2 Arg1 { get; set; }
-        public T3 Arg2 { get; set; }
-        public T4 Arg3 { get; set; }
-        public T5 Arg4 { get; set; }
     }
 }

@@ -68,7 +68,6 @@ namespace PISWebService
         [DataMember] public string Version;
         [DataMember] public string FileName;
         [DataMember] public string Url;
-        [DataMember] public long Size;
     }
 
     [DataContract(Namespace = "PISWebService")]

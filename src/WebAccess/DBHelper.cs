@@ -28,11 +28,11 @@ namespace WebAccess
             return !File.Exists(Statics.LocalDBFile);
         }
 
-        /// <summary>按程序目录下 Data\schema.sql 补建本地库中缺少的表和视图</summary>
+        /// <summary>按程序目录下 Data\schema.sql 补建本地库中缺少的表和视图（本地库不加密，pwd 不用）</summary>
         public static void DoingUpdateBRSchema(string dbFile, string pwd)
         {
             string schema = Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"), "schema.sql");
-            using (SQLiteConnection conn = Open(dbFile, pwd))
+            using (SQLiteConnection conn = SqliteHelper.CreateConnection(dbFile))
             using (SQLiteCommand cmd = new SQLiteCommand(File.ReadAllText(schema), conn))
             {
                 cmd.ExecuteNonQuery();
@@ -41,11 +41,7 @@ namespace WebAccess
 
         public static void ConnectToLocalDB()
         {
-            using (SQLiteConnection conn = Open(Statics.LocalDBFile, Statics.LocalDBPwd))
-            using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM BS_ENTERPRISE_INFO", conn))
-            {
-                cmd.ExecuteScalar();
-            }
+            SqliteHelper.ExecuteScalar("SELECT COUNT(*) FROM BS_ENTERPRISE_INFO");
             Statics.IsConnect = true;
         }
 
@@ -74,11 +70,8 @@ namespace WebAccess
                 string other = "";
                 try
                 {
-                    using (SQLiteConnection conn = Open(file, Statics.LocalDBPwd))
-                    {
-                        if (Convert.ToInt32(Scalar(conn, "SELECT COUNT(*) FROM BS_ENTERPRISE_INFO WHERE EM_ID=@EM", emId)) > 0) return;
-                        other = Convert.ToString(Scalar(conn, "SELECT EM_ID FROM BS_ENTERPRISE_INFO LIMIT 1", null));
-                    }
+                    if (Convert.ToInt32(SqliteHelper.ExecuteScalar("SELECT COUNT(*) FROM BS_ENTERPRISE_INFO WHERE EM_ID=@EM", new SQLiteParameter("@EM", emId))) > 0) return;
+                    other = Convert.ToString(SqliteHelper.ExecuteScalar("SELECT EM_ID FROM BS_ENTERPRISE_INFO LIMIT 1"));
                 }
                 catch (SQLiteException)
                 {
@@ -96,24 +89,6 @@ namespace WebAccess
         {
             string f = Statics.LocalDBFile;
             return Path.Combine(Path.GetDirectoryName(f), Path.GetFileNameWithoutExtension(f) + "_" + emId + Path.GetExtension(f));
-        }
-
-        private static object Scalar(SQLiteConnection conn, string sql, string em)
-        {
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
-            {
-                cmd.Parameters.AddWithValue("@EM", em);
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        internal static SQLiteConnection Open(string file, string pwd)
-        {
-            SQLiteConnectionStringBuilder cs = new SQLiteConnectionStringBuilder { DataSource = file };
-            if (!string.IsNullOrEmpty(pwd)) cs.Password = pwd;
-            SQLiteConnection conn = new SQLiteConnection(cs.ToString());
-            conn.Open();
-            return conn;
         }
     }
 }

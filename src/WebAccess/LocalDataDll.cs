@@ -10,14 +10,12 @@ namespace WebAccess
         public string Version;
         public string FileName;
         public string Url;
-        public long Size;
 
         public LocalDataDll(UpdateInfo info)
         {
             Version = info.Version;
             FileName = info.FileName;
             Url = info.Url;
-            Size = info.Size;
         }
     }
 }

@@ -27,7 +27,7 @@ namespace WebAccess
             string seed = Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"), "seed.sql");
             if (!File.Exists(seed)) return "没有配置数据";
             DBHelper.DoingUpdateBRSchema(Statics.LocalDBFile, Statics.LocalDBPwd);
-            using (SQLiteConnection conn = DBHelper.Open(Statics.LocalDBFile, Statics.LocalDBPwd))
+            using (SQLiteConnection conn = SqliteHelper.CreateConnection())
             using (SQLiteTransaction tr = conn.BeginTransaction())
             using (SQLiteCommand cmd = new SQLiteCommand(File.ReadAllText(seed), conn, tr))
             {

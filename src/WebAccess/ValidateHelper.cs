@@ -10,15 +10,10 @@ namespace WebAccess
     /// </summary>
     public class ValidateHelper
     {
-        private readonly object owner;
-
         /// <summary>本次登录的令牌（下载本地库用）</summary>
         public static string Token;
 
-        public ValidateHelper(object owner)
-        {
-            this.owner = owner;
-        }
+        public ValidateHelper(object owner) { }
 
         public bool Logon(string account, string password)
         {

@@ -336,7 +336,6 @@ namespace WebAccess
     /// <summary>读 TRead（表或视图），写 TWrite（基表）的帮助类基类</summary>
     public class WebAccessBase<TRead, TWrite> : WebAccessBase where TRead : new() where TWrite : new()
     {
-        public WebAccessBase() : this(null) { }
         public WebAccessBase(object owner) : base(owner, typeof(TRead), typeof(TWrite)) { }
 
         public new TWrite GetOneByID(string id)

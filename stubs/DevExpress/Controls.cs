@@ -6,30 +6,21 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum ButtonPredefines { Ellipsis, Glyph, Delete, OK, Plus, Minus, Redo, Undo, Down, Up, Left, Right, SpinUp, SpinDown, SpinLeft, SpinRight, Combo, DropDown, Close, Right2, Left2, Separator }
+    public enum BorderStyles { Default, NoBorder }
+    public enum ButtonPredefines { Glyph, Combo, DropDown }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum BestFitMode { None, BestFit, BestFitResizePopup }
-    public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter }
-    public enum ShowDropDown { Never, SingleClick, DoubleClick }
+    public enum BestFitMode { None, BestFitResizePopup }
+    public enum SearchMode { OnlyInPopup }
+    public enum ShowDropDown { Never, SingleClick }
 
+    // The designers only build buttons; the editors draw their own drop-down button.
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Combo) { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton() { }
+        public EditorButton(ButtonPredefines kind) { }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip,
-            object tag, object superTip, bool enableImageTransparency)
-        {
-            Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image;
-        }
-        public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; } = "";
-        public int Width { get; set; } = -1;
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
-        public bool IsLeft { get; set; }
-        public Image Image { get; set; }
+            object tag, object superTip, bool enableImageTransparency) { }
     }
 
     public class EditorButtonCollection : List<EditorButton>
@@ -78,7 +69,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, RegEx }
 
     public class MaskProperties
     {

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum FormatType { None, DateTime, Custom }
+    public enum HorzAlignment { Default, Center }
 
     public class AppearanceOptions
     {

@@ -12,8 +12,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum HighlightStyle { Default, Standard, Skinned }
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum HighlightStyle { Default, Skinned }
+    public enum ImageLocation { Default, MiddleCenter }
 
     public class XtraForm : Form
     {
@@ -250,13 +250,11 @@ namespace DevExpress.XtraEditors
     public class CheckEdit : BaseEdit
     {
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckEdit();
         protected override Control CreateEditor()
         {
             var c = new CheckBox();
             c.CheckedChanged += (s, e) => { CheckedChanged?.Invoke(this, e); OnEditValueChanged(); };
-            c.CheckStateChanged += (s, e) => CheckStateChanged?.Invoke(this, e);
             return c;
         }
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;

@@ -93,31 +93,24 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, Never }
 
     public abstract class BaseView : Component, ISupportInitialize
     {
-        GridControl gridControl;
         public string Name { get; set; } = "";
-        public GridControl GridControl
-        {
-            get => gridControl;
-            set { if (gridControl == value) return; gridControl = value; OnGridControlChanged(); }
-        }
-        protected virtual void OnGridControlChanged() { }
+        public GridControl GridControl { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
 
     public class RowCellCustomDrawEventArgs : EventArgs
     {
-        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object cellValue, string displayText)
+        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, string displayText)
         {
-            RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText;
+            RowHandle = rowHandle; Column = column; DisplayText = displayText;
         }
         public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object CellValue { get; }
         public string DisplayText { get; set; }
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
@@ -142,7 +135,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : BaseView
     {
         public const int InvalidRowHandle = -2147483648;
-        public event RowCellCustomDrawEventHandler CustomDrawCell;
 
         public GridView()
         {
@@ -156,12 +148,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool building;
         DataGridView Grid => GridControl?.Grid;
         bool IsShown => Grid != null && GridControl.MainView == this;
-
-        protected override void OnGridControlChanged()
-        {
-            if (Grid == null) return;
-            Grid.CellFormatting += Grid_CellFormatting;
-        }
 
         // With no columns (or only auto-created ones), one column per field of the data source, like DX's auto-populate.
         internal void BuildColumns(object dataSource)
@@ -187,24 +173,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var col = new DataGridViewTextBoxColumn
                 {
                     Name = c.FieldName, DataPropertyName = c.FieldName,
-                    HeaderText = c.Caption, Visible = c.Visible, Width = c.Width, Tag = c,
+                    HeaderText = c.Caption, Visible = c.Visible, Width = c.Width,
                 };
                 if (!string.IsNullOrEmpty(c.DisplayFormat.FormatString)) col.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
                 Grid.Columns.Add(col);
             }
         }
 
-        void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            if (CustomDrawCell == null || !IsShown || e.RowIndex < 0 || e.ColumnIndex < 0) return;
-            var column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
-            string text = Convert.ToString(e.Value);
-            var args = new RowCellCustomDrawEventArgs(e.RowIndex, column, e.Value, text);
-            CustomDrawCell(this, args);
-            if (args.DisplayText != text) { e.Value = args.DisplayText; e.FormattingApplied = true; }
-        }
-
-        public int RowCount => IsShown ? Grid.Rows.Count : 0;
         public int FocusedRowHandle
         {
             get => IsShown && Grid.CurrentRow != null ? Grid.CurrentRow.Index : InvalidRowHandle;

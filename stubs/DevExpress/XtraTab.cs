@@ -19,8 +19,7 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
+        public TabPageChangedEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
@@ -37,7 +36,7 @@ namespace DevExpress.XtraTab
             base.OnSelectedIndexChanged(e);
             var prev = current;
             current = SelectedTabPage;
-            if (prev != current) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, current));
+            if (prev != current) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(current));
         }
         public void BeginInit() { }
         public void EndInit() { }

@@ -87,7 +87,7 @@ namespace PisServer
                     }
             if (file == null) return null;
             var name = Path.GetFileName(file);
-            return new UpdateInfo { Version = best.ToString(), FileName = name, Url = BaseUrl + "update/" + Uri.EscapeDataString(name), Size = new FileInfo(file).Length };
+            return new UpdateInfo { Version = best.ToString(), FileName = name, Url = BaseUrl + "update/" + Uri.EscapeDataString(name) };
         }
 
         public string RegisterUser(string account, string password, string eiName, string eiBrNo, string linkman, string phone)

@@ -44,12 +44,12 @@ namespace CommonCtrls.BaseCtrls
             SetEnabled(enabled);
         }
 
-        /// <summary>把 parent 下的编辑控件、按钮设为 enabled（面板、标签等容器只向下递归）</summary>
-        protected static void SetInputsEnabled(Control parent, bool enabled)
+        /// <summary>把 parent 下的编辑控件、按钮设为 enabled（面板、标签等容器只向下递归）；frmBase.SetEnabled 也用它</summary>
+        protected internal static void SetInputsEnabled(Control parent, bool enabled)
         {
             foreach (Control c in parent.Controls)
             {
-                if (c is BaseEdit || c is ButtonBase || c is ListControl || c is DataGridView || c is UpDownBase || c is TextBoxBase)
+                if (c is BaseEdit || c is ButtonBase || c is ListControl || c is DataGridView || c is UpDownBase || c is TextBoxBase || c is DateTimePicker)
                     c.Enabled = enabled;
                 else
                     SetInputsEnabled(c, enabled);

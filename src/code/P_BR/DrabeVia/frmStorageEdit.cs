@@ -89,7 +89,6 @@ namespace DrabeVia
 
         #region 界面
         private BCGroupBox bcGroupBox1;
-        private BCLabel lblType, lblName, lblCustodian, lblPhone, lblDept;
         private BCComboBox cbxType, cbxDept;
         private BCTextBox txtName, txtCustodian, txtPhone;
         private UCSaveControl ucSaveControl1;
@@ -100,15 +99,15 @@ namespace DrabeVia
             this.ucSaveControl1 = new UCSaveControl();
             this.bcGroupBox1.Text = "仓库信息";
             this.bcGroupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-            lblType = AddLabel("库房类型：", 40);
+            AddLabel("库房类型：", 40);
             cbxType = new BCComboBox { Name = "cbxType", IsMustInput = true, MustInputMsg = "库房类型不能为空！" };
-            lblName = AddLabel("库房名称：", 75);
+            AddLabel("库房名称：", 75);
             txtName = new BCTextBox { Name = "txtName", IsMustInput = true, MustInputMsg = "库房名称不能为空！" };
-            lblCustodian = AddLabel("保管员姓名：", 110);
+            AddLabel("保管员姓名：", 110);
             txtCustodian = new BCTextBox { Name = "txtCustodian", IsMustInput = true, MustInputMsg = "保管员姓名不能为空！" };
-            lblPhone = AddLabel("保管员电话：", 145);
+            AddLabel("保管员电话：", 145);
             txtPhone = new BCTextBox { Name = "txtPhone" };
-            lblDept = AddLabel("所属公安机关：", 180);
+            AddLabel("所属公安机关：", 180);
             cbxDept = new BCComboBox { Name = "cbxDept" };
             int top = 37;
             foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { cbxType, txtName, txtCustodian, txtPhone, cbxDept })
@@ -131,11 +130,9 @@ namespace DrabeVia
             this.Load += new EventHandler(this.frmStorageEdit_Load);
         }
 
-        private BCLabel AddLabel(string text, int top)
+        private void AddLabel(string text, int top)
         {
-            BCLabel label = new BCLabel { Text = text, Location = new System.Drawing.Point(20, top), AutoSize = true };
-            this.bcGroupBox1.Controls.Add(label);
-            return label;
+            this.bcGroupBox1.Controls.Add(new BCLabel { Text = text, Location = new System.Drawing.Point(20, top), AutoSize = true });
         }
         #endregion
     }
