@@ -39,6 +39,10 @@ namespace DrabeVia
         /// </summary>
         private static readonly Tuple<string, string, Func<Form>>[] MenuItems =
         {
+            // 许可证/备案证明申请
+            // 证件管理
+            // 入库备案
+            // 出库备案
             Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),
             Tuple.Create<string, string, Func<Form>>("库存", "仓库列表", () => new frmStorageList()),
             Tuple.Create<string, string, Func<Form>>("库存", "库存变更记录", () => new WarehouseStore_ChangedLog()),
@@ -50,7 +54,9 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("台账", "进口台账", () => new frmImportLedger()),
             Tuple.Create<string, string, Func<Form>>("台账", "出口台账", () => new frmExportLedger()),
             Tuple.Create<string, string, Func<Form>>("台账", "仓储台账", () => new frmStorageLedger()),
+            // 报表
             Tuple.Create<string, string, Func<Form>>("单位信息", "从业人员", () => new frmEmployeeList()),
+            // 信息互动
         };
 
         private void BuildMenu()
