@@ -210,7 +210,7 @@ namespace CommonCtrls
                     SortMode = DataGridViewColumnSortMode.Programmatic,
                     MinimumWidth = 40,
                 };
-                if (c.Width > 0) col.Width = c.Width;
+                if (c.Width > 0) col.Width = Math.Max(c.Width, col.MinimumWidth);
                 else col.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 if (c.FixedWidth) col.Resizable = DataGridViewTriState.False;
                 grid.Columns.Add(col);

@@ -41,6 +41,10 @@ namespace DrabeVia
         {
             // 许可证/备案证明申请
             // 证件管理
+            Tuple.Create<string, string, Func<Form>>("许可证", "许可证查询打印", () => new Check_MyCertsList()),
+            Tuple.Create<string, string, Func<Form>>("许可证", "购买许可证续表打印", () => new frmXuBiaoPrint()),
+            Tuple.Create<string, string, Func<Form>>("许可证", "运输许可证续表打印", () => new trafrmXuBiaoPrint()),
+            Tuple.Create<string, string, Func<Form>>("许可证", "运输备案证明续表打印", () => new trafrmXuBiaoPrintThree()),
             // 入库备案
             // 出库备案
             Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),

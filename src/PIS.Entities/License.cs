@@ -101,16 +101,14 @@ namespace PIS.Entities
         public DateTime ADATE { get; set; }
     }
 
-    public class VL_CERTFORTRA
+    /// <summary>运输许可证（按字段显示）</summary>
+    public class VL_CERTFORTRA : BS_LICENSE
     {
-        public string ID { get; set; }
-        public string LICENSE_NO { get; set; }
     }
 
-    public class VL_CERTFORBUY
+    /// <summary>购买许可证（按字段显示）</summary>
+    public class VL_CERTFORBUY : BS_LICENSE
     {
-        public string ID { get; set; }
-        public string LICENSE_NO { get; set; }
     }
 
     public class BUYLICENSE
