@@ -42,6 +42,8 @@ namespace DrabeVia
             // 许可证/备案证明申请
             // 证件管理
             Tuple.Create<string, string, Func<Form>>("许可证", "许可证查询打印", () => new Check_MyCertsList()),
+            Tuple.Create<string, string, Func<Form>>("许可证", "许可证核销", () => new CancelAfterVerification_List()),
+            Tuple.Create<string, string, Func<Form>>("许可证", "申请撤销", () => new FailsToSubmit_CertsList()),
             Tuple.Create<string, string, Func<Form>>("许可证", "购买许可证续表打印", () => new frmXuBiaoPrint()),
             Tuple.Create<string, string, Func<Form>>("许可证", "运输许可证续表打印", () => new trafrmXuBiaoPrint()),
             Tuple.Create<string, string, Func<Form>>("许可证", "运输备案证明续表打印", () => new trafrmXuBiaoPrintThree()),

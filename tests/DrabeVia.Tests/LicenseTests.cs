@@ -21,24 +21,33 @@ namespace DrabeVia.Tests
     {
         static readonly string ServerDb = Path.Combine(PisServerFixture.TempRoot, "server", "pisserver.db");
 
-        /// <summary>The authority issues a licence on the platform: a BS_LICENSE row of the demo enterprise and its change stamp.</summary>
-        static string Issue(string no, string type = "8001", byte[] pdf = null, string status = "9201", string security = null, string tdc = null)
+        /// <summary>A row the platform sends the demo enterprise (issued, or changed by the authority), with its change stamp.</summary>
+        static void Platform(string table, Dictionary<string, object> row)
         {
-            string id = Guid.NewGuid().ToString();
+            row["EM_ID"] = "E0001";
             using (var c = new SQLiteConnection("Data Source=" + ServerDb))
             {
                 c.Open();
-                var cmd = new SQLiteCommand("INSERT INTO BS_LICENSE (ID,EM_ID,LICENSE_NO,TYPE,TYPE_CODE,STATUS,STATUS_TYPE,PRINT_NUMBER,DATA,TDC_NO,SECURITYNUMBER,"
-                    + "BUY_NAME,SELL_NAME,PC_CATE_CODE,PC_CATE_NAME,PC_QTY,PC_UNIT,ADATE,VALID_BEGIN,VALID_END,VALID_TIMES) VALUES (@id,'E0001',@no,@t,@tc,@s,"
-                    + "(SELECT DD_NAME FROM SYS_DATA_DICT WHERE DD_CODE=@s),0,@pdf,@tdc,@sn,'示范化工有限公司','东方试剂公司','0102','丙酮',100,'千克',"
-                    + "'2024-05-01 00:00:00','2024-05-01 00:00:00','2024-08-01 00:00:00','1');"
-                    + "INSERT OR REPLACE INTO PIS_CHANGE VALUES ('BS_LICENSE',@id,'E0001',NULL,@now)", c);
-                foreach (var p in new Dictionary<string, object> { ["@id"] = id, ["@no"] = no, ["@t"] = type == "8001" ? "购买" : type == "8002" ? "运输" : "调剂",
-                    ["@tc"] = type, ["@s"] = status, ["@pdf"] = pdf, ["@tdc"] = tdc ?? no, ["@sn"] = security, ["@now"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") })
-                    cmd.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
+                var cmd = new SQLiteCommand("INSERT OR REPLACE INTO " + table + " (" + string.Join(",", row.Keys) + ") VALUES (" + string.Join(",", row.Keys.Select(k => "@" + k))
+                    + ");INSERT OR REPLACE INTO PIS_CHANGE VALUES (@T,@ID,'E0001',NULL,@NOW)", c);
+                foreach (var p in row) cmd.Parameters.AddWithValue("@" + p.Key, p.Value ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@T", table);
+                cmd.Parameters.AddWithValue("@NOW", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 cmd.ExecuteNonQuery();
             }
-            return id;
+        }
+
+        /// <summary>The authority issues a licence (BS_LICENSE) to the demo enterprise.</summary>
+        static void Issue(string no, string type = "8001", byte[] pdf = null, string status = "9201", string security = null, string tdc = null, decimal qty = 100)
+        {
+            Platform("BS_LICENSE", new Dictionary<string, object>
+            {
+                ["ID"] = Guid.NewGuid().ToString(), ["LICENSE_NO"] = no, ["TYPE"] = type == "8001" ? "购买" : type == "8002" ? "运输" : "调剂", ["TYPE_CODE"] = type,
+                ["STATUS"] = status, ["STATUS_TYPE"] = Elvonex.Data.SqliteOperateDataHelper.GetNameWithCode(status), ["PRINT_NUMBER"] = 0, ["DATA"] = pdf,
+                ["TDC_NO"] = tdc ?? no, ["SECURITYNUMBER"] = security, ["BUY_NAME"] = "示范化工有限公司", ["SELL_NAME"] = "东方试剂公司",
+                ["PC_CATE_CODE"] = "0102", ["PC_CATE_NAME"] = "丙酮", ["PC_QTY"] = qty, ["PC_UNIT"] = "千克", ["ADATE"] = "2024-05-01 00:00:00",
+                ["VALID_BEGIN"] = "2024-05-01 00:00:00", ["VALID_END"] = "2024-08-01 00:00:00", ["VALID_TIMES"] = "1"
+            });
         }
 
         static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
@@ -60,9 +69,10 @@ namespace DrabeVia.Tests
         }
 
         /// <summary>Logs on again through frmLogon (the client brings down what changed on the platform) and returns the main frame.</summary>
-        static frmMain LogOn()
+        static frmMain LogOn(bool upload = false)
         {
             AppState.Reset();
+            if (upload) Statics.SynIntervalTime = 0;
             Statics.IsExit = false;
             var f = Ui.Open(new frmLogon());
             Ui.Field<BCTextBox>(f, "txtAccount").Text = "demo";
@@ -86,6 +96,26 @@ namespace DrabeVia.Tests
             ((ToolStripMenuItem)top).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
             Application.DoEvents();
             return (Form)Ui.Field<TabControl>(m, "tabForms").SelectedTab.Tag;
+        }
+
+        /// <summary>Clicks the save bar's 提交 button.</summary>
+        static void Submit(Form f, string bar = "ucSaveControl1") => Ui.Click(Ui.Field<Control>(Ui.Field<Control>(f, bar), "btnSubmit"));
+
+        static string ServerScalar(string sql)
+        {
+            using (var c = new SQLiteConnection("Data Source=" + ServerDb))
+            {
+                c.Open();
+                return Convert.ToString(new SQLiteCommand(sql, c).ExecuteScalar());
+            }
+        }
+
+        /// <summary>Waits for the periodic upload to give the row its business number, and checks the platform holds it.</summary>
+        static void Uploaded(string table, string where)
+        {
+            string sql = "SELECT IFNULL(SEQ_NO,'') FROM " + table + " WHERE " + where;
+            Ui.WaitFor(() => Db.Scalar(sql) != "");
+            Assert.Equal(Db.Scalar(sql), ServerScalar(sql));
         }
 
         static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
@@ -152,6 +182,164 @@ namespace DrabeVia.Tests
                     Ui.ClickRowButton(Ui.Grid(list), plain, "edit");
                     Assert.Contains(plain, shown);
                     Assert.Contains("100千克", shown);
+                }
+            }
+            finally { Close(main); }
+        });
+    
+        /// <summary>Used licences: one filed as used by an approved inbound filing that came down from the platform.</summary>
+        static void UsedBy(string no) => Platform("BS_WAREHOUSE_INPUT", new Dictionary<string, object>
+        {
+            ["ID"] = Guid.NewGuid().ToString(), ["WI_NAME"] = "一号仓库", ["WII_TYPE"] = "0702", ["WII_PC_CATE_CODE"] = "0102", ["WII_PC_CATE_NAME"] = "丙酮",
+            ["WII_QTY"] = 40, ["WII_UNIT"] = "千克", ["WII_LICENSE_NO"] = no, ["WII_INPUT_DATE"] = "2024-06-01 10:00:00", ["STATUS"] = "9106", ["SEQ_NO"] = Unique("RK")
+        });
+
+        [Fact]
+        public void WriteOffOfUsedLicenceIsFiledAndUploaded() => Ui.Run(() =>
+        {
+            Db.Demo();
+            string no = Unique("GM");
+            Issue(no);
+            UsedBy(no);
+            var main = LogOn(upload: true);
+            try
+            {
+                using (var d = new Dialogs())
+                {
+                    var list = Menu(main, "许可证核销");
+                    string shown = null;
+                    d.When<CancelAfterVerification_Edit>(e =>
+                    {
+                        Ui.Field<BCTextBox>(e, "tbCertNumber").Text = no;
+                        Ui.Click(Ui.Field<Control>(e, "btnCheck"));
+                        shown = Ui.Field<CommonCtrls.UserCtrls.ApplyCertControl.UCCertInfoForConfirm>(e, "ucCertInfoForConfirm1").GetData_License?.LICENSE_NO;
+                        Ui.Field<BCMemoEdit>(e, "tbCause").Text = "已使用完毕";
+                        Submit(e);
+                    });
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Assert.Equal(no, shown);
+                    Assert.Equal("提交成功！", d.Messages.Last());
+                    Ui.WaitFor(() => Ui.Shows(list, no));
+                    Uploaded("BS_CANAFTERVER_APPLY", "LICENSE_NO='" + no + "' AND REASON='已使用完毕'");
+                }
+            }
+            finally { Close(main); }
+        });
+
+        [Fact]
+        public void WriteOffIsRefusedUnlessLicenceIsUsedAndOpen() => Ui.Run(() =>
+        {
+            Db.Demo();
+            string cancelled = Unique("GM"), done = Unique("GM"), unused = Unique("GM"), pending = Unique("GM"), unknown = Unique("GM");
+            Issue(cancelled, status: "9203");
+            Issue(done, status: "9204");
+            Issue(unused);
+            Issue(pending);
+            UsedBy(pending);
+            Platform("BS_LOGOUT_APPLY", new Dictionary<string, object> { ["ID"] = Guid.NewGuid().ToString(), ["LICENSE_NO"] = pending, ["STATUS"] = "9102", ["SEQ_NO"] = Unique("ZX") });
+            var main = LogOn();
+            try
+            {
+                using (var d = new Dialogs())
+                {
+                    var list = Menu(main, "许可证核销");
+                    foreach (string no in new[] { cancelled, done, unused, pending, unknown })
+                    {
+                        d.When<CancelAfterVerification_Edit>(e =>
+                        {
+                            Ui.Field<BCTextBox>(e, "tbCertNumber").Text = no;
+                            Ui.Click(Ui.Field<Control>(e, "btnCheck"));
+                            Ui.Field<BCMemoEdit>(e, "tbCause").Text = "核销";
+                            Submit(e);
+                            e.Close();
+                        });
+                        Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    }
+                    string m = "的许可证/备案证明";
+                    Assert.Equal(new[]
+                    {
+                        "编号为[" + cancelled + "]" + m + "已被注销，请检查！", "请检查许可证/备案证明编号！", "提交失败！",
+                        "编号为[" + done + "]" + m + "已经核销，请检查！", "请检查许可证/备案证明编号！", "提交失败！",
+                        "编号为[" + unused + "]" + m + "还未使用，无法核销，请进行注销！", "请检查许可证/备案证明编号！", "提交失败！",
+                        "编号为[" + pending + "]" + m + "已经在申请注销中，无法核销！", "请检查许可证/备案证明编号！", "提交失败！",
+                        "编号为[" + unknown + "]" + m + "不存在或不是本单位申请的！", "请检查许可证/备案证明编号！", "提交失败！",
+                    }, d.Messages);
+                    Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM BS_CANAFTERVER_APPLY WHERE LICENSE_NO IN ('" + string.Join("','", cancelled, done, unused, pending, unknown) + "')"));
+                }
+            }
+            finally { Close(main); }
+        });
+
+        /// <summary>An application the enterprise uploaded (it has its business number), in the state the authority has put it.</summary>
+        static string Applied(string status)
+        {
+            string seq = Unique("YS");
+            Platform("BS_TRALICENSE_APPLY", new Dictionary<string, object>
+            {
+                ["ID"] = Guid.NewGuid().ToString(), ["SEQ_NO"] = seq, ["STATUS"] = status, ["EI_NAME"] = "示范化工有限公司", ["SELL_NAME"] = "东方试剂公司",
+                ["ECC_PC_CATE_CODE"] = "0102", ["ECC_PC_CATE_NAME"] = "丙酮", ["ECC_QTY"] = 30, ["ECC_UNIT"] = "千克", ["APPLYDATE"] = "2024-06-01 09:00:00"
+            });
+            return seq;
+        }
+
+        [Fact]
+        public void WithdrawalOfPendingApplicationIsFiledAndUploaded() => Ui.Run(() =>
+        {
+            Db.Demo();
+            string seq = Applied("9102");
+            var main = LogOn(upload: true);
+            try
+            {
+                using (var d = new Dialogs())
+                {
+                    var list = Menu(main, "申请撤销");
+                    d.When<FailsToSubmit_CertEdit>(e =>
+                    {
+                        Ui.Field<BCTextBox>(e, "tbCertNumber").Text = seq;
+                        Ui.Click(Ui.Field<Control>(e, "btnCheck"));
+                        Ui.Field<BCMemoEdit>(e, "tbCause").Text = "不再运输";
+                        Submit(e, "ucSaveControl2");
+                    });
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Assert.Equal("提交成功！", d.Messages.Last());
+                    Ui.WaitFor(() => Ui.Shows(list, seq));
+                    Assert.Equal("30", Db.Scalar("SELECT BS_PC_QTY FROM BS_APPLY_REVOKED WHERE BS_SEQ_NO='" + seq + "'"));
+                    Uploaded("BS_APPLY_REVOKED", "BS_SEQ_NO='" + seq + "'");
+                }
+            }
+            finally { Close(main); }
+        });
+
+        [Fact]
+        public void WithdrawalIsRefusedOnceThePoliceHaveTheApplication() => Ui.Run(() =>
+        {
+            Db.Demo();
+            string accepted = Applied("9103"), audited = Applied("9105"), approved = Applied("9106"), revoked = Applied("9108"), unknown = Unique("YS");
+            var main = LogOn();
+            try
+            {
+                using (var d = new Dialogs())
+                {
+                    var list = Menu(main, "申请撤销");
+                    foreach (string seq in new[] { accepted, audited, approved, revoked, unknown })
+                    {
+                        d.When<FailsToSubmit_CertEdit>(e =>
+                        {
+                            Ui.Field<BCTextBox>(e, "tbCertNumber").Text = seq;
+                            Ui.Click(Ui.Field<Control>(e, "btnCheck"));
+                            e.Close();
+                        });
+                        Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    }
+                    string m = "的业务申请";
+                    Assert.Equal(new[]
+                    {
+                        "编号为[" + accepted + "]" + m + "已经被公安端受理，无法撤销！",
+                        "编号为[" + audited + "]" + m + "已经被公安端审核，无法撤销！",
+                        "编号为[" + approved + "]" + m + "已经审批通过，无法撤销，请注销或核销！",
+                        "编号为[" + revoked + "]" + m + "已经被撤销，请检查！",
+                        "编号为[" + unknown + "]" + m + "不存在或不是本单位申请的！",
+                    }, d.Messages);
                 }
             }
             finally { Close(main); }
