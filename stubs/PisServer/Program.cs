@@ -1,10 +1,11 @@
 // Stand-in for the platform server (平台服务) the client talks to; it cannot be had, so this plays it on
 // loopback only (127.0.0.1): the WCF service PISWebService.IBaseInfoAccess (BasicHttpBinding) at
-// http://127.0.0.1:port/BaseInfoAccess, plus plain HTTP downloads of an enterprise's local database
+// http://host:port/BaseInfoAccess, plus plain HTTP downloads of an enterprise's local database
 // (/db/<logon token>/...) and of client update packages (/update/<version>.zip from the update/ folder).
 // Its data lives in pisserver.db beside the exe (made from Data/schema.sql + Data/seed.sql + a demo
 // enterprise "示范化工有限公司", account demo / password demo123, and its warehouse).
-// Port: entry 002 of setup.dat (default 8731), or the first command-line argument.
+// Host and port: entry 002 of setup.dat (default 127.0.0.1:8731), as the client reads it; the first
+// command-line argument, if given, is the port.
 using System;
 using System.IO;
 using System.Net;
@@ -20,9 +21,10 @@ namespace PisServer
 
         static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : SetupPort();
+            string[] hp = SetupAddress();
+            string port = args.Length > 0 ? args[0] : hp[1];
             Store.Init();
-            string baseUrl = "http://127.0.0.1:" + port + "/";
+            string baseUrl = "http://" + hp[0] + ":" + port + "/";
             BaseInfoAccess.BaseUrl = baseUrl;
 
             var binding = new BasicHttpBinding { HostNameComparisonMode = HostNameComparisonMode.Exact, MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue };
@@ -42,16 +44,16 @@ namespace PisServer
             Thread.Sleep(Timeout.Infinite);
         }
 
-        static int SetupPort()
+        static string[] SetupAddress()
         {
             var f = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "setup.dat");
             if (File.Exists(f))
             {
                 var items = File.ReadAllText(f).Trim().Split(',');
-                var hp = items[items.Length > 1 ? 1 : 0].Split(':');
-                if (hp.Length > 1 && int.TryParse(hp[1], out var p)) return p;
+                var hp = items[items.Length > 1 ? 1 : 0].Trim().Split(':');
+                if (hp.Length > 1) return hp;
             }
-            return 8731;
+            return new[] { "127.0.0.1", "8731" };
         }
 
         static void Serve(HttpListener http)

@@ -73,9 +73,8 @@ namespace DrabeVia.Tests
         public static void Click(Control c) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
 
-        /// <summary>Raises a field-like event (e.g. the save bar's OnSubmit) as its owner would.</summary>
-        public static void Raise(object o, string evt) =>
-            ((Delegate)o.GetType().GetField(evt, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o)).DynamicInvoke(o, EventArgs.Empty);
+        /// <summary>Clicks a button of the form's save bar (btnSave, btnSubmit...).</summary>
+        public static void SaveBar(Form f, string button) => Click(Field<Control>(Field<CommonCtrls.UCSaveControl>(f, "ucSaveControl1"), button));
 
         public static CommonCtrls.UCDataGridView Grid(Form f) => Field<CommonCtrls.UCDataGridView>(f, "ucDataGridView1");
 
@@ -115,6 +114,7 @@ namespace DrabeVia.Tests
         readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
         readonly HashSet<Form> seen = new HashSet<Form>();
         readonly Dictionary<Form, DateTime> waiting = new Dictionary<Form, DateTime>();
+        readonly Dictionary<Form, DateTime> answered = new Dictionary<Form, DateTime>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 30 };
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
@@ -134,8 +134,15 @@ namespace DrabeVia.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (seen.Contains(f) || !f.IsHandleCreated || !f.Visible) continue;
                 Type t = f.GetType();
+                if (answered.TryGetValue(f, out var at) && f.Modal && f.Visible && (DateTime.Now - at).TotalSeconds > 15)
+                {
+                    // answered, yet still open (its save did not close it): fail the test rather than hang
+                    answered.Remove(f);
+                    Ui.Fail(new InvalidOperationException(t.Name + " still open after it was answered"));
+                    f.Close();
+                }
+                if (seen.Contains(f) || !f.IsHandleCreated || !f.Visible) continue;
                 if (t.Name == "MessageBoxForm")
                 {
                     seen.Add(f);
@@ -157,6 +164,7 @@ namespace DrabeVia.Tests
                 else if (handlers.TryGetValue(t, out var h))
                 {
                     seen.Add(f);
+                    answered[f] = DateTime.Now;
                     f.BeginInvoke((MethodInvoker)(() =>
                     {
                         try { h(f); }
@@ -254,21 +262,18 @@ namespace DrabeVia.Tests
 
         static string demoTemplate;
 
-        /// <summary>A fresh copy of the demo enterprise's database, logged on and downloaded as frmLogon does (once per run).</summary>
+        /// <summary>A fresh copy of the demo enterprise's database, as a logon through frmLogon left it (once per run).</summary>
         public static void Demo()
         {
             if (demoTemplate == null)
             {
                 Fresh();
-                var vh = new ValidateHelper(null);
-                Assert.True(vh.Logon("demo", "demo123"));
-                new UpdateHelper().InitLocalDB();
-                string err = null;
-                var df = new DownloadFile(vh.GetUpdateUrl(), Statics.LocalDBFile);
-                df.OnRunMsg += m => err = m;
-                df.Run();
-                Assert.Null(err);
-                DBHelper.ConnectToLocalDB();
+                AppState.Reset();
+                using (var d = new Dialogs())
+                {
+                    AppState.Close(AppState.WaitForMain(AppState.LogOn("demo", "demo123")));
+                    Assert.Empty(d.Messages);
+                }
                 demoTemplate = Statics.LocalDBFile;
             }
             Fresh();
@@ -296,6 +301,28 @@ namespace DrabeVia.Tests
 {
     static class AppState
     {
+        /// <summary>Types account and password into frmLogon and clicks 登录, as Program.Main shows it.</summary>
+        public static ValidateId.frmLogon LogOn(string account, string pwd)
+        {
+            var f = Ui.Open(new ValidateId.frmLogon());
+            Ui.Field<CommonCtrls.BaseCtrls.BCTextBox>(f, "txtAccount").Text = account;
+            Ui.Field<CommonCtrls.BaseCtrls.BCTextBox>(f, "txtPwd").Text = pwd;
+            Ui.Click(Ui.Field<Control>(f, "lblLogon"));
+            return f;
+        }
+
+        public static frmMain WaitForMain(ValidateId.frmLogon logon)
+        {
+            Ui.WaitFor(() => logon.IsDisposed && Application.OpenForms.OfType<frmMain>().Any(), 60000);
+            return Application.OpenForms.OfType<frmMain>().Last();
+        }
+
+        public static void Close(frmMain m)
+        {
+            m.Dispose();
+            Reset();
+        }
+
         /// <summary>Drops subscriptions left by disposed main frames; SynHelper back to the program's default interval.</summary>
         public static void Reset()
         {

@@ -13,8 +13,6 @@ namespace DrabeVia.Tests
     [Collection("app")]
     public class ListTests
     {
-        static void Save(Form f, string evt) => Ui.Raise(Ui.Field<UCSaveControl>(f, "ucSaveControl1"), evt);
-
         static void FillWarehouse(frmStorageEdit e, string name, string custodian)
         {
             Ui.Field<BCComboBox>(e, "cbxType").Text = "租赁仓库";
@@ -39,14 +37,14 @@ namespace DrabeVia.Tests
                 var list = Ui.Open(new frmStorageList());
                 var grid = Ui.Grid(list);
                 Ui.WaitFor(() => Ui.Shows(list, "一号仓库"));
-                d.When<frmStorageEdit>(e => { FillWarehouse(e, "二号仓库", "赵六"); Save(e, "OnSave"); });
+                d.When<frmStorageEdit>(e => { FillWarehouse(e, "二号仓库", "赵六"); Ui.SaveBar(e, "btnSave"); });
                 Ui.Click(grid.Buttons["add"]);
                 Ui.WaitFor(() => Ui.Shows(list, "二号仓库"));
                 d.When<frmStorageEdit>(e =>
                 {
                     Assert.Equal("赵六", Ui.Field<BCTextBox>(e, "txtCustodian").Text);
                     Ui.Field<BCTextBox>(e, "txtCustodian").Text = "钱七";
-                    Save(e, "OnSave");
+                    Ui.SaveBar(e, "btnSave");
                 });
                 Ui.ClickRowButton(grid, "二号仓库", "edit");
                 Ui.WaitFor(() => Ui.Rows(grid).Any(r => r["WI_NAME"] == "二号仓库" && r["WI_CUSTODIAN_NAME"] == "钱七"));
@@ -65,7 +63,7 @@ namespace DrabeVia.Tests
                 d.When<frmStorageEdit>(e =>
                 {
                     FillWarehouse(e, "", "赵六");
-                    Save(e, "OnSubmit");
+                    Ui.SaveBar(e, "btnSubmit");
                     Assert.True(e.Visible);
                     e.Close();
                 });
@@ -91,7 +89,7 @@ namespace DrabeVia.Tests
                     Ui.Field<BCComboBox>(e, "cbxSex").Text = "男";
                     Ui.Field<BCComboBox>(e, "cbxState").Text = "是";
                     Ui.Field<BCDataTimePicker>(e, "txtTimeBegain").Value = new DateTime(2020, 3, 1);
-                    Save(e, "OnSubmit");
+                    Ui.SaveBar(e, "btnSubmit");
                 });
                 Ui.Click(grid.Buttons["add"]);
                 Ui.WaitFor(() => Ui.Shows(list, "孙八"));
@@ -224,7 +222,7 @@ namespace DrabeVia.Tests
             AppState.Reset();
             using (var d = new Dialogs())
             {
-                d.When<frmStorageEdit>(e => { FillWarehouse(e, "三号仓库", "周九"); Save(e, "OnSubmit"); });
+                d.When<frmStorageEdit>(e => { FillWarehouse(e, "三号仓库", "周九"); Ui.SaveBar(e, "btnSubmit"); });
                 var list = Ui.Open(new frmStorageList());
                 Ui.Click(Ui.Grid(list).Buttons["add"]);
                 Assert.Contains("提交成功！", d.Messages);

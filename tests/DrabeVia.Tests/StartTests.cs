@@ -12,28 +12,6 @@ namespace DrabeVia.Tests
     [Collection("app")]
     public class StartTests
     {
-        /// <summary>Types account and password into frmLogon and clicks 登录, as Program.Main shows it.</summary>
-        static frmLogon LogOn(string account, string pwd)
-        {
-            var f = Ui.Open(new frmLogon());
-            Ui.Field<BCTextBox>(f, "txtAccount").Text = account;
-            Ui.Field<BCTextBox>(f, "txtPwd").Text = pwd;
-            Ui.Click(Ui.Field<Control>(f, "lblLogon"));
-            return f;
-        }
-
-        static frmMain WaitForMain(frmLogon logon)
-        {
-            Ui.WaitFor(() => logon.IsDisposed && Application.OpenForms.OfType<frmMain>().Any(), 60000);
-            return Application.OpenForms.OfType<frmMain>().Last();
-        }
-
-        static void CloseMain(frmMain m)
-        {
-            m.Dispose();
-            AppState.Reset();
-        }
-
         [Theory]
         [InlineData("demo", "wrong", "登录失败")]
         [InlineData("", "demo123", "请输入登录账号")]
@@ -42,7 +20,7 @@ namespace DrabeVia.Tests
             Db.Fresh();
             using (var d = new Dialogs())
             {
-                var f = LogOn(account, pwd);
+                var f = AppState.LogOn(account, pwd);
                 Ui.WaitFor(() => d.Messages.Count > 0);
                 Assert.Contains(message, d.Messages[0]);
                 Assert.False(f.IsDisposed);
@@ -58,18 +36,18 @@ namespace DrabeVia.Tests
             AppState.Reset();
             using (var d = new Dialogs())
             {
-                var main = WaitForMain(LogOn("demo", "demo123"));
+                var main = AppState.WaitForMain(AppState.LogOn("demo", "demo123"));
                 Assert.Empty(d.Messages);
                 Assert.Equal("示范化工有限公司", SqliteOperateDataHelper.ExecuteScalar("SELECT EI_NAME FROM BS_ENTERPRISE_INFO WHERE EM_ID='" + Statics.EM_ID + "'"));
                 Assert.Equal("一号仓库", SqliteOperateDataHelper.ExecuteScalar("SELECT WI_NAME FROM BS_WAREHOUSE_INFO"));
                 var tabs = Ui.Field<TabControl>(main, "tabForms");
                 Assert.IsType<Main>(tabs.TabPages[0].Tag);
                 Assert.NotEmpty(Ui.Field<MenuStrip>(main, "menuStrip1").Items);
-                CloseMain(main);
+                AppState.Close(main);
 
                 // a later logon reuses the local database (a local-only row survives)
                 Db.Sql("INSERT INTO BS_WAREHOUSE_INFO (ID, EM_ID, WI_NAME) VALUES ('local', '" + Statics.EM_ID + "', '本地仓库')");
-                CloseMain(WaitForMain(LogOn("demo", "demo123")));
+                AppState.Close(AppState.WaitForMain(AppState.LogOn("demo", "demo123")));
                 Assert.Empty(d.Messages);
                 Assert.Equal("本地仓库", SqliteOperateDataHelper.ExecuteScalar("SELECT WI_NAME FROM BS_WAREHOUSE_INFO WHERE ID='local'"));
             }
@@ -92,10 +70,10 @@ namespace DrabeVia.Tests
                 });
                 Assert.Equal(DialogResult.OK, new frmUserRegister().ShowDialog());
                 Assert.Contains("注册成功", d.Messages.Single());
-                var main = WaitForMain(LogOn(account, "pw1"));
+                var main = AppState.WaitForMain(AppState.LogOn(account, "pw1"));
                 Assert.Equal("新注册化工厂", Statics.EI_NAME);
                 Assert.Equal("新注册化工厂", SqliteOperateDataHelper.ExecuteScalar("SELECT EI_NAME FROM BS_ENTERPRISE_INFO"));
-                CloseMain(main);
+                AppState.Close(main);
             }
         });
 
@@ -111,7 +89,7 @@ namespace DrabeVia.Tests
             Application.DoEvents();
             var tabs = Ui.Field<TabControl>(main, "tabForms");
             Assert.IsType<frmStorelist>(tabs.SelectedTab.Tag);
-            CloseMain(main);
+            AppState.Close(main);
         });
     }
 }
