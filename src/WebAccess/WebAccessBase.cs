@@ -69,12 +69,12 @@ namespace WebAccess
         /// <summary>按 ID 从基表取一条</summary>
         public object GetOneByID(string id)
         {
-            return Select(WriteType, "ID='" + (id ?? "").Replace("'", "''") + "'", null).FirstOrDefault();
+            return Children(Select(WriteType, "ID='" + (id ?? "").Replace("'", "''") + "'", null).FirstOrDefault());
         }
 
         public object GetApply(string where)
         {
-            return Select(WriteType, where, " LIMIT 1").FirstOrDefault();
+            return Children(Select(WriteType, where, " LIMIT 1").FirstOrDefault());
         }
 
         /// <summary>后台线程查询；结果经所有者（或调用时的界面线程上下文）回到界面线程</summary>
@@ -160,7 +160,7 @@ namespace WebAccess
                 string sql = exists
                     ? "UPDATE " + table + " SET " + string.Join(",", names.Where(n => !n.Equals("ID", StringComparison.OrdinalIgnoreCase)).Select(n => n + "=@" + n)) + " WHERE ID=@ID"
                     : "INSERT INTO " + table + " (" + string.Join(",", names) + ") VALUES (" + string.Join(",", names.Select(n => "@" + n)) + ")";
-                return SqliteHelper.ExecuteNonQuery(sql, ps.ToArray()) > 0;
+                return SqliteHelper.ExecuteNonQuery(sql, ps.ToArray()) > 0 && (!WithChildren || SaveChildren(entity));
             }
             catch (Exception ex)
             {
@@ -329,6 +329,61 @@ namespace WebAccess
         {
             PropertyInfo p = entity.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             if (p != null && p.CanWrite) p.SetValue(entity, value, null);
+        }
+        #endregion
+        #region 子表
+        /// <summary>读写时连同子表（申请类帮助类在构造时打开）</summary>
+        protected bool WithChildren;
+
+        object Children(object entity)
+        {
+            return WithChildren ? LoadChildren(entity) : entity;
+        }
+
+        /// <summary>实体的 CustList&lt;T&gt; 属性：T 为同名子表，其 PID 指向父记录的 ID（如申请的化学品、相关证件及其附件、审批记录）</summary>
+        static IEnumerable<PropertyInfo> ChildLists(Type type)
+        {
+            return type.GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(CustList<>)
+                && Columns(p.PropertyType.GetGenericArguments()[0].Name).ContainsKey("PID"));
+        }
+
+        /// <summary>读出各层子表</summary>
+        static object LoadChildren(object entity)
+        {
+            if (entity == null) return null;
+            foreach (PropertyInfo p in ChildLists(entity.GetType()))
+            {
+                System.Collections.IList list = (System.Collections.IList)p.GetValue(entity, null);
+                foreach (object c in Select(p.PropertyType.GetGenericArguments()[0], "PID='" + ((string)GetValue(entity, "ID")).Replace("'", "''") + "'", null))
+                    list.Add(LoadChildren(c));
+            }
+            return entity;
+        }
+
+        /// <summary>子表先删后按现有内容重写（逐层）</summary>
+        static bool SaveChildren(object entity)
+        {
+            string id = (string)GetValue(entity, "ID");
+            foreach (PropertyInfo p in ChildLists(entity.GetType()))
+            {
+                Type t = p.PropertyType.GetGenericArguments()[0];
+                foreach (object old in Select(t, "PID='" + id.Replace("'", "''") + "'", null))
+                    DeleteTree(old);
+                foreach (object c in (System.Collections.IEnumerable)p.GetValue(entity, null))
+                {
+                    SetValue(c, "PID", id);
+                    if (!new WebAccessBase(null, t, t) { WithChildren = true }.Save1(c, null)) return false;
+                }
+            }
+            return true;
+        }
+
+        static void DeleteTree(object entity)
+        {
+            LoadChildren(entity);
+            foreach (PropertyInfo p in ChildLists(entity.GetType()))
+                foreach (object c in (System.Collections.IEnumerable)p.GetValue(entity, null)) DeleteTree(c);
+            SqliteHelper.ExecuteNonQuery("DELETE FROM " + entity.GetType().Name + " WHERE ID=@ID", new SQLiteParameter("@ID", GetValue(entity, "ID")));
         }
         #endregion
     }
