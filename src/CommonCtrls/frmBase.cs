@@ -132,7 +132,7 @@ namespace CommonCtrls
             return sb.ToString();
         }
 
-        static void CheckInput(Control parent, StringBuilder sb)
+        internal static void CheckInput(Control parent, StringBuilder sb)
         {
             foreach (Control c in parent.Controls)
             {

@@ -1,3 +1,4 @@
+using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PIS.Entities;
@@ -54,6 +55,14 @@ namespace CommonCtrls.BaseCtrls
                 else
                     SetInputsEnabled(c, enabled);
             }
+        }
+
+        /// <summary>控件内必填（IsMustInput）而未填的输入项的提示，逐行拼接；全部已填返回空串</summary>
+        public virtual string CheckInputMsg()
+        {
+            StringBuilder sb = new StringBuilder();
+            frmBase.CheckInput(this, sb);
+            return sb.ToString();
         }
     }
 }
