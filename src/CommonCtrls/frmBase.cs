@@ -127,6 +127,12 @@ namespace CommonCtrls
         /// <summary>container 内 IsMustInput 且为空的输入控件的 MustInputMsg，逐行拼接；全部已填返回空串</summary>
         public string CheckInputMsg(Control container)
         {
+            return InputMsg(container);
+        }
+
+        /// <summary>同 CheckInputMsg，另含 container 内业务控件（BCUserControl.CheckInputMsg，如仓库、数量）的检查</summary>
+        internal static string InputMsg(Control container)
+        {
             StringBuilder sb = new StringBuilder();
             CheckInput(container, sb);
             return sb.ToString();
@@ -143,10 +149,11 @@ namespace CommonCtrls
                     {
                         PropertyInfo msg = c.GetType().GetProperty("MustInputMsg");
                         string m = msg == null ? null : msg.GetValue(c, null) as string;
-                        sb.AppendLine(string.IsNullOrEmpty(m) ? "[" + c.Name + "]不能为空！" : m);
+                        sb.AppendLine(string.IsNullOrEmpty(m) ? "[" + c.Name + "]不能为空！" : m.EndsWith("！") ? m : m + "不能为空！");
                     }
                     continue;
                 }
+                if (c.Visible && c is BaseCtrls.BCUserControl) sb.Append(((BaseCtrls.BCUserControl)c).CheckInputMsg());
                 CheckInput(c, sb);
             }
         }

@@ -42,6 +42,9 @@ namespace DrabeVia
             // 许可证/备案证明申请
             // 证件管理
             // 入库备案
+            Tuple.Create<string, string, Func<Form>>("入库备案", "生产入库", () => new BaoBei_ShengChanRuKu_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "增溢入库", () => new BaoBei_Increase_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "期初化学品", () => new frmBeginChemicals()),
             // 出库备案
             Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),
             Tuple.Create<string, string, Func<Form>>("库存", "仓库列表", () => new frmStorageList()),
