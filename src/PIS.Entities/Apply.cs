@@ -66,6 +66,7 @@ namespace PIS.Entities
         public string SELL_NAME { get; set; }
         public string TA_BUYLICENSE_NO { get; set; }
         public string TRANSFER_TYPE { get; set; }
+        public string TA_AGENT_NAME { get; set; }
         public string ECC_PC_CATE_CODE { get; set; }
         public string ECC_PC_CATE_NAME { get; set; }
         public decimal ECC_QTY { get; set; }
@@ -169,6 +170,30 @@ namespace PIS.Entities
         public string QTY { get; set; }
         public string RECEIVE_NAME { get; set; }
         public DateTime APPLYDATE { get; set; }
+    }
+
+    /// <summary>废料回购申请（Apply_WasteReturnEdit 的各项）</summary>
+    public class APPLY_WASTERETURN
+    {
+        public string ID { get; set; }
+        public string EM_ID { get; set; }
+        public string SEQ_NO { get; set; }
+        public string STATUS { get; set; }
+        public string UPLOAD_STATUS { get; set; }
+        public string PC_CATE_CODE { get; set; }
+        public string PC_CATE_NAME { get; set; }
+        public decimal PC_QTY { get; set; }
+        public string PC_UNIT { get; set; }
+        public decimal VALID_TIMES { get; set; }
+        public string APPLY_NAME { get; set; }
+        public string ATTN_NAME { get; set; }
+        public string ATTN_PHONE { get; set; }
+        public string LR_NAME { get; set; }
+        public string PURPOSE { get; set; }
+        public string CONTRACT_NO { get; set; }
+        public string REMARK { get; set; }
+        public DateTime APPLYDATE { get; set; }
+        public string STRSTATUS => Disp.Name(STATUS);
     }
 
     public class VL_ZALL_LIST_APPLY

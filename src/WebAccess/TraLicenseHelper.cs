@@ -8,12 +8,27 @@ namespace WebAccess
     {
         public static readonly TraLicenseHelper Default = new TraLicenseHelper(null);
 
-        public TraLicenseHelper(object owner) : base(owner) { }
+        public TraLicenseHelper(object owner) : base(owner)
+        {
+            WithChildren = true;
+        }
 
         /// <summary>许可证/备案证明（VL_X_LICENSE）</summary>
         public List<object> QueryLicense(string where)
         {
             return Select(typeof(VL_X_LICENSE), where, null);
+        }
+
+        /// <summary>取回平台下发的相关证件（登录后的增量数据），经 OnQueryEnd 返回带相关证件的申请</summary>
+        public void GetOnDownLoadStuffTra(string where)
+        {
+            RunAsync(() => { GetUpdatedBRdata(); return new List<object> { GetApply(where) }.FindAll(o => o != null); });
+        }
+
+        /// <summary>保存下载的相关证件</summary>
+        public bool SaveDownLoadStuffTra(object apply)
+        {
+            return Save1(apply, null);
         }
     }
 }

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using PIS.Entities;
+
+namespace WebAccess
+{
+    /// <summary>调剂证明申请：列表读 VL_ADJLICENSE_APPLY，写 BS_ADJLICENSE_APPLY 及其相关证件</summary>
+    public class AdjLicenseHelper : WebAccessBase<VL_ADJLICENSE_APPLY, BS_ADJLICENSE_APPLY>
+    {
+        public static readonly AdjLicenseHelper Default = new AdjLicenseHelper(null);
+
+        public AdjLicenseHelper(object owner) : base(owner)
+        {
+            WithChildren = true;
+        }
+
+        /// <summary>许可证/备案证明（VL_X_LICENSE）</summary>
+        public List<object> QueryLicense(string where)
+        {
+            return Select(typeof(VL_X_LICENSE), where, null);
+        }
+    }
+}
