@@ -40,6 +40,7 @@ namespace DrabeVia
         private static readonly Tuple<string, string, Func<Form>>[] MenuItems =
         {
             // 许可证/备案证明申请
+            Tuple.Create<string, string, Func<Form>>("许可申请", "废料回购申请", () => new Apply_WasteReturnList()),
             // 证件管理
             // 入库备案
             Tuple.Create<string, string, Func<Form>>("入库备案", "生产入库", () => new BaoBei_ShengChanRuKu_List()),

@@ -49,7 +49,7 @@ namespace DrabeVia
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
 
             string filter = ucDateQueryControl1.GetQueryFilter("APPLYDATE");
-            filter += "AND BA_TYPE = '0403'";
+            filter += " AND BA_TYPE = '0403'";
 
             if (InvokeRequired)
             {

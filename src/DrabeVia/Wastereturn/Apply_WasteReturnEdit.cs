@@ -7,7 +7,7 @@ using KernelUtils;
 
 namespace DrabeVia
 {
-    public class Apply_WasteReturnEdit:frmBase
+    public partial class Apply_WasteReturnEdit:frmBase
     {
         private System.ComponentModel.IContainer components;
         private CustChemicalCombox custChemicalCombox1;
@@ -35,6 +35,7 @@ namespace DrabeVia
         public Apply_WasteReturnEdit(object ob)
         {
             InitializeComponent();
+            ShowForm(ob as PIS.Entities.APPLY_WASTERETURN);
         }
 
         /// <summary>

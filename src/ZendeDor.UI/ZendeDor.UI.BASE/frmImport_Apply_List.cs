@@ -54,7 +54,7 @@ namespace DrabeVia
         {
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string filter = this.ucDateQueryControl1.GetQueryFilter("APPLYDATE");
-            filter += "AND BA_TYPE = '0402'";
+            filter += " AND BA_TYPE = '0402'";
             if (this.InvokeRequired)
             {
                 this.BeginInvoke(new BindData(BindData));
