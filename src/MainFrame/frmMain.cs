@@ -40,6 +40,7 @@ namespace DrabeVia
         private static readonly Tuple<string, string, Func<Form>>[] MenuItems =
         {
             // 许可证/备案证明申请
+            Tuple.Create<string, string, Func<Form>>("许可申请", "废料回购申请", () => new Apply_WasteReturnList()),
             // 证件管理
             Tuple.Create<string, string, Func<Form>>("许可证", "许可证查询打印", () => new Check_MyCertsList()),
             Tuple.Create<string, string, Func<Form>>("许可证", "许可证核销", () => new CancelAfterVerification_List()),
@@ -48,6 +49,9 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("许可证", "运输许可证续表打印", () => new trafrmXuBiaoPrint()),
             Tuple.Create<string, string, Func<Form>>("许可证", "运输备案证明续表打印", () => new trafrmXuBiaoPrintThree()),
             // 入库备案
+            Tuple.Create<string, string, Func<Form>>("入库备案", "生产入库", () => new BaoBei_ShengChanRuKu_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "增溢入库", () => new BaoBei_Increase_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "期初化学品", () => new frmBeginChemicals()),
             // 出库备案
             Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),
             Tuple.Create<string, string, Func<Form>>("库存", "仓库列表", () => new frmStorageList()),
