@@ -231,6 +231,7 @@ namespace CommonCtrls
 
         public void ClearColumn()
         {
+            items = new List<object>(); // 行随列一起清除
             PopulateData(new List<DataGridColumns>());
         }
 

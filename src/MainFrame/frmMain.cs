@@ -43,8 +43,12 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("许可申请", "废料回购申请", () => new Apply_WasteReturnList()),
             // 证件管理
             Tuple.Create<string, string, Func<Form>>("许可证", "许可证查询打印", () => new Check_MyCertsList()),
+            Tuple.Create<string, string, Func<Form>>("许可证", "许可证注销", () => new CancellationsList()),
             Tuple.Create<string, string, Func<Form>>("许可证", "许可证核销", () => new CancelAfterVerification_List()),
             Tuple.Create<string, string, Func<Form>>("许可证", "申请撤销", () => new FailsToSubmit_CertsList()),
+            Tuple.Create<string, string, Func<Form>>("许可证", "购买证使用情况", () => new frmBuyCertificateUse(SysEnums.BR_Type.COMPANY_LICENSE)),
+            Tuple.Create<string, string, Func<Form>>("许可证", "运输证使用情况", () => new frmBuyCertificateUse(SysEnums.BR_Type.TRANSPORT)),
+            Tuple.Create<string, string, Func<Form>>("许可证", "调剂证明使用情况", () => new frmBuyCertificateUse(SysEnums.BR_Type.ADJUST)),
             Tuple.Create<string, string, Func<Form>>("许可证", "购买许可证续表打印", () => new frmXuBiaoPrint()),
             Tuple.Create<string, string, Func<Form>>("许可证", "运输许可证续表打印", () => new trafrmXuBiaoPrint()),
             Tuple.Create<string, string, Func<Form>>("许可证", "运输备案证明续表打印", () => new trafrmXuBiaoPrintThree()),

@@ -85,6 +85,9 @@ namespace DrabeVia.Tests
         static void Close(frmMain m)
         {
             Statics.IsExit = true;
+            // let the periodic upload thread see IsExit and end before the next test switches the database
+            var sw = Stopwatch.StartNew();
+            Ui.WaitFor(() => Statics.SynIntervalTime > 0 || sw.ElapsedMilliseconds > 1500);
             m.Dispose();
             AppState.Reset();
         }
@@ -340,6 +343,147 @@ namespace DrabeVia.Tests
                         "编号为[" + revoked + "]" + m + "已经被撤销，请检查！",
                         "编号为[" + unknown + "]" + m + "不存在或不是本单位申请的！",
                     }, d.Messages);
+                }
+            }
+            finally { Close(main); }
+        });
+    
+        [Fact]
+        public void CancellationOfUnusedLicenceIsFiledAndUploaded() => Ui.Run(() =>
+        {
+            Db.Demo();
+            string no = Unique("GM"), rainbow = Unique("CH");
+            Issue(no, security: rainbow);
+            var main = LogOn(upload: true);
+            try
+            {
+                using (var d = new Dialogs())
+                {
+                    var list = Menu(main, "许可证注销");
+                    d.When<DoCancellation>(e =>
+                    {
+                        Ui.Field<BCTextBox>(e, "bcCode").Text = rainbow;
+                        Ui.Click(Ui.Field<Control>(e, "bcButton1"));
+                        Ui.Field<BCMemoEdit>(e, "tbCause").Text = "不再购买";
+                        Submit(e);
+                    });
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Assert.Equal("提交成功！", d.Messages.Last());
+                    Ui.WaitFor(() => Ui.Shows(list, rainbow));
+                    Assert.Equal(no + "|8001|丙酮", Db.Scalar("SELECT LICENSE_NO||'|'||TYPE||'|'||BS_PC_CATE_NAME FROM BS_LOGOUT_APPLY WHERE SECURITYNUMBER='" + rainbow + "'"));
+                    Uploaded("BS_LOGOUT_APPLY", "SECURITYNUMBER='" + rainbow + "'");
+                }
+            }
+            finally { Close(main); }
+        });
+
+        [Fact]
+        public void CancellationIsRefusedForUsedCancelledVoidedOrPendingLicences() => Ui.Run(() =>
+        {
+            Db.Demo();
+            string cancelled = Unique("CH"), used = Unique("CH"), pending = Unique("CH"), unknown = Unique("CH"), voided = Unique("GM");
+            Issue(Unique("GM"), status: "9203", security: cancelled);
+            string usedNo = Unique("GM");
+            Issue(usedNo, security: used);
+            UsedBy(usedNo);
+            Issue(Unique("GM"), security: pending);
+            Platform("BS_LOGOUT_APPLY", new Dictionary<string, object> { ["ID"] = Guid.NewGuid().ToString(), ["SECURITYNUMBER"] = pending, ["STATUS"] = "9104", ["SEQ_NO"] = Unique("ZX") });
+            Issue(voided, status: "9207");
+            var main = LogOn();
+            try
+            {
+                using (var d = new Dialogs())
+                {
+                    var list = Menu(main, "许可证注销");
+                    foreach (string code in new[] { cancelled, used, pending, unknown, voided })
+                    {
+                        d.When<DoCancellation>(e =>
+                        {
+                            bool byNumber = code == voided;
+                            Ui.Field<BCTextBox>(e, byNumber ? "tbCertNumber" : "bcCode").Text = code;
+                            Ui.Click(Ui.Field<Control>(e, byNumber ? "btnCheck" : "bcButton1"));
+                            Ui.Field<BCMemoEdit>(e, "tbCause").Text = "注销";
+                            Submit(e);
+                            e.Close();
+                        });
+                        Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    }
+                    string m = "]的彩虹号", refused = "请检查许可证/备案证明编号或彩虹号！";
+                    Assert.Equal(new[]
+                    {
+                        "编号为[" + cancelled + m + "已被注销，请检查！", refused, "提交失败！",
+                        "编号为[" + used + m + "已经使用，无法注销，请进行核销！", refused, "提交失败！",
+                        "编号为[" + pending + m + "已经在申请注销中，请等待审批！", refused, "提交失败！",
+                        "编号为[" + unknown + m + "不存在或不是本单位申请的！", refused, "提交失败！",
+                        "编号为[" + voided + "]的许可证/备案证明已作废，无需再注销！", refused, "提交失败！",
+                    }, d.Messages);
+                    Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM BS_LOGOUT_APPLY WHERE REASON='注销'"));
+                }
+            }
+            finally { Close(main); }
+        });
+
+        [Fact]
+        public void UsageReportSumsWhatEachLicenceAllowedAndWhatWasUsed() => Ui.Run(() =>
+        {
+            Db.Demo();
+            string batch = Unique("U"), buy = batch + "GM1", done = batch + "GM2", tra = batch + "YS1";
+            Issue(buy, qty: 100);
+            Issue(done, status: "9204");
+            Issue(tra, type: "8002", tdc: buy, qty: 60);
+            UsedBy(buy);
+            Platform("BS_WAREHOUSE_INPUT", new Dictionary<string, object>
+            {
+                ["ID"] = Guid.NewGuid().ToString(), ["WII_TYPE"] = "0702", ["WII_QTY"] = 25, ["WII_LICENSE_NO"] = buy, ["WII_TUNIT_LICENSE_NO"] = tra, ["STATUS"] = "9106"
+            });
+            var main = LogOn();
+            try
+            {
+                Func<Form, List<Dictionary<string, string>>> query = f =>
+                {
+                    var panel = new[] { "ucSenQueryCertRepW1", "ucSenQueryCertRep1" }.Select(n => Ui.Field<Control>(f, n)).Single(p => p.Visible);
+                    Descendants(panel).OfType<TextBox>().First().Text = batch;
+                    Ui.Click(Ui.Field<Control>(f, "btnQuery"));
+                    return Ui.Rows(Ui.Grid(f));
+                };
+                var report = Menu(main, "购买证使用情况");
+                var rows = query(report);
+                Assert.Equal(new[] { buy, done }, rows.Select(r => r["LICENSE_NO"]).OrderBy(x => x));
+                var row = rows.Single(r => r["LICENSE_NO"] == buy);
+                Assert.Equal("100|60|65|未使用", row["AGREEQTY"] + "|" + row["TRA_AGREE"] + "|" + row["AGREEQTY_INPUT"] + "|" + row["STRLSTATUS"]);
+                Assert.Equal("已核销数：1个", Ui.Field<BCLabel>(report, "lblCheck").Text);
+                Assert.Equal("未核销数：1个", Ui.Field<BCLabel>(report, "lblNoCheck").Text);
+
+                rows = query(Menu(main, "运输证使用情况"));
+                Assert.Equal(tra + "|" + buy + "|60|25", string.Join("|", rows.Select(r => r["LICENSE_NO"] + "|" + r["BR_LICENSE_NO"] + "|" + r["AGREE_QTY"] + "|" + r["INPUT_QTY"])));
+                Assert.Empty(query(Menu(main, "调剂证明使用情况")));
+            }
+            finally { Close(main); }
+        });
+
+        [Theory]
+        [InlineData("购买许可证续表打印")]
+        [InlineData("运输许可证续表打印")]
+        [InlineData("运输备案证明续表打印")]
+        public void ContinuationSheetOpensPrintsAndSaves(string item) => Ui.Run(() =>
+        {
+            Db.Demo();
+            var main = LogOn();
+            try
+            {
+                using (var d = new Dialogs())
+                {
+                    var sheet = Menu(main, item);
+                    Assert.Single(Descendants(Ui.Field<UC_PDFControl_Adobe>(sheet, "uC_PDFControl_Adobe1")).OfType<PictureBox>());
+                    if (new PrinterSettings().IsValid)
+                    {
+                        var before = Directory.Exists(PrintedFolder) ? Directory.GetFiles(PrintedFolder) : new string[0];
+                        Ui.Click(Ui.Field<Control>(sheet, "btnPrint"));
+                        Ui.WaitFor(() => Directory.Exists(PrintedFolder) && Directory.GetFiles(PrintedFolder).Except(before).Any());
+                    }
+                    d.SaveAs = Path.Combine(Path.GetDirectoryName(Statics.LocalDBFile), "sheet.pdf");
+                    Ui.Click(Ui.Field<Control>(sheet, "btnSave"));
+                    Assert.Equal(1, PdfPages(d.SaveAs));
                 }
             }
             finally { Close(main); }
