@@ -24,7 +24,7 @@ namespace DrabeVia.Tests
         /// <summary>A row the platform sends the demo enterprise (issued, or changed by the authority), with its change stamp.</summary>
         static void Platform(string table, Dictionary<string, object> row)
         {
-            row["EM_ID"] = "E0001";
+            if (!row.ContainsKey("PID")) row["EM_ID"] = "E0001"; // child rows (PID) belong to their parent
             using (var c = new SQLiteConnection("Data Source=" + ServerDb))
             {
                 c.Open();
@@ -190,6 +190,36 @@ namespace DrabeVia.Tests
             finally { Close(main); }
         });
     
+        [Fact]
+        public void VoidedLicenceCannotBePrintedOrSaved() => Ui.Run(() =>
+        {
+            Db.Demo();
+            string no = Unique("GM");
+            Issue(no, pdf: Pdf("VOID " + no), status: "9109");
+            var main = LogOn();
+            try
+            {
+                using (var d = new Dialogs())
+                {
+                    var list = Menu(main, "许可证查询打印");
+                    Ui.WaitFor(() => Ui.Shows(list, no));
+                    bool? print = null, save = null;
+                    int pages = -1;
+                    d.When<Check_MyCertEdit>(e =>
+                    {
+                        print = Ui.Field<Control>(e, "btnPrint").Enabled;
+                        save = Ui.Field<Control>(e, "btnSaveToFile").Enabled;
+                        pages = Descendants(Ui.Field<UC_PDFControl_Adobe>(e, "uC_PDFControl_Adobe1")).OfType<PictureBox>().Count();
+                        e.Close();
+                    });
+                    Ui.ClickRowButton(Ui.Grid(list), no, "edit");
+                    Assert.Equal("此证件不能打印，请检查其状态！", d.Messages.Single());
+                    Assert.Equal((false, false, 0), (print, save, pages));
+                }
+            }
+            finally { Close(main); }
+        });
+
         /// <summary>Used licences: one filed as used by an approved inbound filing that came down from the platform.</summary>
         static void UsedBy(string no) => Platform("BS_WAREHOUSE_INPUT", new Dictionary<string, object>
         {
@@ -375,7 +405,50 @@ namespace DrabeVia.Tests
                 }
             }
             finally { Close(main); }
+
+            // the authority approves it on the platform; at the next logon the application shows the decision
+            string id = Db.Scalar("SELECT ID FROM BS_LOGOUT_APPLY WHERE SECURITYNUMBER='" + rainbow + "'");
+            Decide("BS_LOGOUT_APPLY", id, "9106");
+            Platform("BS_LICENSE_APPROVAL", new Dictionary<string, object>
+            {
+                ["ID"] = Guid.NewGuid().ToString(), ["PID"] = id, ["RESULT"] = 1, ["COMMENTS"] = "同意注销", ["DEPT_NAME"] = "示范市公安局", ["USER_NAME"] = "王警官",
+                ["CREATEDATE"] = "2024-07-01 10:00:00"
+            });
+            main = LogOn();
+            try
+            {
+                using (var d = new Dialogs())
+                {
+                    var list = Menu(main, "许可证注销");
+                    Ui.WaitFor(() => Ui.Rows(Ui.Grid(list)).Any(r => r["SECURITYNUMBER"] == rainbow && r["STATUSSTR"] == "已批准"));
+                    string[] flow = null;
+                    d.When<DoCancellation>(e =>
+                    {
+                        flow = Descendants(Ui.Field<Control>(e, "ucApprovalFlow1")).OfType<ListView>().Single().Items.Cast<ListViewItem>()
+                            .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(4).Select(x => x.Text))).ToArray();
+                        e.Close();
+                    });
+                    Ui.ClickRowButton(Ui.Grid(list), rainbow, "edit");
+                    Assert.Equal(new[] { "示范市公安局|王警官|通过|同意注销" }, flow);
+                }
+            }
+            finally { Close(main); }
         });
+
+        /// <summary>The authority decides an uploaded record on the platform: its new status, stamped as changed.</summary>
+        static void Decide(string table, string id, string status)
+        {
+            using (var c = new SQLiteConnection("Data Source=" + ServerDb))
+            {
+                c.Open();
+                var cmd = new SQLiteCommand("UPDATE " + table + " SET STATUS=@S WHERE ID=@ID;UPDATE PIS_CHANGE SET CHANGED=@NOW WHERE TABLE_NAME=@T AND ROW_ID=@ID", c);
+                cmd.Parameters.AddWithValue("@S", status);
+                cmd.Parameters.AddWithValue("@ID", id);
+                cmd.Parameters.AddWithValue("@T", table);
+                cmd.Parameters.AddWithValue("@NOW", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                cmd.ExecuteNonQuery();
+            }
+        }
 
         [Fact]
         public void CancellationIsRefusedForUsedCancelledVoidedOrPendingLicences() => Ui.Run(() =>
