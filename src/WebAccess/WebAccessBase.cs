@@ -142,7 +142,9 @@ namespace WebAccess
                 bool exists = !string.IsNullOrEmpty(id) && SqliteHelper.ExecuteDataTable(
                     "SELECT 1 FROM " + table + " WHERE ID=@ID", new SQLiteParameter("@ID", id)).Rows.Count > 0;
                 if (string.IsNullOrEmpty(id)) SetValue(entity, "ID", Guid.NewGuid().ToString());
-                if (!exists && GetValue(entity, "CREATEDATE") is DateTime d && d.Year == 1) SetValue(entity, "CREATEDATE", DateTime.Now);
+                // 新记录的登记日期、申请日期（窗体未填时）取保存时刻
+                foreach (string date in new[] { "CREATEDATE", "APPLYDATE" })
+                    if (!exists && GetValue(entity, date) is DateTime d && d.Year == 1) SetValue(entity, date, DateTime.Now);
                 if (cols.ContainsKey("STATUS"))
                 {
                     string status = GetValue(entity, "STATUS") as string;

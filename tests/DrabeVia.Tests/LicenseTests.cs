@@ -337,6 +337,7 @@ namespace DrabeVia.Tests
                     Assert.Equal("提交成功！", d.Messages.Last());
                     Ui.WaitFor(() => Ui.Shows(list, seq));
                     Assert.Equal("30", Db.Scalar("SELECT BS_PC_QTY FROM BS_APPLY_REVOKED WHERE BS_SEQ_NO='" + seq + "'"));
+                    Assert.StartsWith(DateTime.Today.ToString("yyyy-MM-dd"), Ui.Rows(Ui.Grid(list)).Single(r => r["BS_SEQ_NO"] == seq)["APPLYDATE"]);
                     Uploaded("BS_APPLY_REVOKED", "BS_SEQ_NO='" + seq + "'");
                 }
             }
