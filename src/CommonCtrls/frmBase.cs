@@ -153,8 +153,11 @@ namespace CommonCtrls
                     }
                     continue;
                 }
-                if (c.Visible && c is BaseCtrls.BCUserControl) sb.Append(((BaseCtrls.BCUserControl)c).CheckInputMsg());
-                CheckInput(c, sb);
+                if (c is BaseCtrls.BCUserControl)
+                {
+                    if (c.Visible) sb.Append(((BaseCtrls.BCUserControl)c).CheckInputMsg());
+                }
+                else CheckInput(c, sb);
             }
         }
 

@@ -45,12 +45,6 @@ namespace CommonCtrls.BaseCtrls
             SetEnabled(enabled);
         }
 
-        /// <summary>未填好的必填项的提示（逐行），没有为空串；frmBase.CheckInputMsg 检查容器时也调用</summary>
-        public virtual string CheckInputMsg()
-        {
-            return "";
-        }
-
         /// <summary>把 parent 下的编辑控件、按钮设为 enabled（面板、标签等容器只向下递归）；frmBase.SetEnabled 也用它</summary>
         protected internal static void SetInputsEnabled(Control parent, bool enabled)
         {
@@ -63,7 +57,7 @@ namespace CommonCtrls.BaseCtrls
             }
         }
 
-        /// <summary>控件内必填（IsMustInput）而未填的输入项的提示，逐行拼接；全部已填返回空串</summary>
+        /// <summary>控件内必填（IsMustInput）而未填的输入项的提示，逐行拼接；全部已填返回空串（frmBase.CheckInputMsg 检查容器时也调用）</summary>
         public virtual string CheckInputMsg()
         {
             StringBuilder sb = new StringBuilder();
