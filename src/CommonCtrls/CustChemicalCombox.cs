@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data.SQLite;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -23,6 +25,21 @@ namespace CommonCtrls
             lock (StaticData.Chemicals_Self)
             {
                 foreach (List<SYS_CHEMICALS_CATE> l in StaticData.Chemicals_Self.Values) Properties.Items.AddRange(l.ToArray());
+            }
+        }
+
+        /// <summary>显示记录中的化学品；不在本企业品种中的（历史记录）按 Tag 的代码补入列表</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (!string.IsNullOrEmpty(value) && !Properties.Items.Cast<object>().Any(i => i.ToString() == value))
+                {
+                    string[] tag = Convert.ToString(Tag).Split('|');
+                    Properties.Items.Add(new SYS_CHEMICALS_CATE { CC_NAME = value, CC_CODE = tag.Length > 1 ? tag[1] : null });
+                }
+                base.Text = value;
             }
         }
 

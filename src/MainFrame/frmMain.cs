@@ -42,7 +42,11 @@ namespace DrabeVia
             // 许可证/备案证明申请
             // 证件管理
             // 入库备案
+            Tuple.Create<string, string, Func<Form>>("入库备案", "购买入库", () => new BaoBei_RuKu_GouMai_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "生产入库", () => new BaoBei_ShengChanRuKu_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "退货入库", () => new BaoBei_RuKu_TuiHuo_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "调剂入库", () => new BaoBei_RuKu_TiaoJi_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "调拨入库", () => new BaoBei_Ruku_DiaoBo_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "增溢入库", () => new BaoBei_Increase_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "期初化学品", () => new frmBeginChemicals()),
             // 出库备案

@@ -142,6 +142,7 @@ namespace WebAccess
                 bool exists = !string.IsNullOrEmpty(id) && SqliteHelper.ExecuteDataTable(
                     "SELECT 1 FROM " + table + " WHERE ID=@ID", new SQLiteParameter("@ID", id)).Rows.Count > 0;
                 if (string.IsNullOrEmpty(id)) SetValue(entity, "ID", Guid.NewGuid().ToString());
+                if (cols.ContainsKey("EM_ID") && string.IsNullOrEmpty(GetValue(entity, "EM_ID") as string)) SetValue(entity, "EM_ID", Statics.EM_ID); // 本企业的记录
                 if (!exists && GetValue(entity, "CREATEDATE") is DateTime d && d.Year == 1) SetValue(entity, "CREATEDATE", DateTime.Now);
                 if (cols.ContainsKey("STATUS"))
                 {

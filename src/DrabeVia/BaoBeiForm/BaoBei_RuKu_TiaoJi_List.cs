@@ -56,7 +56,7 @@ namespace DrabeVia
             br = new WarehouseInputHelper(this );     
             br.OnQueryEnd += new KernelUtils.QueryEnd(br_OnQueryEnd);
 
-            string where = "";
+            string where = (Screen.PrimaryScreen.WorkingArea.Width <= 1024 ? ucSenQuery1 : ucSenQueryW1).GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME", "WII_FROM_NAME", "WII_PC_CATE_CODE", "SECURITYNUMBER", "STATUS");
             
                 where += " AND WII_TYPE='" + PIS.Utils.Helper.GetEnumStr(PIS.Utils.SysEnums.WarehouseInputType.INPUT_TRANSFER) + "'";
             

@@ -90,7 +90,7 @@ namespace DrabeVia
         {
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
 
-            string sWhere = "";
+            string sWhere = (Screen.PrimaryScreen.WorkingArea.Width <= 1024 ? ucSenQuery1 : ucSenQueryW1).GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME", "WII_FROM_NAME", "WII_PC_CATE_CODE", "SECURITYNUMBER", "STATUS");
 
             sWhere += " AND WII_TYPE='" + PIS.Utils.Helper.GetEnumStr(WarehouseInputType.ReturnWarehouseIn) + "'";
 
