@@ -25,6 +25,7 @@ namespace CommonCtrls
         public const string INPUT_DIAOBO = "0704";
         public const string INPUT_RETURN = "0705";
         public const string INPUT_INCREASE = "0706";
+        public const string INPUT_INSIDE = "0708";
         public const string OUTPUT_USE = "0801";
         public const string OUTPUT_SALED = "0802";
         public const string OUTPUT_ADJUST = "0803";

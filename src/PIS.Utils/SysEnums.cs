@@ -3,7 +3,7 @@ namespace PIS.Utils
     // 代码 = Helper.GetEnumStr(值)，4 位补零。CommonCtrls.TYPE_LIST 用同一套代码：
     // 入库 WII_TYPE: 0701 生产 INPUT_PRODUCTION (BXCP/电子化生产/ProductionLedger), 0702 购买 INPUT_BUY (Buy/Purchase/采购),
     //   0703 调剂 INPUT_ADJUST (INPUT_TRANSFER), 0704 调拨 INPUT_DIAOBO (IMPORT_TRANSFER), 0705 退货 INPUT_RETURN (ReturnWarehouseIn),
-    //   0706 增溢 INPUT_INCREASE (mp_QiTaRuKu), 0707 期初化学品
+    //   0706 增溢 INPUT_INCREASE (mp_QiTaRuKu), 0707 期初化学品, 0708 内部调拨 INPUT_INSIDE（调出仓库 WII_FROM_ID）
     // 出库 WO_TYPE: 0801 使用 OUTPUT_USE (ACCEPT/UseLeader), 0802 销售 OUTPUT_SALED (SELL_STOCK_OUT/SALE/ajEnterpriseSaled),
     //   0803 调剂 OUTPUT_ADJUST (Transfer), 0804 调拨 OUTPUT_DIAOBO (mp_DiaoBoChuKu), 0805 退货 OUTPUT_RETURN (退货), 0806 报损 OUTPUT_LOSS (报坏报损出库)
     public static class SysEnums
@@ -65,7 +65,8 @@ namespace PIS.Utils
             IMPORT_TRANSFER = 704,
             ReturnWarehouseIn = 705,
             mp_QiTaRuKu = 706,
-            期初化学品 = 707
+            期初化学品 = 707,
+            内部调拨 = 708
         }
 
         public enum WarehouseOutputType

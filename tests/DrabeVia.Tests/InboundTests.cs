@@ -250,7 +250,7 @@ namespace DrabeVia.Tests
         public void EachListShowsOnlyItsOwnType(string form, string type) => Ui.Run(() =>
         {
             Demo();
-            foreach (string t in new[] { "0701", "0702", "0703", "0704", "0705", "0706", "0707" }) Db.Move(true, t, "I" + t, 10, "2024-06-01 10:00:00");
+            foreach (string t in new[] { "0701", "0702", "0703", "0704", "0705", "0706", "0707", "0708" }) Db.Move(true, t, "I" + t, 10, "2024-06-01 10:00:00");
             var f = Ui.Open((Form)Activator.CreateInstance(typeof(frmMain).Assembly.GetType("DrabeVia." + form)));
             Ui.WaitFor(() => Ui.Shows(f, "I" + type));
             Assert.Single(Ui.Rows(Ui.Grid(f)));

@@ -39,7 +39,7 @@ namespace DrabeVia
             {
                 strWhere = strWhere + " AND ";
             }
-            strWhere += " WII_TYPE='" + TYPE_LIST.INPUT_BUY + "'";
+            strWhere += " WII_TYPE='" + TYPE_LIST.INPUT_INSIDE + "'";
             br.Query(strWhere);
         }
 
