@@ -85,6 +85,26 @@ namespace DrabeVia.Tests
         }
 
         [Fact]
+        public void InboundMenuOpensEachList() => Ui.Run(() =>
+        {
+            Db.Demo();
+            AppState.Reset();
+            new SplashHelper().LoadMainForm();
+            var main = Application.OpenForms.OfType<frmMain>().Last();
+            var menu = Ui.Field<MenuStrip>(main, "menuStrip1").Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "入库备案");
+            var opened = menu.DropDownItems.Cast<ToolStripItem>().Select(i =>
+            {
+                i.PerformClick();
+                Application.DoEvents();
+                return ((Form)Ui.Field<TabControl>(main, "tabForms").SelectedTab.Tag).GetType().Name;
+            }).ToArray();
+            Assert.Equal(new[] { "BaoBei_RuKu_GouMai_List", "BaoBei_ShengChanRuKu_List", "BaoBei_RuKu_TuiHuo_List", "BaoBei_RuKu_TiaoJi_List",
+                "BaoBei_Ruku_DiaoBo_List", "BaoBei_Increase_List", "frmBeginChemicals" }, opened);
+            main.Dispose();
+            AppState.Reset();
+        });
+
+        [Fact]
         public void ProductionInIsFiledAndListed() => Ui.Run(() =>
         {
             Demo();
