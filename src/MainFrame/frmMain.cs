@@ -55,6 +55,7 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("入库备案", "调剂入库", () => new BaoBei_RuKu_TiaoJi_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "调拨入库", () => new BaoBei_Ruku_DiaoBo_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "增溢入库", () => new BaoBei_Increase_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "内部调拨", () => new InsideAdjust_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "期初化学品", () => new frmBeginChemicals()),
             // 出库备案
             Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),

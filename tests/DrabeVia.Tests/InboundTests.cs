@@ -19,10 +19,6 @@ namespace DrabeVia.Tests
             ValidateId.frmLogon.LoadChemicalSelf();
         }
 
-        /// <summary>Clicks the save bar's own button (提交, 保存...).</summary>
-        static void Click(Form f, string button, string bar = "ucSaveControl1") =>
-            Ui.Click(Descendants(Ui.Field<UCSaveControl>(f, bar)).OfType<Button>().First(b => b.Text.StartsWith(button)));
-
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
 
@@ -74,11 +70,11 @@ namespace DrabeVia.Tests
         }
 
         /// <summary>Adds a filing through the list's 新增 and the edit form's 提交; returns the messages shown.</summary>
-        static System.Collections.Generic.List<string> Add<TEdit>(Form list, Action<TEdit> fill, string button = "提交") where TEdit : Form
+        static System.Collections.Generic.List<string> Add<TEdit>(Form list, Action<TEdit> fill, string button = "btnSubmit") where TEdit : Form
         {
             using (var d = new Dialogs())
             {
-                d.When<TEdit>(e => { fill(e); Click(e, button); if (e.Visible) e.Close(); });
+                d.When<TEdit>(e => { fill(e); Ui.SaveBar(e, button); if (e.Visible) e.Close(); });
                 Ui.Click(Ui.Grid(list).Buttons["add"]);
                 return d.Messages;
             }
@@ -99,7 +95,7 @@ namespace DrabeVia.Tests
                 return ((Form)Ui.Field<TabControl>(main, "tabForms").SelectedTab.Tag).GetType().Name;
             }).ToArray();
             Assert.Equal(new[] { "BaoBei_RuKu_GouMai_List", "BaoBei_ShengChanRuKu_List", "BaoBei_RuKu_TuiHuo_List", "BaoBei_RuKu_TiaoJi_List",
-                "BaoBei_Ruku_DiaoBo_List", "BaoBei_Increase_List", "frmBeginChemicals" }, opened);
+                "BaoBei_Ruku_DiaoBo_List", "BaoBei_Increase_List", "InsideAdjust_List", "frmBeginChemicals" }, opened);
             main.Dispose();
             AppState.Reset();
         });
@@ -115,7 +111,7 @@ namespace DrabeVia.Tests
                 {
                     Fill(e, "丙酮", 50);
                     Assert.Equal("李强", Ui.Field<BCTextBox>(e, "tbBaoGuanYuan").Text);
-                    Click(e, "提交");
+                    Ui.SaveBar(e, "btnSubmit");
                 });
                 Ui.Click(Ui.Grid(list).Buttons["add"]);
                 Ui.WaitFor(() => Ui.Shows(list, "丙酮"));
@@ -132,13 +128,13 @@ namespace DrabeVia.Tests
             Demo();
             Licence("8001", "GM001", "甲苯", "0301", 100);
             var list = Ui.Open(new BaoBei_RuKu_GouMai_List());
-            var m = Add<BaoBei_RuKu_GouMai>(list, e => { PickLicence(e, "baoBei_BuyLicence1", "GM001"); Input(e, 30); }, "保存");
+            var m = Add<BaoBei_RuKu_GouMai>(list, e => { PickLicence(e, "baoBei_BuyLicence1", "GM001"); Input(e, 30); }, "btnSave");
             Assert.Contains("保存成功！", m);
             Ui.WaitFor(() => Ui.Shows(list, "甲苯"));
             Assert.Equal("0702|0301|30|千克|一号仓库|9101", Row("WII_LICENSE_NO='GM001' AND WII_FROM_NAME='广州甲化工有限公司'"));
             using (var d = new Dialogs())
             {
-                d.When<BaoBei_RuKu_GouMai>(e => { Ui.Field<UCQty>(Ui.Field<Control>(e, "baoBei_BuyInputInfo1"), "ucQty1").Qty = 40; Click(e, "提交"); });
+                d.When<BaoBei_RuKu_GouMai>(e => { Ui.Field<UCQty>(Ui.Field<Control>(e, "baoBei_BuyInputInfo1"), "ucQty1").Qty = 40; Ui.SaveBar(e, "btnSubmit"); });
                 Ui.ClickRowButton(Ui.Grid(list), "甲苯", "edit");
                 Assert.Contains("提交成功！", d.Messages);
             }
@@ -218,6 +214,41 @@ namespace DrabeVia.Tests
         });
 
         [Fact]
+        public void InternalMoveIsFiledShownAndMovesStock() => Ui.Run(() =>
+        {
+            Demo();
+            string w1 = Db.Scalar("SELECT ID FROM BS_WAREHOUSE_INFO WHERE WI_NAME='一号仓库'");
+            Db.Sql("INSERT INTO BS_WAREHOUSE_INFO (ID,EM_ID,WI_NAME,WI_STATUS,WI_CUSTODIAN_NAME,STATUS) VALUES ('W2','" + Statics.EM_ID + "','二号仓库',1,'王五','9106')");
+            Db.Sql("INSERT INTO BS_WAREHOUSE_INPUT (ID,EM_ID,WI_ID,WI_NAME,WII_TYPE,WII_PC_CATE_CODE,WII_PC_CATE_NAME,WII_QTY,WII_UNIT,STATUS) VALUES "
+                + "('I0','" + Statics.EM_ID + "','" + w1 + "','一号仓库','0702','0301','甲苯',100,'千克','9106')");
+            var list = Ui.Open(new InsideAdjust_List());
+            Assert.Contains("提交成功！", Add<InsideAdjust_Edit>(list, e =>
+            {
+                Fill(e, "甲苯", 30);
+                PickWarehouse(e, "二号仓库", "select_Storage2");
+                string[] boxes = { "bcTextBox2", "bcTextBox3", "bcTextBox4", "bcTextBox5" }, values = { "YS009", "仓库整理", "张明", "无" };
+                for (int i = 0; i < boxes.Length; i++) Ui.Field<BCTextBox>(e, boxes[i]).Text = values[i];
+                Ui.Field<BCDataTimePicker>(e, "bcDataTimePicker1").Text = "2024-06-01";
+                Ui.Field<BCDataTimePicker>(e, "bcDataTimePicker2").Text = "2024-06-02";
+            }));
+            Ui.WaitFor(() => Ui.Shows(list, "二号仓库"));
+            Assert.Equal("0708|0301|30|千克|二号仓库|9102", Row("WII_FROM_ID='" + w1 + "' AND WII_CUSTODIAN='仓库整理'"));
+            string shown = null;
+            using (var d = new Dialogs())
+            {
+                d.When<InsideAdjust_Edit>(e => { shown = Ui.Field<Select_Storage>(e, "select_Storage1").SelectText + Ui.Field<UCQty>(e, "ucQty1").Qty; e.Close(); });
+                Ui.ClickRowButton(Ui.Grid(list), "二号仓库", "edit");
+            }
+            Assert.Equal("一号仓库30", shown);
+            Db.Sql("UPDATE BS_WAREHOUSE_INPUT SET STATUS='9106'");
+            var stock = Ui.Open(new frmStorelist());
+            Ui.WaitFor(() => Ui.Shows(stock, "甲苯"));
+            Assert.Equal(new[] { "一号仓库70", "二号仓库30" }, Ui.Rows(Ui.Grid(stock)).Select(r => r["WI_NAME"] + r["QTY"]).OrderBy(x => x));
+            stock.Dispose();
+            list.Dispose();
+        });
+
+        [Fact]
         public void WarehouseNotReportedOrLockedIsRefused() => Ui.Run(() =>
         {
             Demo();
@@ -231,7 +262,7 @@ namespace DrabeVia.Tests
                     Fill(e, "丙酮", 5, "三号仓库");
                     left = Ui.Field<Select_Storage>(e, "select_Storage1").SelectText;
                     PickWarehouse(e, "二号仓库");
-                    Click(e, "提交");
+                    Ui.SaveBar(e, "btnSubmit");
                     e.Close();
                 });
                 new BaoBei_ShengChanRuKu(null).ShowDialog();
@@ -249,9 +280,9 @@ namespace DrabeVia.Tests
             Db.Sql("INSERT INTO BS_WAREHOUSE_INPUT (ID,WII_TYPE,WII_LICENSE_NO,WII_QTY,STATUS) VALUES ('I1','0702','GM002',90,'9106')");
             using (var d = new Dialogs())
             {
-                d.When<BaoBei_ShengChanRuKu>(e => { Fill(e, "丙酮", 0, null); Click(e, "提交"); e.Close(); });
+                d.When<BaoBei_ShengChanRuKu>(e => { Fill(e, "丙酮", 0, null); Ui.SaveBar(e, "btnSubmit"); e.Close(); });
                 new BaoBei_ShengChanRuKu(null).ShowDialog();
-                d.When<BaoBei_RuKu_GouMai>(e => { PickLicence(e, "baoBei_BuyLicence1", "GM002"); Input(e, 11); Click(e, "提交"); e.Close(); });
+                d.When<BaoBei_RuKu_GouMai>(e => { PickLicence(e, "baoBei_BuyLicence1", "GM002"); Input(e, 11); Ui.SaveBar(e, "btnSubmit"); e.Close(); });
                 new BaoBei_RuKu_GouMai(null).ShowDialog();
                 Assert.Equal(new[] { "数量必须大于0！\r\n仓库不能为空！\r\n保管员不能为空！", "提交失败！", "购买数量不能大于证明剩余数量10！", "提交失败！" },
                     d.Messages.Select(m => m.Trim()));
@@ -267,6 +298,7 @@ namespace DrabeVia.Tests
         [InlineData("BaoBei_Ruku_DiaoBo_List", "0704")]
         [InlineData("BaoBei_Increase_List", "0706")]
         [InlineData("frmBeginChemicals", "0707")]
+        [InlineData("InsideAdjust_List", "0708")]
         public void EachListShowsOnlyItsOwnType(string form, string type) => Ui.Run(() =>
         {
             Demo();
