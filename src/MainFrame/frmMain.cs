@@ -46,6 +46,8 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("入库备案", "增溢入库", () => new BaoBei_Increase_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "期初化学品", () => new frmBeginChemicals()),
             // 出库备案
+            Tuple.Create<string, string, Func<Form>>("出库备案", "使用出库", () => new BaoBei_ChuKu_ShiYong_List()),
+            Tuple.Create<string, string, Func<Form>>("出库备案", "报损出库", () => new BaoBei_Loss_List()),
             Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),
             Tuple.Create<string, string, Func<Form>>("库存", "仓库列表", () => new frmStorageList()),
             Tuple.Create<string, string, Func<Form>>("库存", "库存变更记录", () => new WarehouseStore_ChangedLog()),

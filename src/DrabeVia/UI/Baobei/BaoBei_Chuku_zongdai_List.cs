@@ -82,11 +82,11 @@ namespace DrabeVia
             string strFilter = "";
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)
             {
-                strFilter = ucSenQueryProIn1.GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
+                strFilter = ucSenQueryProIn1.GetQueryFilter("CREATEDATE", "WO_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
             }
             else
             {
-                strFilter = ucSenQueryProInW1.GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
+                strFilter = ucSenQueryProInW1.GetQueryFilter("CREATEDATE", "WO_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
             }
 
             strFilter = strFilter + " AND WO_TYPE='" + SysEnums.WarehouseOutputType.ACCEPT.GetEnumStr() + "' AND (ISDELETE<>1 OR ISDELETE IS NULL)";

@@ -68,9 +68,9 @@ namespace DrabeVia
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string filter = "";
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)
-                filter = this.ucSenQueryProIn1.GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
+                filter = this.ucSenQueryProIn1.GetQueryFilter("CREATEDATE", "WO_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
             else
-                filter = this.ucSenQueryProInW1.GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
+                filter = this.ucSenQueryProInW1.GetQueryFilter("CREATEDATE", "WO_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
             filter = filter + " AND WO_TYPE='" + Helper.GetEnumStr(WarehouseOutputType.mp_DiaoBoChuKu) + "'";
             br.Query(filter);
         }
@@ -172,6 +172,7 @@ namespace DrabeVia
             this.btnQuery.TabIndex = 1;
             this.btnQuery.Text = "查询(&Q)";
             this.btnQuery.UseVisualStyleBackColor = false;
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             this.ucDataGridView1.ButtonAddText = "新增(&N)";
             this.ucDataGridView1.ButtonDeleteText = "删除(&D)";
             this.ucDataGridView1.ButtonEditText = "编辑(&E)";

@@ -27,11 +27,11 @@ namespace DrabeVia
             string strWhere = "";
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)
             {
-                strWhere = ucSenQueryProIn1.GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
+                strWhere = ucSenQueryProIn1.GetQueryFilter("CREATEDATE", "WO_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
             }
             else
             {
-                strWhere = ucSenQueryProInW1.GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
+                strWhere = ucSenQueryProInW1.GetQueryFilter("CREATEDATE", "WO_LICENSE_NO", "WI_NAME", "WO_PC_CATE_CODE");
             }
             strWhere += " AND WO_TYPE = '" + Helper.GetEnumStr(SysEnums.WarehouseOutputType.UseLeader) + "'";
             strWhere += "AND (STATUS <> '9109' OR STATUS IS NULL)";
