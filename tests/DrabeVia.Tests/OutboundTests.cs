@@ -116,5 +116,34 @@ namespace DrabeVia.Tests
                 list.Dispose();
             }
         });
+    
+        [Fact]
+        public void QuantityAboveTheWarehousesStockIsRefused() => Ui.Run(() =>
+        {
+            Demo();
+            Db.Sql("INSERT INTO BS_WAREHOUSE_INFO (ID,EM_ID,WI_NAME,WI_TYPE,WI_STATUS,WI_CUSTODIAN_NAME,STATUS) VALUES "
+                + "('W2','" + Statics.EM_ID + "','二号仓库','自有仓库',1,'赵六','9106')");
+            Db.Sql("INSERT INTO BS_WAREHOUSE_INPUT (ID,EM_ID,WI_ID,WI_NAME,WII_TYPE,WII_PC_CATE_CODE,WII_PC_CATE_NAME,WII_QTY,WII_UNIT,STATUS) VALUES "
+                + "('IN2','" + Statics.EM_ID + "','W2','二号仓库','0702','0302','丙酮',10,'千克','9106'),"
+                + "('IN3','" + Statics.EM_ID + "','W2','二号仓库','0702','0302','丙酮',50,'千克','9102')");
+            using (var d = new Dialogs())
+            {
+                d.When<BaoBei_ChuKu_ShiYong>(e =>
+                {
+                    Fill(e, 20);
+                    PickWarehouse(Ui.Field<Select_Storage>(e, "select_Storage1"), "二号仓库");
+                    Ui.Field<UCQty>(e, "ucQty1").Qty = 20;
+                    Assert.Equal("10千克", Ui.Field<BCLabel>(e, "lblQty").Text);
+                    Ui.Field<BCTextBox>(e, "txtReciUser").Text = "王五";
+                    Ui.Field<BCTextBox>(e, "txtReason").Text = "生产领用";
+                    Click(e, "提交");
+                    Assert.Equal(new[] { "数量不能大于当前库存10！", "提交失败！" }, d.Messages.Select(m => m.Trim()));
+                    e.Close();
+                });
+                new BaoBei_ChuKu_ShiYong(null).ShowDialog();
+                Assert.Equal(2, d.Messages.Count);
+                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM BS_WAREHOUSE_OUTPUT"));
+            }
+        });
     }
 }
