@@ -55,6 +55,10 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("台账", "出口台账", () => new frmExportLedger()),
             Tuple.Create<string, string, Func<Form>>("台账", "仓储台账", () => new frmStorageLedger()),
             // 报表
+            Tuple.Create<string, string, Func<Form>>("报表", "购买入库报表", () => new frmBuyRuKu()),
+            Tuple.Create<string, string, Func<Form>>("报表", "销售出库报表", () => new frmSellChuKu()),
+            Tuple.Create<string, string, Func<Form>>("报表", "生产报备报表", () => new frmProductionBaobei()),
+            Tuple.Create<string, string, Func<Form>>("报表", "库存报表", () => new frmProductionStore()),
             Tuple.Create<string, string, Func<Form>>("单位信息", "从业人员", () => new frmEmployeeList()),
             // 信息互动
         };

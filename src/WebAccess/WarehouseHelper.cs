@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using PIS.Entities;
 
 namespace WebAccess
@@ -6,5 +7,11 @@ namespace WebAccess
     public class WarehouseHelper : WebAccessBase<BS_WAREHOUSE_INFO, BS_WAREHOUSE_INFO>
     {
         public WarehouseHelper(object owner) : base(owner) { }
+
+        /// <summary>库房列表（同步查询）</summary>
+        public List<object> DoQueryInfo1(string where)
+        {
+            return Query1(where);
+        }
     }
 }

@@ -187,7 +187,7 @@ namespace DrabeVia
             strWhereT += "AND (STATUS <> '9109' OR STATUS IS NULL)";
             string strselect = @"select WII_INPUT_DATE DATE,WII_PC_CATE_CODE,WII_PC_CATE_NAME,max(WII_UNIT) WII_UNIT,'购买入库' as TYPE,sum(WII_QTY) WII_QTY,WI_NAME from (select WII_INPUT_DATE,WII_PC_CATE_CODE,WII_PC_CATE_NAME," +
                 "WII_UNIT,'购买入库' as TYPE,WII_QTY,WI_NAME from bs_warehouse_input where " + strWhereT + " AND (WII_TYPE='0702')";
-            string strend = ") group by WII_PC_CATE_NAME,WII_PC_CATE_CODE,WI_NAME,WII_INPUT_DATE";
+            string strend = ") group by WII_PC_CATE_NAME,WII_PC_CATE_CODE,WI_NAME";
             DataTable dtT = new DataTable();
             dtT = Elvonex.Data.SqliteOperateDataHelper.ExecuteDataTable(strselect + strend);
             dtT.Columns.Add("WII_INPUT_DATE", Type.GetType("System.String"));
@@ -236,9 +236,10 @@ namespace DrabeVia
             {
                 strWhere = strWhere + ucSenQueryBuyRepW1.GetQueryFilter("WII_PC_CATE_CODE", "WI_NAME", "WII_LICENSE_NO");
             }
+            strWhere += "AND (STATUS <> '9109' OR STATUS IS NULL)";
             string strselect = @"select WII_INPUT_DATE DATE,WII_PC_CATE_CODE,WII_PC_CATE_NAME,max(WII_UNIT) WII_UNIT,'购买入库' as TYPE,sum(WII_QTY) WII_QTY,WII_FROM_NAME,WI_NAME from (select WII_INPUT_DATE,WII_PC_CATE_CODE,WII_PC_CATE_NAME," +
             "WII_UNIT,'购买入库' as TYPE,WII_QTY,WII_FROM_NAME,WI_NAME from bs_warehouse_input where " + strWhere + " AND (WII_TYPE='0702')";
-            string strend = ") group by WII_FROM_NAME,WII_PC_CATE_NAME,WII_PC_CATE_CODE,WI_NAME,WII_INPUT_DATE";
+            string strend = ") group by WII_FROM_NAME,WII_PC_CATE_NAME,WII_PC_CATE_CODE,WI_NAME";
             DataTable dtT = new DataTable();
             dtT = Elvonex.Data.SqliteOperateDataHelper.ExecuteDataTable(strselect + strend);
             dtT.Columns.Add("CHEMICAL", Type.GetType("System.String"));

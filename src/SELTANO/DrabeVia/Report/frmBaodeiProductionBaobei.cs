@@ -133,7 +133,7 @@ namespace DrabeVia
 
             string strSql = "SELECT  " + Fields.WII_DATE + " DATE," + Fields.WII_PC_CATE_NAME + "," + Fields.WII_PC_CATE_CODE + " CHEMICAL_TYPE,MAX(" + Fields.WII_UNIT + ") WII_UNIT,SUM(" + Fields.WII_QTY + ") WII_QTY," + Fields.WI_NAME +
                             " FROM (SELECT  " + Fields.WII_DATE + "," + Fields.WII_PC_CATE_CODE + "," + Fields.WII_PC_CATE_NAME + "," + Fields.WII_UNIT + "," + Fields.WII_QTY + "," + Fields.WI_NAME + " FROM BS_WAREHOUSE_INPUT WHERE " + sqlWhere + " AND WII_TYPE='0701'";
-            string strSql2 = ") GROUP BY " + Fields.WII_PC_CATE_NAME + "," + Fields.WII_PC_CATE_CODE + "," + Fields.WI_NAME + "," + Fields.WII_DATE;
+            string strSql2 = ") GROUP BY " + Fields.WII_PC_CATE_NAME + "," + Fields.WII_PC_CATE_CODE + "," + Fields.WI_NAME;
             DataTable dt = new DataTable();
             dt = Elvonex.Data.SqliteOperateDataHelper.ExecuteDataTable(strSql + strSql2);
             dt.Columns.Add(Fields.WII_DATE,Type.GetType("System.String"));

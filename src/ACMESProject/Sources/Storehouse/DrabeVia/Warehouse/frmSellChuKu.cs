@@ -185,7 +185,7 @@ namespace DrabeVia
             }
             filter += "AND (STATUS <> '9109' OR STATUS IS NULL)";
             string str = "select WO_OUTPUT_DATE DATE,WO_PC_CATE_CODE,WO_PC_CATE_NAME,max(WO_UNIT) WO_UNIT,'销售出库' as TYPE,sum(WO_QTY) WO_QTY,WI_NAME from (select WO_OUTPUT_DATE,WO_PC_CATE_CODE,WO_PC_CATE_NAME,WO_UNIT,'销售出库' as TYPE,WO_QTY,WI_NAME from bs_warehouse_output where " + filter + " AND (WO_TYPE='0802')";
-            string str3 = ") group by WO_PC_CATE_NAME,WO_PC_CATE_CODE,WI_NAME,WO_OUTPUT_DATE";
+            string str3 = ") group by WO_PC_CATE_NAME,WO_PC_CATE_CODE,WI_NAME";
 
             DataTable dt = new DataTable();
             dt = Elvonex.Data.SqliteOperateDataHelper.ExecuteDataTable(str + str3);
@@ -234,9 +234,10 @@ namespace DrabeVia
             {
                 filter += this.ucSenQueryBuyRepW1.GetQueryFilter("WO_PC_CATE_CODE", "WI_NAME", "WO_LICENSE_NO");
             }
+            filter += "AND (STATUS <> '9109' OR STATUS IS NULL)";
 
             string str = "select WO_OUTPUT_DATE DATE,WO_PC_CATE_CODE,WO_PC_CATE_NAME,max(WO_UNIT) WO_UNIT,'销售出库' as TYPE,sum(WO_QTY) WO_QTY,WO_TO_NAME,WI_NAME from (select WO_OUTPUT_DATE,WO_PC_CATE_CODE,WO_PC_CATE_NAME,WO_UNIT,'销售出库' as TYPE,WO_QTY,WO_TO_NAME,WI_NAME from bs_warehouse_output where " + filter + " AND (WO_TYPE='0802')";
-            string str3 = ") group by WO_TO_NAME,WO_PC_CATE_NAME,WO_PC_CATE_CODE,WI_NAME,WO_OUTPUT_DATE";
+            string str3 = ") group by WO_TO_NAME,WO_PC_CATE_NAME,WO_PC_CATE_CODE,WI_NAME";
 
             DataTable dt = new DataTable();
             dt = Elvonex.Data.SqliteOperateDataHelper.ExecuteDataTable(str + str3);
