@@ -285,6 +285,9 @@ namespace CommonCtrls
             grid.ResumeLayout();
         }
 
+        // 库中日期文本的格式（“2024年”这类期间文字照原样显示）
+        static readonly string[] DbDateFormats = { "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd" };
+
         string DisplayText(int rowHandle, object item, DataGridColumns col)
         {
             object v = GetValue(item, col.FieldName);
@@ -292,7 +295,7 @@ namespace CommonCtrls
             DateTime d;
             if (v == null || v == DBNull.Value) text = "";
             else if (v is DateTime) text = ((DateTime)v).Year == 1 ? "" : ((DateTime)v).ToString(col.Format ?? "yyyy-MM-dd HH:mm:ss");
-            else if (v is string && col.Format != null && DateTime.TryParse((string)v, out d)) text = d.ToString(col.Format);
+            else if (v is string && col.Format != null && DateTime.TryParseExact((string)v, DbDateFormats, null, System.Globalization.DateTimeStyles.None, out d)) text = d.ToString(col.Format);
             else text = Convert.ToString(v);
             if (ChangeColumnDisPlayText != null && string.Equals(col.FieldName, ColumnName, StringComparison.OrdinalIgnoreCase))
                 text = ChangeColumnDisPlayText(text);

@@ -54,12 +54,12 @@ namespace DrabeVia.Tests
         /// <summary>Filed purchases across two years, a draft, a voided one and a production input.</summary>
         static void Purchases()
         {
-            Db.Move(true, "0702", "甲苯", 10, "2023-03-01 10:00:00", code: "0201");
-            Db.Move(true, "0702", "甲苯", 20, "2024-06-01 10:00:00", code: "0201");
-            Db.Move(true, "0702", "甲苯", 5, "2024-06-20 10:00:00", code: "0201");
-            Db.Move(true, "0702", "丙酮", 7, "2024-08-01 10:00:00", code: "0204");
-            Db.Move(true, "0702", "丙酮", 100, "2024-08-02 10:00:00", "9109", code: "0204");
-            Db.Move(true, "0701", "丙酮", 1000, "2024-08-03 10:00:00", code: "0204");
+            Db.Move(true, "0702", "甲苯", 10, "2023-03-01 10:00:00", code: "0301");
+            Db.Move(true, "0702", "甲苯", 20, "2024-06-01 10:00:00", code: "0301");
+            Db.Move(true, "0702", "甲苯", 5, "2024-06-20 10:00:00", code: "0301");
+            Db.Move(true, "0702", "丙酮", 7, "2024-08-01 10:00:00", code: "0302");
+            Db.Move(true, "0702", "丙酮", 100, "2024-08-02 10:00:00", "9109", code: "0302");
+            Db.Move(true, "0701", "丙酮", 1000, "2024-08-03 10:00:00", code: "0302");
             Db.Sql("UPDATE BS_WAREHOUSE_INPUT SET WII_FROM_NAME = CASE WHEN WII_QTY = 5 THEN '乙公司' ELSE '甲公司' END");
         }
 
@@ -91,9 +91,71 @@ namespace DrabeVia.Tests
 
                 var csv = Export(d, Report(f).DataGridView);
                 Assert.Equal(4, csv.Length);
-                Assert.Contains("第二类,甲苯,30,千克,一号仓库,甲公司", csv);
+                Assert.Contains("第三类,甲苯,30,千克,一号仓库,甲公司", csv);
                 CloseMain();
             }
         });
+        [Fact]
+        public void SaleReportTotalsByYearAndBuyer() => Ui.Run(() =>
+        {
+            Db.Demo();
+            Db.Move(false, "0802", "甲苯", 8, "2023-05-01 10:00:00", code: "0301");
+            Db.Move(false, "0802", "甲苯", 3, "2024-02-01 10:00:00", code: "0301");
+            Db.Move(false, "0802", "甲苯", 4, "2024-09-01 10:00:00", code: "0301");
+            Db.Move(false, "0801", "甲苯", 50, "2024-09-02 10:00:00", code: "0301");
+            Db.Move(false, "0802", "甲苯", 60, "2024-09-03 10:00:00", "9109", code: "0301");
+            Db.Sql("UPDATE BS_WAREHOUSE_OUTPUT SET WO_TO_NAME = CASE WHEN WO_QTY = 4 THEN '丁公司' ELSE '丙公司' END");
+            var f = FromMenu("销售出库报表");
+            Ui.WaitFor(() => Rows(f).Count == 3);
+            Period(f, "按年度统计", new DateTime(2024, 1, 1));
+            Assert.Equal("甲苯 7 2024年", Rows(f).Select(r => r["WO_PC_CATE_NAME"] + " " + r["WO_QTY"] + " " + r["WO_OUTPUT_DATE"]).Single());
+            Period(f, "按购买单位统计");
+            Assert.Equal(new[] { "丁公司 4", "丙公司 11" }, Rows(f).Select(r => r["WO_TO_NAME"] + " " + r["WO_QTY"]).OrderBy(x => x));
+            CloseMain();
+        });
+
+        [Fact]
+        public void ProductionReportTotalsByMonth() => Ui.Run(() =>
+        {
+            Db.Demo();
+            Db.Move(true, "0701", "盐酸", 100, "2023-12-31 10:00:00", code: "0306");
+            Db.Move(true, "0701", "盐酸", 40, "2024-01-15 10:00:00", code: "0306");
+            Db.Move(true, "0701", "盐酸", 60, "2024-01-20 10:00:00", code: "0306");
+            Db.Move(true, "0702", "盐酸", 999, "2024-01-21 10:00:00", code: "0306");
+            Db.Sql("UPDATE BS_WAREHOUSE_INPUT SET WII_DATE = WII_INPUT_DATE");
+            var f = FromMenu("生产报备报表");
+            Ui.WaitFor(() => Rows(f).Count == 3);
+            Period(f, "按月份统计", new DateTime(2024, 1, 1));
+            Assert.Equal("第三类 盐酸 100 2024年01月", Rows(f).Select(r => r["CHEMICAL_TYPE"] + " " + r["WII_PC_CATE_NAME"] + " " + r["WII_QTY"] + " " + r["WII_DATE"]).Single());
+            CloseMain();
+        });
+
+        [Fact]
+        public void StockReportOpeningInOutClosingForPeriodAndPerWarehouse() => Ui.Run(() =>
+        {
+            Db.Demo();
+            Db.Sql("INSERT INTO BS_WAREHOUSE_INFO (ID,EM_ID,WI_NAME,STATUS) VALUES ('W2','" + Statics.EM_ID + "','二号仓库','9106')");
+            Db.Move(true, "0702", "丙酮", 100, "2023-11-01 10:00:00", code: "0302");
+            Db.Move(false, "0802", "丙酮", 30, "2023-12-01 10:00:00", code: "0302");
+            Db.Move(true, "0702", "丙酮", 50, "2024-01-10 10:00:00", code: "0302");
+            Db.Move(true, "0702", "丙酮", 12, "2024-01-15 10:00:00", code: "0302", wh: "二号仓库");
+            Db.Move(false, "0801", "丙酮", 20, "2024-01-20 10:00:00", code: "0302");
+            Db.Move(true, "0702", "丙酮", 500, "2024-01-25 10:00:00", "9101", code: "0302");
+            Db.Move(true, "0702", "丙酮", 9, "2024-03-01 10:00:00", code: "0302");
+            var f = FromMenu("库存报表");
+            var pickers = Descendants(Ui.Field<Control>(f, "ucSenQueryStoreRep1")).OfType<DateTimePicker>().ToList();
+            pickers[0].Value = new DateTime(2024, 1, 1);
+            pickers[1].Value = new DateTime(2024, 1, 31);
+            Ui.Click(Ui.Field<Control>(f, "btnQuery"));
+            Func<Dictionary<string, string>, string> line = r => string.Join(" ", r["CC_NAME"], r["QICHUSHULIANG"], r["RUKUSHULIANG"], r["CHUKUSHULIANG"], r["QIMOSHULIANG"], r["CHEMICAL_UNIT"]);
+            Assert.Equal("丙酮 70 62 20 112 千克", line(Ui.Rows(Ui.Grid(f)).Single()));
+
+            Ui.Click(Ui.Field<Control>(f, "bcWarehouse"));
+            Assert.Equal(new[] { "丙酮 0 12 0 12 千克 二号仓库", "丙酮 70 50 20 100 千克 一号仓库" },
+                Ui.Rows(Ui.Grid(f)).Select(r => line(r) + " " + r["WI_NAME"]).OrderBy(x => x));
+            CloseMain();
+        });
+
+        static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
     }
 }
