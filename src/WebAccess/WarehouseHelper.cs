@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using PIS.Entities;
 
@@ -29,6 +30,12 @@ namespace WebAccess
             StoreInfo info = new StoreInfo { Qty = s == null ? 0 : s.QTY, Unit = s == null ? unit : s.UNIT };
             info.strQty = info.Qty.ToString("0.####") + info.Unit;
             return info;
+        }
+
+        /// <summary>库房列表（同步查询）</summary>
+        public List<object> DoQueryInfo1(string where)
+        {
+            return Query1(where);
         }
     }
 }
