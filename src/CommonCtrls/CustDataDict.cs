@@ -5,7 +5,7 @@ using PIS.Entities;
 
 namespace CommonCtrls
 {
-    /// <summary>数据字典下拉框：CODE 为字典类别代码（列出其下各项），PARENTID 为上级项的 ID（二级字典）</summary>
+    /// <summary>数据字典下拉框：CODE 为字典类别代码（列出登录时载入的该类各项），PARENTID 为上级项的 ID（列出本地库中其下级项）</summary>
     public class CustDataDict : BCComboBox
     {
         string code;
@@ -23,12 +23,7 @@ namespace CommonCtrls
             set
             {
                 parentId = value;
-                if (value == 0) return;
-                lock (StaticData.DataDicts)
-                {
-                    SYS_DATA_DICT parent = StaticData.DataDicts.Values.SelectMany(l => l).FirstOrDefault(d => d.ID == value);
-                    Fill(parent == null ? null : Dict(parent.DD_CODE));
-                }
+                if (value != 0) Fill(WebAccess.DataHelper.GetDictWithID(value));
             }
         }
 

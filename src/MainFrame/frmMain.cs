@@ -56,7 +56,20 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("台账", "仓储台账", () => new frmStorageLedger()),
             // 报表
             Tuple.Create<string, string, Func<Form>>("单位信息", "从业人员", () => new frmEmployeeList()),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "基础信息", () => new frmBaseInfo()),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "基本信息记录查看", () => new frmBaseInfo(new WebAccess.EnterPriseHelper().GetCurrentBaseInfo())),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "基本信息变更", () => new frmEnterpriseChangeInfo(new WebAccess.EnterPriseHelper().GetLastChange() ?? new WebAccess.EnterPriseHelper().GetCurrentBaseInfo())),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "账户信息", () => new frmPiseInfo(Statics.UserID)),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "单位基本信息维护", () => new frmEnterpriseDefendEidt(new WebAccess.EnterPriseHelper().GetCurrentBaseInfo())),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "证件", () => new Identity_List()),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "信息员", () => new frmMessagerInfo(new WebAccess.EnterPriseMessagerHelper().GetCurrent())),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "单位关系", () => new frmRelationlist()),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "记忆备份", () => new frmRemBackupList()),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "新增记忆信息", () => new frmRemInfo(null)),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "化学品信息", () => new frmChemCateInfoList()),
             // 信息互动
+            Tuple.Create<string, string, Func<Form>>("信息互动", "门户首页", () => new FirstForm()),
+            Tuple.Create<string, string, Func<Form>>("信息互动", "举报投诉", () => new frmRepComList()),
         };
 
         private void BuildMenu()

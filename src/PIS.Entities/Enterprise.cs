@@ -113,4 +113,9 @@ namespace PIS.Entities
         public string EI_PHONE { get; set; }
         public string DEPT_NAME { get; set; }
     }
+
+    /// <summary>记忆备份的单位信息（与关系网单位同样的栏目）</summary>
+    public class REM_ENTERPRISE : BS_ENTERPRISE_RELATION
+    {
+    }
 }
