@@ -111,5 +111,261 @@ namespace DrabeVia.Tests
             Assert.StartsWith(Db.Scalar("SELECT DEPT_NAME FROM BS_ENTERPRISE_INFO"), F<Control>(f, "custDeptCombox1").Text);
             f.Dispose();
         });
+
+        static string Png(string name, System.Drawing.Color color)
+        {
+            string file = Path.Combine(Path.GetDirectoryName(Statics.LocalDBFile), name);
+            using (var b = new System.Drawing.Bitmap(40, 25))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(b)) g.Clear(color);
+                b.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return file;
+        }
+
+        /// <summary>Picks a file through the control's own button and the open-file dialog.</summary>
+        static void Pick(Dialogs d, Control button, string file)
+        {
+            d.SaveAs = file;
+            Ui.Click(button);
+            d.SaveAs = null;
+        }
+
+        [Fact]
+        public void IdDocumentWithBothImagesIsAddedListedAndEdited() => Ui.Run(() =>
+        {
+            Demo();
+            string front = Png("front.png", System.Drawing.Color.Red), back = Png("back.png", System.Drawing.Color.Blue);
+            using (var d = new Dialogs())
+            {
+                var list = Menu("证件");
+                var grid = Ui.Grid(list);
+                d.When<Identity_Edit>(e =>
+                {
+                    var cert = F<CertificateInfoCertial>(e, "certificateInfoCertial1");
+                    F<CustDataDict>(cert, "cddType").SetSetlectItemFromCode("0201");
+                    F<BCTextBox>(cert, "txtNumber").Text = "440104199001010012";
+                    F<BCTextBox>(e, "tbLR_NAME").Text = "周九";
+                    F<BCTextBox>(e, "tbSEX").Text = "男";
+                    F<BCTextBox>(e, "tbNATIONAL").Text = "汉";
+                    F<BCTextBox>(e, "tbDEPT").Text = "广州市公安局";
+                    F<BCMemoEdit>(e, "txtAddress").Text = "广州市越秀区一号";
+                    F<BCDataTimePicker>(e, "dtBIRTHDAY").Value = new DateTime(1990, 1, 1);
+                    var two = F<TwoTime>(e, "twoTime1");
+                    two.BeginTime = new DateTime(2020, 1, 1);
+                    two.EndTime = new DateTime(2040, 1, 1);
+                    F<CheckedListBox>(F<UCIdentity_TypeList>(e, "ucIdentity_TypeList1"), "lstType").SetItemChecked(2, true);
+                    Pick(d, F<Control>(F<picControl>(e, "picControlZheng"), "btnInput"), front);
+                    Pick(d, F<Control>(F<picControl>(e, "picControlFan"), "btnInput"), back);
+                    Save(e, "OnSave");
+                });
+                Ui.Click(grid.Buttons["add"]);
+                Ui.WaitFor(() => Ui.Shows(list, "周九"));
+                Assert.Equal("440104199001010012", Ui.Rows(grid).Single()["NO"]);
+
+                string shown = null;
+                d.When<Identity_Edit>(e =>
+                {
+                    shown = F<picControl>(e, "picControlZheng").Image.Size + F<CheckedListBox>(F<UCIdentity_TypeList>(e, "ucIdentity_TypeList1"), "lstType").CheckedItems[0].ToString();
+                    F<BCTextBox>(e, "tbDEPT").Text = "广州市公安局越秀区分局";
+                    Save(e, "OnSubmit");
+                });
+                Ui.ClickRowButton(grid, "周九", "edit");
+                Assert.Equal("{Width=40, Height=25}经办人", shown);
+                Ui.WaitFor(() => Ui.Rows(grid).Single()["STRSTATUS"] == "已上报");
+                Assert.Equal("广州市公安局越秀区分局", Db.Scalar("SELECT DEPT FROM SYS_DOC_IDCARD"));
+                Assert.Equal("1", Db.Scalar("SELECT COUNT(*) FROM SYS_DOC_IDCARD WHERE DATA IS NOT NULL AND DATA_BACK IS NOT NULL"));
+                list.Dispose();
+            }
+        });
+
+        [Fact]
+        public void IdDocumentWithoutBackImageIsRefused() => Ui.Run(() =>
+        {
+            Demo();
+            using (var d = new Dialogs())
+            {
+                d.When<Identity_Edit>(e =>
+                {
+                    Pick(d, F<Control>(F<picControl>(e, "picControlZheng"), "btnInput"), Png("front.png", System.Drawing.Color.Red));
+                    Save(e, "OnSubmit");
+                    e.Close();
+                });
+                Ui.Click(Ui.Grid(Menu("证件")).Buttons["add"]);
+                Assert.Equal("请选择[身份证背面]", d.Messages[0]);
+                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM SYS_DOC_IDCARD"));
+            }
+        });
+
+        [Fact]
+        public void InformationOfficerIsAddedThenChanged() => Ui.Run(() =>
+        {
+            Demo();
+            using (var d = new Dialogs())
+            {
+                var f = Menu("信息员");
+                Assert.EndsWith("新增", f.Text);
+                F<BCTextBox>(f, "txtName").Text = "吴十";
+                F<BCTextBox>(f, "txtAddress").Text = "广州市海珠区二号";
+                F<BCTextBox>(f, "txtPhone").Text = "13900000002";
+                var cert = F<CertificateInfoCertial>(f, "certificateInfoCertial1");
+                F<CustDataDict>(cert, "cddType").SetSetlectItemFromCode("0201");
+                F<BCTextBox>(cert, "txtNumber").Text = "440104199001010012";
+                Pick(d, F<Control>(F<UCAddImageButton>(f, "ucAddImageButton2"), "btnSelect"), TempFile("委托书.txt", new byte[] { 1, 2, 3 }));
+                Save(f, "OnSubmit");
+                Assert.Equal("提交成功！", d.Messages.Last());
+                Assert.Equal("委托书.txt", Db.Scalar("SELECT UPLOAD_NAME FROM BS_ENTERPRISE_MESSENGER_UPLOAD"));
+                Db.Sql("UPDATE BS_ENTERPRISE_MESSENGER SET STATUS='9106', ISUSE=1");   // the authority approves him
+
+                var g = Menu("信息员");
+                Assert.Equal("吴十", F<BCTextBox>(g, "txtName").Text);
+                Assert.False(F<BCTextBox>(g, "txtName").Enabled);
+                Ui.Click(F<Control>(g, "bcApply"));
+                F<BCTextBox>(g, "txtPhone").Text = "13900000003";
+                Ui.Click(F<Control>(g, "bcSubmit"));
+                Assert.Equal("提交成功！", d.Messages.Last());
+                string oldId = Db.Scalar("SELECT ID FROM BS_ENTERPRISE_MESSENGER WHERE ISUSE=1");
+                Assert.Equal("13900000003", Db.Scalar("SELECT EM_PHONE FROM BS_ENTERPRISE_MESSENGER WHERE MARK='" + oldId + "'"));
+            }
+        });
+
+        [Fact]
+        public void PartnerEnterprisesAreListedFilteredAndShown() => Ui.Run(() =>
+        {
+            Demo();
+            Db.Sql("INSERT INTO BS_ENTERPRISE_RELATION (ID,EM_ID,EI_NAME,EI_BR_NO,EI_LR_NAME,DEPT_NAME) VALUES ('R1','" + Statics.EM_ID + "','甲化工厂','9144A','钱一','广州市公安局'),('R2','" + Statics.EM_ID + "','乙贸易公司','9144B','孙二','广州市公安局')");
+            using (var d = new Dialogs())
+            {
+                var f = Menu("单位关系");
+                Assert.True(Ui.Shows(f, "甲化工厂") && Ui.Shows(f, "乙贸易公司"));
+                F<BCTextBox>(f, "txtEiName").Text = "贸易";
+                Ui.Click(F<Control>(f, "btnQuery"));
+                Assert.Equal("乙贸易公司", Ui.Rows(Ui.Grid(f)).Single()["EI_NAME"]);
+                string shown = null;
+                d.When<frmRelationInfo>(e => { shown = F<BCTextBox>(e, "txtLRNAME").Text; e.Close(); });
+                Ui.ClickRowButton(Ui.Grid(f), "乙贸易公司", "edit");
+                Assert.Equal("孙二", shown);
+                f.Dispose();
+            }
+        });
+
+        [Fact]
+        public void SavedValueIsAddedListedAndUnitEdited() => Ui.Run(() =>
+        {
+            Demo();
+            Db.Sql("INSERT INTO REM_ENTERPRISE (ID,EM_ID,EI_NAME,EI_BR_NO) VALUES ('U1','" + Statics.EM_ID + "','丙化学品公司','9144C')");
+            using (var d = new Dialogs())
+            {
+                var r = Menu("新增记忆信息");
+                F<CustDataDict>(r, "custDataDict1").SetSetlectItemFromCode("2001");
+                F<BCTextBox>(r, "txtContent").Text = "每月五日前核对库存";
+                F<BCMemoEdit>(r, "memMarks").Text = "仓库";
+                Save(r, "OnSave");
+                Assert.Equal("提交成功！", d.Messages.Last());
+
+                var f = Menu("记忆备份");
+                Ui.WaitFor(() => Ui.Shows(f, "每月五日前核对库存"));
+                Assert.Equal("日常提醒", Ui.Rows(Ui.Grid(f)).Single()["TYPE"]);
+                var units = F<UCDataGridView>(f, "ucDataGridView2");
+                Ui.WaitFor(() => Ui.Rows(units).Any());
+                d.When<frmUnitInfo>(e => { F<BCTextBox>(e, "txtPhone").Text = "020-1234567"; Save(e, "OnSave"); });
+                Ui.ClickRowButton(units, "丙化学品公司", "edit");
+                Ui.WaitFor(() => Ui.Rows(units).Single()["EI_PHONE"] == "020-1234567");
+                f.Dispose();
+            }
+        });
+
+        [Fact]
+        public void ChemicalsCatalogueListsAndOpensAnEntry() => Ui.Run(() =>
+        {
+            Demo();
+            using (var d = new Dialogs())
+            {
+                var f = Menu("化学品信息");
+                Assert.Contains(Ui.Rows(Ui.Grid(f)), r => r["CC_NAME"] == "麻黄素");
+                string text = null;
+                d.When<frmChemCateInfoEdit>(e => { text = F<UCRichEdit>(e, "ucRichEdit1").DocumentText; e.Close(); });
+                Ui.ClickRowButton(Ui.Grid(f), "麻黄素", "edit");
+                Assert.Contains("麻黄素(第一类)", text);
+                Assert.Contains("合法用途:", text);
+                Assert.DoesNotContain("<", text);
+                f.Dispose();
+            }
+        });
+
+        [Fact]
+        public void NoticeFromHomePageIsReadAndSignedOnce() => Ui.Run(() =>
+        {
+            Demo();
+            Db.Sql("INSERT INTO INFO_NOTICE (ID,TITLE,CONTENT,DOC_TYPE,DEPT_NAME,CREATEDATE,IF_RECEIPT,REC_ENTERPRISE) VALUES ('N1','关于年度核查的通知',CAST('<p>请于月底前<b>自查</b></p>' AS BLOB),'1','广州市公安局','2024-05-01 09:00:00',1,1)");
+            using (var d = new Dialogs())
+            {
+                var home = Ui.Open(new Main());
+                var notices = F<ListView>(All(home).OfType<CommonCtrls.ExtendCtls.UCNotice>().Single(), "lvNotice");
+                notices.Items[0].Selected = true;
+                string content = null;
+                d.When<frmNoticeEdit>(e =>
+                {
+                    content = F<UCRichEdit>(e, "ucRichEdit1").DocumentText;
+                    F<BCCheckEdit>(e, "chkAgree").Checked = true;
+                    F<BCTextBox>(e, "txtLRName").Text = "张明";
+                    Save(e, "OnSubmit");
+                });
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notices, new object[] { EventArgs.Empty });
+                Assert.Equal("请于月底前自查", content);
+                Assert.Equal("提交成功！", d.Messages.Last());
+                Assert.Equal("张明", Db.Scalar("SELECT SIGN_NAME FROM NOTICE_ENTERPRISE WHERE NOTICE_ID='N1' AND STATUS='0'"));
+
+                bool closeOnly = false;
+                d.When<frmNoticeEdit>(e => { closeOnly = !F<UCSaveControl>(e, "ucSaveControl1").IsShowSubmit && !F<BCCheckEdit>(e, "chkAgree").Enabled; e.Close(); });
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notices, new object[] { EventArgs.Empty });
+                Assert.True(closeOnly);
+                Assert.Equal("1", Db.Scalar("SELECT COUNT(*) FROM NOTICE_ENTERPRISE"));
+                home.Dispose();
+            }
+        });
+
+        [Fact]
+        public void ComplaintWithEvidenceIsFiledAndListed() => Ui.Run(() =>
+        {
+            Demo();
+            using (var d = new Dialogs())
+            {
+                var list = Menu("举报投诉");
+                d.When<frmRepComEdit>(e =>
+                {
+                    F<CustDataDict>(e, "custDataDict1").SetSetlectItemFromCode("1002");
+                    F<BCTextBox>(e, "txtTitle").Text = "供货单位超量销售";
+                    F<BCTextBox>(e, "txtReporter").Text = "张明";
+                    F<BCTextBox>(e, "txtReported").Text = "李四";
+                    F<BCTextBox>(e, "txtReportedUnit").Text = "丁化工公司";
+                    F<BCMemoEdit>(e, "memMarks").Text = "六月多次超量供货";
+                    Pick(d, F<Control>(F<UCAddImageButton>(e, "ucAddImageButton1"), "btnSelect"), TempFile("发票.txt", new byte[] { 7, 8 }));
+                    Save(e, "OnSubmit");
+                });
+                Ui.Click(Ui.Grid(list).Buttons["add"]);
+                Ui.WaitFor(() => Ui.Shows(list, "供货单位超量销售"));
+                var row = Ui.Rows(Ui.Grid(list)).Single();
+                Assert.Equal("投诉", row["TYPE_NAME"]);
+                Assert.Equal("丁化工公司", row["REPORTED_UNIT"]);
+                Assert.Equal("发票.txt", Db.Scalar("SELECT UPLOAD_NAME FROM REPORT_UPLOAD WHERE PID=(SELECT ID FROM INFO_REPCOM)"));
+                list.Dispose();
+            }
+        });
+
+        [Fact]
+        public void PortalHomePageChartsTheFilings() => Ui.Run(() =>
+        {
+            Demo();
+            Db.Move(true, "0702", "甲苯", 100, "2024-01-01 10:00:00");
+            Db.Move(true, "0702", "甲苯", 20, "2024-02-01 10:00:00");
+            Db.Move(true, "0701", "丙酮", 50, "2024-02-01 10:00:00", code: "0102");
+            Db.Move(false, "0802", "甲苯", 30, "2024-03-01 10:00:00");
+            var f = Menu("门户首页");
+            string Chart(string name) => string.Join(",", F<UCDataViewINorOUT>(f, name).Totals.Select(p => p.Key + p.Value));
+            Assert.Equal("甲苯120,丙酮50", Chart("ucDataViewINorOUT1"));
+            Assert.Equal("甲苯30", Chart("ucDataViewINorOUT2"));
+            f.Dispose();
+        });
     }
 }
