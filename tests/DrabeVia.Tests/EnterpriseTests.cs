@@ -367,5 +367,50 @@ namespace DrabeVia.Tests
             Assert.Equal("甲苯30", Chart("ucDataViewINorOUT2"));
             f.Dispose();
         });
-    }
+    
+        static void DoubleClick(Control c) =>
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+
+        [Fact]
+        public void RecordViewAndUnitMaintenanceShowTheCurrentRecordAndItsDocuments() => Ui.Run(() =>
+        {
+            Demo();
+            Db.Sql("INSERT INTO SYS_DOC_IDCARD (ID,EM_ID,LR_NAME,NO,STATUS,TYPE) VALUES ('D1','" + Statics.EM_ID + "','张明','440104198001010011','9106','法定代表人,')");
+            using (var d = new Dialogs())
+            {
+                var v = Menu("基本信息记录查看");
+                Assert.Equal("基本信息记录查看", v.Text);
+                Assert.Equal("示范化工有限公司", F<BCTextBox>(All(v).OfType<USE_QiYe>().Single(), "txtName").Text);
+                Assert.False(F<Control>(v, "btnApplyEdit").Visible);
+                v.Dispose();
+
+                var f = Menu("单位基本信息维护");
+                Assert.Equal("示范化工有限公司", F<BCTextBox>(f, "bcEterName").Text);
+                var certs = F<ListView>(F<UcCertApply>(f, "ucCertApply2"), "lvCert");
+                Assert.Equal("张明", certs.Items.Cast<ListViewItem>().Single().Text);
+                string shown = null;
+                d.When<Identity_Edit>(e => { shown = e.Text + F<BCTextBox>(e, "tbLR_NAME").Text; e.Close(); });
+                certs.Items[0].Selected = true;
+                DoubleClick(certs);
+                Assert.Equal("身份证维护 - 查看张明", shown);
+                f.Dispose();
+            }
+        });
+
+        [Fact]
+        public void PortalPageOpensTheNoticeItNames() => Ui.Run(() =>
+        {
+            Demo();
+            Db.Sql("INSERT INTO INFO_NOTICE (ID,TITLE,CONTENT,DOC_TYPE,CREATEDATE) VALUES ('N2','春节值班安排',CAST('值班表' AS BLOB),'1','2024-01-20 09:00:00')");
+            using (var d = new Dialogs())
+            {
+                var f = (FirstForm)Menu("门户首页");
+                string title = null;
+                d.When<First_Web_Page_Detail>(e => { title = e.Text + F<Label>(e, "lblTitle").Text; e.Close(); });
+                f.ShowWinForm("NOTICE|N2");
+                Assert.Equal("通知通告春节值班安排", title);
+                f.Dispose();
+            }
+        });
+}
 }
