@@ -112,6 +112,18 @@ namespace DrabeVia.Tests
             f.Dispose();
         });
 
+        [Fact]
+        public void TypeWithoutSubTypesHidesTheSubTypeBox() => Ui.Run(() =>
+        {
+            Demo();
+            Db.Sql("UPDATE BS_ENTERPRISE_INFO SET EI_TYPE='0102', EI_SUB_TYPE=NULL, EI_CLASS='C级'");
+            var f = Menu("账户信息");
+            Assert.Equal("经营企业", F<CustDataDict>(f, "custDataDict1").Text);
+            Assert.False(F<CustDataDict>(f, "custDataDict2").Visible);
+            Assert.True(F<BCCheckEdit>(f, "chkC").Checked);
+            f.Dispose();
+        });
+
         static string Png(string name, System.Drawing.Color color)
         {
             string file = Path.Combine(Path.GetDirectoryName(Statics.LocalDBFile), name);

@@ -20,7 +20,7 @@ namespace CommonCtrls
         readonly BCTextBox txtPhone = new BCTextBox { IsMustInput = true, MustInputMsg = "电话不能为空！" };
         readonly BCTextBox txtLrName = new BCTextBox { IsMustInput = true, MustInputMsg = "法定代表人不能为空！" };
         readonly CertificateInfo certLr = new CertificateInfo();
-        readonly USE_ChemicalsTypeList chemicals = new USE_ChemicalsTypeList { Dock = DockStyle.Fill };
+        readonly USE_ChemicalsTypeList chemicals = new USE_ChemicalsTypeList { Dock = DockStyle.Fill, Title = "易制毒化学品品种" };
 
         public Production_Enterprice()
         {
