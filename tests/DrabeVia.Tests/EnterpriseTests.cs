@@ -424,5 +424,30 @@ namespace DrabeVia.Tests
                 f.Dispose();
             }
         });
-}
+
+        [Fact]
+        public void AgreementIsSignedOnce() => Ui.Run(() =>
+        {
+            Demo();
+            Db.Sql("INSERT INTO INFO_RESCON (ID,TYPE,DEPT_NAME,CREATEDATE,DOC_TYPE,CONTENT) VALUES ('A1','1202','广州市公安局','2024-01-01 00:00:00','html',CAST('<p>入网须遵守本协议</p>' AS BLOB))");
+            Db.Sql("INSERT INTO INFO_RESCON_ENTERPRISE (ID,PID,EM_ID,SIGN_STATUS) VALUES ('AE1','A1','" + Statics.EM_ID + "','1302')");
+            using (var d = new Dialogs())
+            {
+                var f = Menu("入网协议");
+                Assert.Equal("入网须遵守本协议", F<UCRichEdit>(f, "ucRichEdit1").DocumentText);
+                Assert.True(F<UCSaveControl>(f, "ucSaveControl1").Visible);
+                F<BCCheckEdit>(f, "chkAgree").Checked = true;
+                F<BCTextBox>(f, "txtLRName").Text = "张明";
+                Save(f, "OnSubmit");
+                Assert.Equal("提交成功！", d.Messages.Last());
+                Assert.Equal("1301张明", Db.Scalar("SELECT SIGN_STATUS || RC_ENTERPRISE_LR_NAME FROM INFO_RESCON_ENTERPRISE"));
+
+                var g = Menu("入网协议");
+                Assert.False(F<UCSaveControl>(g, "ucSaveControl1").Visible);
+                Assert.False(F<BCCheckEdit>(g, "chkAgree").Enabled);
+                Assert.Equal("张明", F<BCTextBox>(g, "txtLRName").Text);
+                g.Dispose();
+            }
+        });
+    }
 }
