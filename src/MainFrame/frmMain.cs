@@ -116,7 +116,7 @@ namespace DrabeVia
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
-            form.FormClosed += delegate { tabForms.TabPages.Remove(page); };
+            form.FormClosed += delegate { tabForms.SelectedIndex = 0; tabForms.TabPages.Remove(page); };
             page.Controls.Add(form);
             tabForms.TabPages.Add(page);
             tabForms.SelectedTab = page;

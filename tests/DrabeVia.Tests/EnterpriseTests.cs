@@ -433,14 +433,22 @@ namespace DrabeVia.Tests
             Db.Sql("INSERT INTO INFO_RESCON_ENTERPRISE (ID,PID,EM_ID,SIGN_STATUS) VALUES ('AE1','A1','" + Statics.EM_ID + "','1302')");
             using (var d = new Dialogs())
             {
-                var f = Menu("入网协议");
+                // in the main frame, whose tab goes when the signed agreement closes itself
+                var main = Ui.Open(new frmMain());
+                var group = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "信息互动");
+                group.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "入网协议").PerformClick();
+                var tabs = F<TabControl>(main, "tabForms");
+                var f = (Form)tabs.SelectedTab.Tag;
                 Assert.Equal("入网须遵守本协议", F<UCRichEdit>(f, "ucRichEdit1").DocumentText);
-                Assert.True(F<UCSaveControl>(f, "ucSaveControl1").Visible);
+                Assert.True(F<UCSaveControl>(f, "ucSaveControl1").Visible && F<Control>(f, "pnlSign").Visible);
                 F<BCCheckEdit>(f, "chkAgree").Checked = true;
                 F<BCTextBox>(f, "txtLRName").Text = "张明";
                 Save(f, "OnSubmit");
                 Assert.Equal("提交成功！", d.Messages.Last());
                 Assert.Equal("1301张明", Db.Scalar("SELECT SIGN_STATUS || RC_ENTERPRISE_LR_NAME FROM INFO_RESCON_ENTERPRISE"));
+                Assert.Equal(1, tabs.TabPages.Count);
+                main.Dispose();
+                AppState.Reset();
 
                 var g = Menu("入网协议");
                 Assert.False(F<UCSaveControl>(g, "ucSaveControl1").Visible);

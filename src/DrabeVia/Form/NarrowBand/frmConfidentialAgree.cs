@@ -59,6 +59,7 @@ namespace DrabeVia
             br = new InfoResconHelper(this);
             brr = new InfoResconDetailHelper(this);
             ucSaveControl1.IsShowSave = false;
+            pnlSign.Visible = true;
             ShowForm();
             dsr = ds != null ? brr.GetOneByPID(ds.ID) : null;
             //签订过：不能再进行签订，这个由管理员来处理
