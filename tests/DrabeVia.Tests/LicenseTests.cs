@@ -10,7 +10,6 @@ using CommonCtrls.BaseCtrls;
 using CommonCtrls.ExtendCtls;
 using CommonCtrls.UserCtrls;
 using PIS.Utils;
-using ValidateId;
 using Xunit;
 
 namespace DrabeVia.Tests
@@ -68,28 +67,31 @@ namespace DrabeVia.Tests
             return ms.ToArray();
         }
 
-        /// <summary>Logs on again through frmLogon (the client brings down what changed on the platform) and returns the main frame.</summary>
+        /// <summary>Logs on again through frmLogon (the client brings down what changed on the platform) and returns the main frame;
+        /// upload: its periodic upload runs without pause.</summary>
         static frmMain LogOn(bool upload = false)
         {
+            if (upload) StopUploads();
             AppState.Reset();
             if (upload) Statics.SynIntervalTime = 0;
             Statics.IsExit = false;
-            var f = Ui.Open(new frmLogon());
-            Ui.Field<BCTextBox>(f, "txtAccount").Text = "demo";
-            Ui.Field<BCTextBox>(f, "txtPwd").Text = "demo123";
-            Ui.Click(Ui.Field<Control>(f, "lblLogon"));
-            Ui.WaitFor(() => f.IsDisposed && Application.OpenForms.OfType<frmMain>().Any(), 60000);
-            return Application.OpenForms.OfType<frmMain>().Last();
+            return AppState.WaitForMain(AppState.LogOn("demo", "demo123"));
+        }
+
+        /// <summary>Ends the periodic upload threads of earlier logons (each finishes its round first), so they do not upload alongside this test's.</summary>
+        static void StopUploads()
+        {
+            Statics.IsExit = true;
+            Statics.SynIntervalTime = 0;
+            var sw = Stopwatch.StartNew();
+            Ui.WaitFor(() => sw.ElapsedMilliseconds > 2500);
         }
 
         static void Close(frmMain m)
         {
+            if (Statics.SynIntervalTime == 0) StopUploads();
             Statics.IsExit = true;
-            // let the periodic upload thread see IsExit and end before the next test switches the database
-            var sw = Stopwatch.StartNew();
-            Ui.WaitFor(() => Statics.SynIntervalTime > 0 || sw.ElapsedMilliseconds > 1500);
-            m.Dispose();
-            AppState.Reset();
+            AppState.Close(m);
         }
 
         /// <summary>Clicks 许可证 → item in the main frame's menu and returns the form opened in the new tab.</summary>
@@ -101,7 +103,7 @@ namespace DrabeVia.Tests
             return (Form)Ui.Field<TabControl>(m, "tabForms").SelectedTab.Tag;
         }
 
-        /// <summary>Clicks the save bar's 提交 button.</summary>
+        /// <summary>Clicks the save bar's 提交 button (FailsToSubmit_CertEdit's bar is ucSaveControl2).</summary>
         static void Submit(Form f, string bar = "ucSaveControl1") => Ui.Click(Ui.Field<Control>(Ui.Field<Control>(f, bar), "btnSubmit"));
 
         static string ServerScalar(string sql)
