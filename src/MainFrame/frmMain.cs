@@ -40,13 +40,30 @@ namespace DrabeVia
         private static readonly Tuple<string, string, Func<Form>>[] MenuItems =
         {
             // 许可证/备案证明申请
+            Tuple.Create<string, string, Func<Form>>("许可申请", "废料回购申请", () => new Apply_WasteReturnList()),
             // 证件管理
             Tuple.Create<string, string, Func<Form>>("许可证", "许可证查询打印", () => new Check_MyCertsList()),
+            Tuple.Create<string, string, Func<Form>>("许可证", "许可证注销", () => new CancellationsList()),
+            Tuple.Create<string, string, Func<Form>>("许可证", "许可证核销", () => new CancelAfterVerification_List()),
+            Tuple.Create<string, string, Func<Form>>("许可证", "申请撤销", () => new FailsToSubmit_CertsList()),
+            Tuple.Create<string, string, Func<Form>>("许可证", "购买证使用情况", () => new frmBuyCertificateUse(SysEnums.BR_Type.COMPANY_LICENSE)),
+            Tuple.Create<string, string, Func<Form>>("许可证", "运输证使用情况", () => new frmBuyCertificateUse(SysEnums.BR_Type.TRANSPORT)),
+            Tuple.Create<string, string, Func<Form>>("许可证", "调剂证明使用情况", () => new frmBuyCertificateUse(SysEnums.BR_Type.ADJUST)),
             Tuple.Create<string, string, Func<Form>>("许可证", "购买许可证续表打印", () => new frmXuBiaoPrint()),
             Tuple.Create<string, string, Func<Form>>("许可证", "运输许可证续表打印", () => new trafrmXuBiaoPrint()),
             Tuple.Create<string, string, Func<Form>>("许可证", "运输备案证明续表打印", () => new trafrmXuBiaoPrintThree()),
             // 入库备案
+            Tuple.Create<string, string, Func<Form>>("入库备案", "购买入库", () => new BaoBei_RuKu_GouMai_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "生产入库", () => new BaoBei_ShengChanRuKu_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "退货入库", () => new BaoBei_RuKu_TuiHuo_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "调剂入库", () => new BaoBei_RuKu_TiaoJi_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "调拨入库", () => new BaoBei_Ruku_DiaoBo_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "增溢入库", () => new BaoBei_Increase_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "内部调拨", () => new InsideAdjust_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "期初化学品", () => new frmBeginChemicals()),
             // 出库备案
+            Tuple.Create<string, string, Func<Form>>("出库备案", "使用出库", () => new BaoBei_ChuKu_ShiYong_List()),
+            Tuple.Create<string, string, Func<Form>>("出库备案", "报损出库", () => new BaoBei_Loss_List()),
             Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),
             Tuple.Create<string, string, Func<Form>>("库存", "仓库列表", () => new frmStorageList()),
             Tuple.Create<string, string, Func<Form>>("库存", "库存变更记录", () => new WarehouseStore_ChangedLog()),
@@ -59,6 +76,10 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("台账", "出口台账", () => new frmExportLedger()),
             Tuple.Create<string, string, Func<Form>>("台账", "仓储台账", () => new frmStorageLedger()),
             // 报表
+            Tuple.Create<string, string, Func<Form>>("报表", "购买入库报表", () => new frmBuyRuKu()),
+            Tuple.Create<string, string, Func<Form>>("报表", "销售出库报表", () => new frmSellChuKu()),
+            Tuple.Create<string, string, Func<Form>>("报表", "生产报备报表", () => new frmProductionBaobei()),
+            Tuple.Create<string, string, Func<Form>>("报表", "库存报表", () => new frmProductionStore()),
             Tuple.Create<string, string, Func<Form>>("单位信息", "从业人员", () => new frmEmployeeList()),
             Tuple.Create<string, string, Func<Form>>("单位信息", "基础信息", () => new frmBaseInfo()),
             Tuple.Create<string, string, Func<Form>>("单位信息", "基本信息记录查看", () => new frmBaseInfo(new WebAccess.EnterPriseHelper().GetCurrentBaseInfo())),

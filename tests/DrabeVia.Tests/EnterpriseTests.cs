@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using CommonCtrls;
 using CommonCtrls.BaseCtrls;
 using PIS.Utils;
-using ValidateId;
 using Xunit;
 
 namespace DrabeVia.Tests
@@ -17,14 +15,6 @@ namespace DrabeVia.Tests
     [Collection("app")]
     public class EnterpriseTests
     {
-        /// <summary>The demo enterprise's database with the static data frmLogon loads after logon.</summary>
-        static void Demo()
-        {
-            Db.Demo();
-            typeof(frmLogon).GetMethod("LoadStaticData", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(FormatterServices.GetUninitializedObject(typeof(frmLogon)), null);
-        }
-
         /// <summary>The main frame's menu entry (group, title) creates the form.</summary>
         static Form Menu(string title)
         {
@@ -32,7 +22,6 @@ namespace DrabeVia.Tests
             return Ui.Open(items.Single(i => i.Item2 == title).Item3());
         }
 
-        static void Save(Form f, string evt) => Ui.Raise(Ui.Field<UCSaveControl>(f, "ucSaveControl1"), evt);
 
         static T F<T>(object o, string name)
         {
@@ -55,7 +44,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void BaseInfoChangeIsSubmittedThenShownWithOldAndNewValues() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 var f = Menu("基础信息");
@@ -86,7 +75,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void BaseInfoChangeWithEmptyRequiredFieldIsRefused() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 var f = Menu("基础信息");
@@ -103,7 +92,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void AccountInfoShowsTypeClassAndPoliceOffice() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             var f = Menu("账户信息");
             Assert.Equal("使用单位", F<CustDataDict>(f, "custDataDict1").Text);
             Assert.Equal("企业", F<CustDataDict>(f, "custDataDict2").Text);
@@ -115,7 +104,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void TypeWithoutSubTypesHidesTheSubTypeBox() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("UPDATE BS_ENTERPRISE_INFO SET EI_TYPE='0102', EI_SUB_TYPE=NULL, EI_CLASS='C级'");
             var f = Menu("账户信息");
             Assert.Equal("经营企业", F<CustDataDict>(f, "custDataDict1").Text);
@@ -146,7 +135,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void IdDocumentWithBothImagesIsAddedListedAndEdited() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             string front = Png("front.png", System.Drawing.Color.Red), back = Png("back.png", System.Drawing.Color.Blue);
             using (var d = new Dialogs())
             {
@@ -169,7 +158,7 @@ namespace DrabeVia.Tests
                     F<CheckedListBox>(F<UCIdentity_TypeList>(e, "ucIdentity_TypeList1"), "lstType").SetItemChecked(2, true);
                     Pick(d, F<Control>(F<picControl>(e, "picControlZheng"), "btnInput"), front);
                     Pick(d, F<Control>(F<picControl>(e, "picControlFan"), "btnInput"), back);
-                    Save(e, "OnSave");
+                    Ui.SaveBar(e, "btnSave");
                 });
                 Ui.Click(grid.Buttons["add"]);
                 Ui.WaitFor(() => Ui.Shows(list, "周九"));
@@ -180,7 +169,7 @@ namespace DrabeVia.Tests
                 {
                     shown = F<picControl>(e, "picControlZheng").Image.Size + F<CheckedListBox>(F<UCIdentity_TypeList>(e, "ucIdentity_TypeList1"), "lstType").CheckedItems[0].ToString();
                     F<BCTextBox>(e, "tbDEPT").Text = "广州市公安局越秀区分局";
-                    Save(e, "OnSubmit");
+                    Ui.SaveBar(e, "btnSubmit");
                 });
                 Ui.ClickRowButton(grid, "周九", "edit");
                 Assert.Equal("{Width=40, Height=25}经办人", shown);
@@ -194,13 +183,13 @@ namespace DrabeVia.Tests
         [Fact]
         public void IdDocumentWithoutBackImageIsRefused() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 d.When<Identity_Edit>(e =>
                 {
                     Pick(d, F<Control>(F<picControl>(e, "picControlZheng"), "btnInput"), Png("front.png", System.Drawing.Color.Red));
-                    Save(e, "OnSubmit");
+                    Ui.SaveBar(e, "btnSubmit");
                     e.Close();
                 });
                 Ui.Click(Ui.Grid(Menu("证件")).Buttons["add"]);
@@ -212,7 +201,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void InformationOfficerIsAddedThenChanged() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 var f = Menu("信息员");
@@ -224,7 +213,7 @@ namespace DrabeVia.Tests
                 F<CustDataDict>(cert, "cddType").SetSetlectItemFromCode("0201");
                 F<BCTextBox>(cert, "txtNumber").Text = "440104199001010012";
                 Pick(d, F<Control>(F<UCAddImageButton>(f, "ucAddImageButton2"), "btnSelect"), TempFile("委托书.txt", new byte[] { 1, 2, 3 }));
-                Save(f, "OnSubmit");
+                Ui.SaveBar(f, "btnSubmit");
                 Assert.Equal("提交成功！", d.Messages.Last());
                 Assert.Equal("委托书.txt", Db.Scalar("SELECT UPLOAD_NAME FROM BS_ENTERPRISE_MESSENGER_UPLOAD"));
                 Db.Sql("UPDATE BS_ENTERPRISE_MESSENGER SET STATUS='9106', ISUSE=1");   // the authority approves him
@@ -244,7 +233,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void PartnerEnterprisesAreListedFilteredAndShown() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO BS_ENTERPRISE_RELATION (ID,EM_ID,EI_NAME,EI_BR_NO,EI_LR_NAME,DEPT_NAME) VALUES ('R1','" + Statics.EM_ID + "','甲化工厂','9144A','钱一','广州市公安局'),('R2','" + Statics.EM_ID + "','乙贸易公司','9144B','孙二','广州市公安局')");
             using (var d = new Dialogs())
             {
@@ -264,7 +253,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void SavedValueIsAddedListedAndUnitEdited() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO REM_ENTERPRISE (ID,EM_ID,EI_NAME,EI_BR_NO) VALUES ('U1','" + Statics.EM_ID + "','丙化学品公司','9144C')");
             using (var d = new Dialogs())
             {
@@ -272,7 +261,7 @@ namespace DrabeVia.Tests
                 F<CustDataDict>(r, "custDataDict1").SetSetlectItemFromCode("2001");
                 F<BCTextBox>(r, "txtContent").Text = "每月五日前核对库存";
                 F<BCMemoEdit>(r, "memMarks").Text = "仓库";
-                Save(r, "OnSave");
+                Ui.SaveBar(r, "btnSave");
                 Assert.Equal("提交成功！", d.Messages.Last());
 
                 var f = Menu("记忆备份");
@@ -280,7 +269,7 @@ namespace DrabeVia.Tests
                 Assert.Equal("日常提醒", Ui.Rows(Ui.Grid(f)).Single()["TYPE"]);
                 var units = F<UCDataGridView>(f, "ucDataGridView2");
                 Ui.WaitFor(() => Ui.Rows(units).Any());
-                d.When<frmUnitInfo>(e => { F<BCTextBox>(e, "txtPhone").Text = "020-1234567"; Save(e, "OnSave"); });
+                d.When<frmUnitInfo>(e => { F<BCTextBox>(e, "txtPhone").Text = "020-1234567"; Ui.SaveBar(e, "btnSave"); });
                 Ui.ClickRowButton(units, "丙化学品公司", "edit");
                 Ui.WaitFor(() => Ui.Rows(units).Single()["EI_PHONE"] == "020-1234567");
                 f.Dispose();
@@ -290,7 +279,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void ChemicalsCatalogueListsAndOpensAnEntry() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 var f = Menu("化学品信息");
@@ -308,7 +297,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void NoticeFromHomePageIsReadAndSignedOnce() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO INFO_NOTICE (ID,TITLE,CONTENT,DOC_TYPE,DEPT_NAME,CREATEDATE,IF_RECEIPT,REC_ENTERPRISE) VALUES ('N1','关于年度核查的通知',CAST('<p>请于月底前<b>自查</b></p>' AS BLOB),'1','广州市公安局','2024-05-01 09:00:00',1,1)");
             using (var d = new Dialogs())
             {
@@ -321,7 +310,7 @@ namespace DrabeVia.Tests
                     content = F<UCRichEdit>(e, "ucRichEdit1").DocumentText;
                     F<BCCheckEdit>(e, "chkAgree").Checked = true;
                     F<BCTextBox>(e, "txtLRName").Text = "张明";
-                    Save(e, "OnSubmit");
+                    Ui.SaveBar(e, "btnSubmit");
                 });
                 typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notices, new object[] { EventArgs.Empty });
                 Assert.Equal("请于月底前自查", content);
@@ -340,7 +329,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void ComplaintWithEvidenceIsFiledAndListed() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 var list = Menu("举报投诉");
@@ -353,7 +342,7 @@ namespace DrabeVia.Tests
                     F<BCTextBox>(e, "txtReportedUnit").Text = "丁化工公司";
                     F<BCMemoEdit>(e, "memMarks").Text = "六月多次超量供货";
                     Pick(d, F<Control>(F<UCAddImageButton>(e, "ucAddImageButton1"), "btnSelect"), TempFile("发票.txt", new byte[] { 7, 8 }));
-                    Save(e, "OnSubmit");
+                    Ui.SaveBar(e, "btnSubmit");
                 });
                 Ui.Click(Ui.Grid(list).Buttons["add"]);
                 Ui.WaitFor(() => Ui.Shows(list, "供货单位超量销售"));
@@ -368,7 +357,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void PortalHomePageChartsTheFilings() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Move(true, "0702", "甲苯", 100, "2024-01-01 10:00:00");
             Db.Move(true, "0702", "甲苯", 20, "2024-02-01 10:00:00");
             Db.Move(true, "0701", "丙酮", 50, "2024-02-01 10:00:00", code: "0102");
@@ -386,7 +375,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void RecordViewAndUnitMaintenanceShowTheCurrentRecordAndItsDocuments() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO SYS_DOC_IDCARD (ID,EM_ID,LR_NAME,NO,STATUS,TYPE) VALUES ('D1','" + Statics.EM_ID + "','张明','440104198001010011','9106','法定代表人,')");
             using (var d = new Dialogs())
             {
@@ -412,7 +401,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void PortalPageOpensTheNoticeItNames() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO INFO_NOTICE (ID,TITLE,CONTENT,DOC_TYPE,CREATEDATE) VALUES ('N2','春节值班安排',CAST('值班表' AS BLOB),'1','2024-01-20 09:00:00')");
             using (var d = new Dialogs())
             {
@@ -428,7 +417,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void AgreementIsSignedOnce() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO INFO_RESCON (ID,TYPE,DEPT_NAME,CREATEDATE,DOC_TYPE,CONTENT) VALUES ('A1','1202','广州市公安局','2024-01-01 00:00:00','html',CAST('<p>入网须遵守本协议</p>' AS BLOB))");
             Db.Sql("INSERT INTO INFO_RESCON_ENTERPRISE (ID,PID,EM_ID,SIGN_STATUS) VALUES ('AE1','A1','" + Statics.EM_ID + "','1302')");
             using (var d = new Dialogs())
@@ -443,7 +432,7 @@ namespace DrabeVia.Tests
                 Assert.True(F<UCSaveControl>(f, "ucSaveControl1").Visible && F<Control>(f, "pnlSign").Visible);
                 F<BCCheckEdit>(f, "chkAgree").Checked = true;
                 F<BCTextBox>(f, "txtLRName").Text = "张明";
-                Save(f, "OnSubmit");
+                Ui.SaveBar(f, "btnSubmit");
                 Assert.Equal("提交成功！", d.Messages.Last());
                 Assert.Equal("1301张明", Db.Scalar("SELECT SIGN_STATUS || RC_ENTERPRISE_LR_NAME FROM INFO_RESCON_ENTERPRISE"));
                 Assert.Equal(1, tabs.TabPages.Count);
