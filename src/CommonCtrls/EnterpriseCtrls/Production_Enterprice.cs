@@ -65,12 +65,6 @@ namespace CommonCtrls
             chemicals.ShowForm1(info);
         }
 
-        /// <summary>可修改的只是单位信息与化学品</summary>
-        public override void SetEnabledPart(bool enabled)
-        {
-            SetEnabled(enabled);
-        }
-
         public override bool Save(ClassForSaveToDB cft)
         {
             frmBase form = FindForm() as frmBase;
