@@ -22,7 +22,6 @@ namespace DrabeVia.Tests
             return Ui.Open(items.Single(i => i.Item2 == title).Item3());
         }
 
-
         static T F<T>(object o, string name)
         {
             for (Type t = o.GetType(); ; t = t.BaseType)
