@@ -92,11 +92,11 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("单位信息", "记忆备份", () => new frmRemBackupList()),
             Tuple.Create<string, string, Func<Form>>("单位信息", "新增记忆信息", () => new frmRemInfo(null)),
             Tuple.Create<string, string, Func<Form>>("单位信息", "化学品信息", () => new frmChemCateInfoList()),
-            // 信息互动
-            Tuple.Create<string, string, Func<Form>>("信息互动", "门户首页", () => new FirstForm()),
-            Tuple.Create<string, string, Func<Form>>("信息互动", "入网协议", () => new frmConfidentialAgree(SysEnums.PolicyType.YWRWXY.GetEnumStr())),
-            Tuple.Create<string, string, Func<Form>>("信息互动", "责任书", () => new frmConfidentialAgree(SysEnums.PolicyType.FWZRS.GetEnumStr())),
-            Tuple.Create<string, string, Func<Form>>("信息互动", "举报投诉", () => new frmRepComList()),
+            // 通知公告
+            Tuple.Create<string, string, Func<Form>>("通知公告", "门户首页", () => new FirstForm()),
+            Tuple.Create<string, string, Func<Form>>("通知公告", "入网协议", () => new frmConfidentialAgree(SysEnums.PolicyType.YWRWXY.GetEnumStr())),
+            Tuple.Create<string, string, Func<Form>>("通知公告", "责任书", () => new frmConfidentialAgree(SysEnums.PolicyType.FWZRS.GetEnumStr())),
+            Tuple.Create<string, string, Func<Form>>("通知公告", "举报投诉", () => new frmRepComList()),
         };
 
         private void BuildMenu()

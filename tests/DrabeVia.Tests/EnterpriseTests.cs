@@ -423,7 +423,7 @@ namespace DrabeVia.Tests
             {
                 // in the main frame, whose tab goes when the signed agreement closes itself
                 var main = Ui.Open(new frmMain());
-                var group = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "信息互动");
+                var group = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "通知公告");
                 group.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "入网协议").PerformClick();
                 var tabs = F<TabControl>(main, "tabForms");
                 var f = (Form)tabs.SelectedTab.Tag;
