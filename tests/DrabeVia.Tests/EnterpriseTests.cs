@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using CommonCtrls;
 using CommonCtrls.BaseCtrls;
 using PIS.Utils;
-using ValidateId;
 using Xunit;
 
 namespace DrabeVia.Tests
@@ -17,14 +15,6 @@ namespace DrabeVia.Tests
     [Collection("app")]
     public class EnterpriseTests
     {
-        /// <summary>The demo enterprise's database with the static data frmLogon loads after logon.</summary>
-        static void Demo()
-        {
-            Db.Demo();
-            typeof(frmLogon).GetMethod("LoadStaticData", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(FormatterServices.GetUninitializedObject(typeof(frmLogon)), null);
-        }
-
         /// <summary>The main frame's menu entry (group, title) creates the form.</summary>
         static Form Menu(string title)
         {
@@ -53,7 +43,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void BaseInfoChangeIsSubmittedThenShownWithOldAndNewValues() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 var f = Menu("基础信息");
@@ -84,7 +74,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void BaseInfoChangeWithEmptyRequiredFieldIsRefused() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 var f = Menu("基础信息");
@@ -101,7 +91,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void AccountInfoShowsTypeClassAndPoliceOffice() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             var f = Menu("账户信息");
             Assert.Equal("使用单位", F<CustDataDict>(f, "custDataDict1").Text);
             Assert.Equal("企业", F<CustDataDict>(f, "custDataDict2").Text);
@@ -113,7 +103,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void TypeWithoutSubTypesHidesTheSubTypeBox() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("UPDATE BS_ENTERPRISE_INFO SET EI_TYPE='0102', EI_SUB_TYPE=NULL, EI_CLASS='C级'");
             var f = Menu("账户信息");
             Assert.Equal("经营企业", F<CustDataDict>(f, "custDataDict1").Text);
@@ -144,7 +134,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void IdDocumentWithBothImagesIsAddedListedAndEdited() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             string front = Png("front.png", System.Drawing.Color.Red), back = Png("back.png", System.Drawing.Color.Blue);
             using (var d = new Dialogs())
             {
@@ -192,7 +182,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void IdDocumentWithoutBackImageIsRefused() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 d.When<Identity_Edit>(e =>
@@ -210,7 +200,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void InformationOfficerIsAddedThenChanged() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 var f = Menu("信息员");
@@ -242,7 +232,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void PartnerEnterprisesAreListedFilteredAndShown() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO BS_ENTERPRISE_RELATION (ID,EM_ID,EI_NAME,EI_BR_NO,EI_LR_NAME,DEPT_NAME) VALUES ('R1','" + Statics.EM_ID + "','甲化工厂','9144A','钱一','广州市公安局'),('R2','" + Statics.EM_ID + "','乙贸易公司','9144B','孙二','广州市公安局')");
             using (var d = new Dialogs())
             {
@@ -262,7 +252,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void SavedValueIsAddedListedAndUnitEdited() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO REM_ENTERPRISE (ID,EM_ID,EI_NAME,EI_BR_NO) VALUES ('U1','" + Statics.EM_ID + "','丙化学品公司','9144C')");
             using (var d = new Dialogs())
             {
@@ -288,7 +278,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void ChemicalsCatalogueListsAndOpensAnEntry() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 var f = Menu("化学品信息");
@@ -306,7 +296,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void NoticeFromHomePageIsReadAndSignedOnce() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO INFO_NOTICE (ID,TITLE,CONTENT,DOC_TYPE,DEPT_NAME,CREATEDATE,IF_RECEIPT,REC_ENTERPRISE) VALUES ('N1','关于年度核查的通知',CAST('<p>请于月底前<b>自查</b></p>' AS BLOB),'1','广州市公安局','2024-05-01 09:00:00',1,1)");
             using (var d = new Dialogs())
             {
@@ -338,7 +328,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void ComplaintWithEvidenceIsFiledAndListed() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             using (var d = new Dialogs())
             {
                 var list = Menu("举报投诉");
@@ -366,7 +356,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void PortalHomePageChartsTheFilings() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Move(true, "0702", "甲苯", 100, "2024-01-01 10:00:00");
             Db.Move(true, "0702", "甲苯", 20, "2024-02-01 10:00:00");
             Db.Move(true, "0701", "丙酮", 50, "2024-02-01 10:00:00", code: "0102");
@@ -384,7 +374,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void RecordViewAndUnitMaintenanceShowTheCurrentRecordAndItsDocuments() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO SYS_DOC_IDCARD (ID,EM_ID,LR_NAME,NO,STATUS,TYPE) VALUES ('D1','" + Statics.EM_ID + "','张明','440104198001010011','9106','法定代表人,')");
             using (var d = new Dialogs())
             {
@@ -410,7 +400,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void PortalPageOpensTheNoticeItNames() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO INFO_NOTICE (ID,TITLE,CONTENT,DOC_TYPE,CREATEDATE) VALUES ('N2','春节值班安排',CAST('值班表' AS BLOB),'1','2024-01-20 09:00:00')");
             using (var d = new Dialogs())
             {
@@ -426,14 +416,14 @@ namespace DrabeVia.Tests
         [Fact]
         public void AgreementIsSignedOnce() => Ui.Run(() =>
         {
-            Demo();
+            Db.Demo();
             Db.Sql("INSERT INTO INFO_RESCON (ID,TYPE,DEPT_NAME,CREATEDATE,DOC_TYPE,CONTENT) VALUES ('A1','1202','广州市公安局','2024-01-01 00:00:00','html',CAST('<p>入网须遵守本协议</p>' AS BLOB))");
             Db.Sql("INSERT INTO INFO_RESCON_ENTERPRISE (ID,PID,EM_ID,SIGN_STATUS) VALUES ('AE1','A1','" + Statics.EM_ID + "','1302')");
             using (var d = new Dialogs())
             {
                 // in the main frame, whose tab goes when the signed agreement closes itself
                 var main = Ui.Open(new frmMain());
-                var group = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "信息互动");
+                var group = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "通知公告");
                 group.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "入网协议").PerformClick();
                 var tabs = F<TabControl>(main, "tabForms");
                 var f = (Form)tabs.SelectedTab.Tag;
