@@ -153,6 +153,14 @@ namespace DrabeVia.Tests
                     var list = (Check_MyCertsList)Ui.Field<TabControl>(main, "tabForms").SelectedTab.Tag;
                     Ui.WaitFor(() => Ui.Shows(list, no) && Ui.Shows(list, plain));
                     Assert.Equal("未打印", Ui.Rows(Ui.Grid(list)).Single(r => r["LICENSE_NO"] == no)["PRINT_NUMBER1"]);
+                    var panel = new[] { "ucSeniorQueryPrintW1", "ucSeniorQueryPrint1" }.Select(n => Ui.Field<Control>(list, n)).Single(p => p.Visible);
+                    Descendants(panel).OfType<TextBox>().First().Text = no;
+                    Ui.Click(Ui.Field<Control>(list, "btnQuery"));
+                    Ui.WaitFor(() => !Ui.Shows(list, plain));
+                    Assert.Equal(new[] { no }, Ui.Rows(Ui.Grid(list)).Select(r => r["LICENSE_NO"]));
+                    Descendants(panel).OfType<TextBox>().First().Text = "";
+                    Ui.Click(Ui.Field<Control>(list, "btnQuery"));
+                    Ui.WaitFor(() => Ui.Shows(list, plain));
 
                     bool printer = new PrinterSettings().IsValid;
                     var before = Directory.Exists(PrintedFolder) ? Directory.GetFiles(PrintedFolder) : new string[0];
