@@ -40,7 +40,14 @@ namespace DrabeVia
         private static readonly Tuple<string, string, Func<Form>>[] MenuItems =
         {
             // 许可证/备案证明申请
+            Tuple.Create<string, string, Func<Form>>("许可申请", "购买申请", () => new frmOneClassApplyList()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "个人第三类购买备案", () => new frmPersonApplyList()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "进口申请", () => new frmImport_Apply_List()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "运输申请", () => new frmTransferList()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "调剂证明申请", () => new Apply_AdjustCertList()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "退货证明申请", () => new Apply_ReturnCertList()),
             Tuple.Create<string, string, Func<Form>>("许可申请", "废料回购申请", () => new Apply_WasteReturnList()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "外地证录入", () => new frmOutCertList()),
             // 证件管理
             Tuple.Create<string, string, Func<Form>>("许可证", "许可证查询打印", () => new Check_MyCertsList()),
             Tuple.Create<string, string, Func<Form>>("许可证", "许可证注销", () => new CancellationsList()),

@@ -10,7 +10,10 @@ namespace WebAccess
     {
         public static readonly BRLicenseHelper Default = new BRLicenseHelper(null);
 
-        public BRLicenseHelper(object owner) : base(owner) { }
+        public BRLicenseHelper(object owner) : base(owner)
+        {
+            WithChildren = true;
+        }
 
         /// <summary>没有 PDF 的证件按字段显示：异步返回运输证（VL_CERTFORTRA），不是运输证时返回购买证（VL_CERTFORBUY）</summary>
         public void GetCertInfoForTra(string where, string licenseNo)
@@ -41,6 +44,24 @@ namespace WebAccess
         static bool Exists(string sql, string no)
         {
             return SqliteHelper.ExecuteDataTable(sql, new SQLiteParameter("@NO", no ?? "")).Rows.Count > 0;
+        }
+
+        /// <summary>申请（ID）是否已有核发的证件</summary>
+        public bool IsHaveLicense(string applyId)
+        {
+            return Select(WriteType, "BRID='" + (applyId ?? "").Replace("'", "''") + "'", " LIMIT 1").Count > 0;
+        }
+
+        /// <summary>异步查询证件（如 BRID=申请ID 为该申请核发的各证），结果经 OnQueryEnd 返回</summary>
+        public void GetOutCode(string where)
+        {
+            Query(where);
+        }
+
+        /// <summary>是否已有符合条件的证件（如同一彩虹号、同一类别的外地购买证）</summary>
+        public bool GetOutCode1(string where)
+        {
+            return Select(WriteType, where, " LIMIT 1").Count > 0;
         }
     }
 }

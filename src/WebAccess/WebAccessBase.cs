@@ -160,7 +160,7 @@ namespace WebAccess
                 string sql = exists
                     ? "UPDATE " + table + " SET " + string.Join(",", names.Where(n => !n.Equals("ID", StringComparison.OrdinalIgnoreCase)).Select(n => n + "=@" + n)) + " WHERE ID=@ID"
                     : "INSERT INTO " + table + " (" + string.Join(",", names) + ") VALUES (" + string.Join(",", names.Select(n => "@" + n)) + ")";
-                return SqliteHelper.ExecuteNonQuery(sql, ps.ToArray()) > 0 && (!WithChildren || SaveChildren(entity));
+                return SqliteHelper.ExecuteNonQuery(sql, ps.ToArray()) > 0 && (!WithChildren || SaveChildren(entity, exists));
             }
             catch (Exception ex)
             {
@@ -335,6 +335,9 @@ namespace WebAccess
         /// <summary>读写时连同子表（申请类帮助类在构造时打开）</summary>
         protected bool WithChildren;
 
+        /// <summary>读出了子表的实体：只有这些（及新记录）的子表随保存重写，未读子表的实体（如列表行）保存时不动子表</summary>
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, object> loaded = new System.Runtime.CompilerServices.ConditionalWeakTable<object, object>();
+
         object Children(object entity)
         {
             return WithChildren ? LoadChildren(entity) : entity;
@@ -351,6 +354,7 @@ namespace WebAccess
         static object LoadChildren(object entity)
         {
             if (entity == null) return null;
+            loaded.GetValue(entity, e => e);
             foreach (PropertyInfo p in ChildLists(entity.GetType()))
             {
                 System.Collections.IList list = (System.Collections.IList)p.GetValue(entity, null);
@@ -361,8 +365,10 @@ namespace WebAccess
         }
 
         /// <summary>子表先删后按现有内容重写（逐层）</summary>
-        static bool SaveChildren(object entity)
+        static bool SaveChildren(object entity, bool existed)
         {
+            object seen;
+            if (existed && !loaded.TryGetValue(entity, out seen)) return true;
             string id = (string)GetValue(entity, "ID");
             foreach (PropertyInfo p in ChildLists(entity.GetType()))
             {

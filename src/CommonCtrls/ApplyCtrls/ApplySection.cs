@@ -42,9 +42,15 @@ namespace CommonCtrls
         /// <summary>加一对“标签 + 输入框”；mustMsg 非空时为必填</summary>
         protected T Add<T>(string caption, T c, string mustMsg = null) where T : Control
         {
-            table.Controls.Add(new BCLabel { Text = caption, AutoSize = true, Anchor = AnchorStyles.Right, Tag = c });
+            int n = table.Controls.Count / 2, row = n / 2, col = n % 2 * 2;
+            if (col == 0)
+            {
+                table.RowCount = row + 1;
+                table.RowStyles.Add(new RowStyle(SizeType.Absolute, 28));
+            }
+            table.Controls.Add(new BCLabel { Text = caption, AutoSize = true, Anchor = AnchorStyles.Top | AnchorStyles.Right, Margin = new Padding(3, 7, 3, 0), Tag = c }, col, row);
             c.Dock = DockStyle.Fill;
-            table.Controls.Add(c);
+            table.Controls.Add(c, col + 1, row);
             PropertyInfo must = c.GetType().GetProperty("IsMustInput");
             if (mustMsg != null && must != null)
             {

@@ -20,19 +20,21 @@ namespace DrabeVia
         {
             InitializeComponent();
             view = o as VL_BUYLICENSE_APPLY;
-            if (ds == null)
+            if (view == null)
             {
                 Text += " - 新增";
             }
             else
             {
-                if (ds.STATUS == Helper.GetEnumStr(ApplyStatus.Waiting))
+                if (view.STATUS == Helper.GetEnumStr(ApplyStatus.Waiting))
                 {
                     Text += " - 编辑";
                 }
                 else
                 { 
                     Text = " - 查看";
+                    ucSaveControl1.IsShowCloseOnly = true;
+                    ucSaveControl1.IsShowLicense = BRLicenseHelper.Default.IsHaveLicense(view.ID);
                 }
             }
         }

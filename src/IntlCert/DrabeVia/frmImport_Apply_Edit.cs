@@ -31,17 +31,19 @@ namespace DrabeVia
         {
             this.InitializeComponent();
             view = o as VL_BUYLICENSE_APPLY;
-            if (ds == null)
+            if (view == null)
             {
                 this.Text += " - 新增";
                 return;
             }
-            if (ds.STATUS == Helper.GetEnumStr(SysEnums.ApplyStatus.Saved))
+            if (view.STATUS == Helper.GetEnumStr(SysEnums.ApplyStatus.Saved))
             {
                 this.Text += " - 编辑";
                 return;
             }
             this.Text = " - 查看";
+            this.ucSaveControl1.IsShowCloseOnly = true;
+            this.ucSaveControl1.IsShowLicense = WebAccess.BRLicenseHelper.Default.IsHaveLicense(view.ID);
         }
         #endregion
 
