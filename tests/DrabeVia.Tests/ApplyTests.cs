@@ -415,17 +415,10 @@ namespace DrabeVia.Tests
             Descendants(row).OfType<BCTextBox>().Single().Text = qty;
         }
 
-        static void OutCertDemo()
-        {
-            Db.Demo();
-            typeof(ValidateId.frmLogon).GetMethod("LoadStaticData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ValidateId.frmLogon)), null);
-        }
-
         [Fact]
         public void OtherProvinceLicenceEntered() => Ui.Run(() =>
         {
-            OutCertDemo();
+            Db.Demo();
             var main = MainFrame();
             using (var d = new Dialogs())
             {
@@ -442,7 +435,7 @@ namespace DrabeVia.Tests
         [Fact]
         public void DuplicateRainbowNumberIsRefused() => Ui.Run(() =>
         {
-            OutCertDemo();
+            Db.Demo();
             Db.Sql("INSERT INTO BS_LICENSE (ID,EM_ID,LICENSE_NO,SECURITYNUMBER,TYPE,TYPE_CODE,OTHER_PLACE,STATUS) VALUES ('out-1','E0001','JS0000777','JS0000777','一类','8001','1','9201')");
             using (var d = new Dialogs())
             {
