@@ -143,7 +143,9 @@ namespace WebAccess
                     "SELECT 1 FROM " + table + " WHERE ID=@ID", new SQLiteParameter("@ID", id)).Rows.Count > 0;
                 if (string.IsNullOrEmpty(id)) SetValue(entity, "ID", Guid.NewGuid().ToString());
                 if (cols.ContainsKey("EM_ID") && string.IsNullOrEmpty(GetValue(entity, "EM_ID") as string)) SetValue(entity, "EM_ID", Statics.EM_ID); // 本企业的记录
-                if (!exists && GetValue(entity, "CREATEDATE") is DateTime d && d.Year == 1) SetValue(entity, "CREATEDATE", DateTime.Now);
+                // 新记录的登记日期、申请日期（窗体未填时）取保存时刻
+                foreach (string date in new[] { "CREATEDATE", "APPLYDATE" })
+                    if (!exists && GetValue(entity, date) is DateTime d && d.Year == 1) SetValue(entity, date, DateTime.Now);
                 if (cols.ContainsKey("STATUS"))
                 {
                     string status = GetValue(entity, "STATUS") as string;
