@@ -212,7 +212,7 @@ namespace DrabeVia
                                 , "STATUS");
             }
             filter = filter + " AND EM_ID = '" + Statics.EM_ID + "'";//只能看自己
-            filter = filter + " AND WO_TYPE='" + Helper.GetEnumStr(SysEnums.WarehouseOutputType.ajEnterpriseSaled) + "'";
+            filter = filter + " AND WO_TYPE='" + Helper.GetEnumStr(SysEnums.WarehouseOutputType.ajEnterpriseSaled) + "' AND ISDELETE <> 1";
             string sql;
             sql = filter.Replace("#", "'");//替换掉时间查询的条件
             FindCount = ConfigHelper.GetBuylisenceCount(sql, "BS_WAREHOUSE_OUTPUT");//得到共几条记录

@@ -50,7 +50,11 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("入库备案", "增溢入库", () => new BaoBei_Increase_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "期初化学品", () => new frmBeginChemicals()),
             // 出库备案
+            Tuple.Create<string, string, Func<Form>>("出库备案", "销售出库", () => new BaoBei_ChuKu_Saled_List()),
             Tuple.Create<string, string, Func<Form>>("出库备案", "使用出库", () => new BaoBei_ChuKu_ShiYong_List()),
+            Tuple.Create<string, string, Func<Form>>("出库备案", "退货出库", () => new BaoBei_ChuKu_TuiHuo_List()),
+            Tuple.Create<string, string, Func<Form>>("出库备案", "调剂出库", () => new BaoBei_ChuKu_TiaoJi_List()),
+            Tuple.Create<string, string, Func<Form>>("出库备案", "调拨出库", () => new BaoBei_ChuKu_DiaoBo_List()),
             Tuple.Create<string, string, Func<Form>>("出库备案", "报损出库", () => new BaoBei_Loss_List()),
             Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),
             Tuple.Create<string, string, Func<Form>>("库存", "仓库列表", () => new frmStorageList()),

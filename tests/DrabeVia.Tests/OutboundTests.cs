@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonCtrls;
 using CommonCtrls.BaseCtrls;
+using CommonCtrls.UserCtrls.DataBaoBei.SALED_OUTPUT;
 using Elvonex.Data;
 using PIS.Utils;
 using WebAccess;
@@ -33,6 +34,13 @@ namespace DrabeVia.Tests
         static void Click(Form f, string button) =>
             Ui.Click(Descendants(Ui.Field<UCSaveControl>(f, "ucSaveControl1")).OfType<Button>().First(b => b.Text.StartsWith(button)));
 
+        /// <summary>Clicks the save bar's button and expects the form to close (else fails with the messages shown).</summary>
+        static void Done(Dialogs d, Form f, string button)
+        {
+            Click(f, button);
+            Assert.False(f.Visible, string.Join(" | ", d.Messages));
+        }
+
         /// <summary>Picks the warehouse in a Select_Storage's drop-down as a user does.</summary>
         static void PickWarehouse(Control storage, string name = "一号仓库")
         {
@@ -52,6 +60,43 @@ namespace DrabeVia.Tests
             Db.Scalar("SELECT WO_TYPE||'|'||WO_PC_CATE_CODE||'|'||WO_QTY||'|'||WO_UNIT||'|'||WI_NAME||'|'||STATUS FROM BS_WAREHOUSE_OUTPUT WHERE " + where);
 
         static string Stock() => Db.Scalar("SELECT QTY FROM VL_STORE_QUERY WHERE PC_CATE_CODE='0302' AND WI_NAME='一号仓库'");
+
+        /// <summary>A licence the platform issued for 50 千克 of 丙酮 (as the logon brings it down).</summary>
+        static void License(string no, string type) =>
+            Db.Sql("INSERT INTO BS_LICENSE (ID,EM_ID,LICENSE_NO,TYPE_CODE,STATUS,BUY_NAME,SELL_NAME,TRA_NAME,PC_CATE_CODE,PC_CATE_NAME,PC_QTY,PC_UNIT) VALUES ('"
+                + no + "','" + Statics.EM_ID + "','" + no + "','" + type + "','9201','远方化工有限公司','示范化工有限公司','顺达物流','0302','丙酮',50,'千克')");
+
+        /// <summary>Picks a licence in the first picker of its kind inside c, as a user does.</summary>
+        static void PickLicense<T>(Control c, string no) where T : BCComboBox
+        {
+            var cbx = Descendants(c).OfType<T>().First();
+            cbx.SelectedIndex = cbx.Items.IndexOf(no);
+        }
+
+        /// <summary>Warehouse and quantity of the output section; the carrier's transport way.</summary>
+        static void FillOutput(Form f, decimal qty)
+        {
+            var o = Ui.Field<BaoBei_Output_Saled_SaleInfo>(f, "baoBei_Output_Saled_SaleInfo1");
+            PickWarehouse(Descendants(o).OfType<Select_Storage>().Single());
+            Descendants(o).OfType<UCQty>().Single().Qty = qty;
+            var carrier = Ui.Field<BaoBei_TransferEnterpriseInfo>(f, "baoBei_TransferEnterpriseInfo1");
+            if (carrier != null) Descendants(carrier).OfType<BCComboBox>().Single(c => !(c is CustTransLicenseCombox)).Text = "公路运输";
+        }
+
+        /// <summary>Opens a list, adds a record through its edit form, waits for it in the list; returns the record's columns.</summary>
+        static string AddThroughList<TEdit>(Form list, Action<TEdit> fill, string shows, string where) where TEdit : Form
+        {
+            using (var d = new Dialogs())
+            {
+                Ui.Open(list);
+                d.When<TEdit>(e => { fill(e); Done(d, e, "提交"); });
+                Ui.Click(Ui.Grid(list).Buttons["add"]);
+                Ui.WaitFor(() => Ui.Shows(list, shows));
+                Assert.Contains("提交成功！", d.Messages);
+                list.Dispose();
+                return Row(where);
+            }
+        }
 
         /// <summary>
         /// The main frame's sync uploads the submitted records; the authority approves the output on the platform
@@ -145,5 +190,136 @@ namespace DrabeVia.Tests
                 Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM BS_WAREHOUSE_OUTPUT"));
             }
         });
-    }
+    
+        [Fact]
+        public void SaleOutIsSavedAsDraftThenEditedAndSubmitted() => Ui.Run(() =>
+        {
+            Demo();
+            License("GM001", "8001");
+            using (var d = new Dialogs())
+            {
+                var list = Ui.Open(new BaoBei_ChuKu_Saled_List());
+                var grid = Ui.Grid(list);
+                d.When<BaoBei_ChuKu_Saled>(e =>
+                {
+                    PickLicense<CustBuyLicenseCombox>(e, "GM001");
+                    FillOutput(e, 20);
+                    Done(d, e, "保存");
+                });
+                Ui.Click(grid.Buttons["add"]);
+                Ui.WaitFor(() => Ui.Shows(list, "远方化工有限公司"));
+                Assert.Equal("0802|0302|20|千克|一号仓库|9101", Row("WO_LICENSE_NO='GM001'"));
+                d.When<BaoBei_ChuKu_Saled>(e =>
+                {
+                    var qty = Descendants(Ui.Field<BaoBei_Output_Saled_SaleInfo>(e, "baoBei_Output_Saled_SaleInfo1")).OfType<UCQty>().Single();
+                    Assert.Equal(20, qty.Qty);
+                    qty.Qty = 25;
+                    Done(d, e, "提交");
+                });
+                Ui.ClickRowButton(grid, "远方化工有限公司", "edit");
+                Ui.WaitFor(() => Ui.Rows(grid).Any(r => r["WO_QTY"] == "25"));
+                Assert.Equal(new[] { "保存成功！", "提交成功！" }, d.Messages.Where(m => m.EndsWith("成功！")));
+                Assert.Equal("0802|0302|25|千克|一号仓库|9102", Row("WO_LICENSE_NO='GM001' AND WO_TO_NAME='远方化工有限公司'"));
+                list.Dispose();
+            }
+        });
+
+        [Fact]
+        public void ReturnOutIsFiledAndListed() => Ui.Run(() =>
+        {
+            Demo();
+            License("TH001", "8004");
+            License("YS001", "8002");
+            Assert.Equal("0805|0302|10|千克|一号仓库|9102", AddThroughList<BaoBei_ChuKu_TuiHuo>(new BaoBei_ChuKu_TuiHuo_List(), e =>
+            {
+                PickLicense<CustRetLicenseCombox>(e, "TH001");
+                PickLicense<CustTransLicenseCombox>(e, "YS001");
+                FillOutput(e, 10);
+            }, "TH001", "WO_LICENSE_NO='TH001' AND WO_TUNIT_NAME='顺达物流' AND WO_TO_NAME='远方化工有限公司'"));
+        });
+
+        [Fact]
+        public void AdjustmentOutSavesItsQuantityAndWarehouse() => Ui.Run(() =>
+        {
+            Demo();
+            License("TJ001", "8003");
+            Assert.Equal("0803|0302|15|千克|一号仓库|9102", AddThroughList<BaoBei_ChuKu_TiaoJi>(new BaoBei_ChuKu_TiaoJi_List(), e =>
+            {
+                PickLicense<CustAdjLicenseCombox>(e, "TJ001");
+                Descendants(Ui.Field<BaoBei_TransferEnterpriseInfo>(e, "baoBei_TransferEnterpriseInfo1")).OfType<BCTextBox>().First().Text = "顺达物流";
+                FillOutput(e, 15);
+            }, "丙酮", "WO_LICENSE_NO='TJ001'"));
+        });
+
+        [Fact]
+        public void TransferOutIsFiledAgainstATransportLicence() => Ui.Run(() =>
+        {
+            Demo();
+            License("YS002", "8002");
+            Assert.Equal("0804|0302|12|千克|一号仓库|9102", AddThroughList<BaoBei_ChuKu_DiaoBo>(new BaoBei_ChuKu_DiaoBo_List(), e =>
+            {
+                PickLicense<CustTransLicenseCombox>(Ui.Field<Control>(e, "baoBei_DiaoBoLicence1"), "YS002");
+                FillOutput(e, 12);
+            }, "丙酮", "WO_LICENSE_NO='YS002' AND WO_TUNIT_LICENSE_NO='YS002' AND WO_TUNIT_NAME='顺达物流'"));
+        });
+
+        [Fact]
+        public void EachListShowsItsOwnKindAndQueriesByLicence() => Ui.Run(() =>
+        {
+            Db.Demo();
+            var lists = new Dictionary<string, Func<Form>>
+            {
+                ["0801"] = () => new BaoBei_ChuKu_ShiYong_List(), ["0802"] = () => new BaoBei_ChuKu_Saled_List(),
+                ["0803"] = () => new BaoBei_ChuKu_TiaoJi_List(), ["0804"] = () => new BaoBei_ChuKu_DiaoBo_List(),
+                ["0805"] = () => new BaoBei_ChuKu_TuiHuo_List(), ["0806"] = () => new BaoBei_Loss_List(),
+            };
+            foreach (string t in lists.Keys) Db.Move(false, t, "丙酮", 1, "2026-01-0" + t[3] + " 10:00:00", "9102", "0302", "仓" + t);
+            Db.Move(false, "0801", "丙酮", 2, "2026-02-01 10:00:00", "9102", "0302", "仓0801乙");
+            Db.Move(false, "0804", "丙酮", 2, "2026-02-01 10:00:00", "9102", "0302", "仓0804乙");
+            Db.Sql("UPDATE BS_WAREHOUSE_OUTPUT SET ISDELETE=0, WO_LICENSE_NO='NO'||ROWID");
+            foreach (var l in lists)
+            {
+                var f = Ui.Open(l.Value());
+                Ui.WaitFor(() => Ui.Shows(f, "仓" + l.Key));
+                Assert.All(Ui.Rows(Ui.Grid(f)), r => Assert.StartsWith("仓" + l.Key, r["WI_NAME"]));
+                if (l.Key == "0801" || l.Key == "0804")
+                {
+                    Assert.Equal(2, Ui.Rows(Ui.Grid(f)).Count);
+                    var panel = new[] { "ucSenQueryProInW1", "ucSenQueryProIn1" }.Select(n => Ui.Field<Control>(f, n)).Single(p => p.Visible);
+                    string no = Db.Scalar("SELECT WO_LICENSE_NO FROM BS_WAREHOUSE_OUTPUT WHERE WO_TYPE='" + l.Key + "' AND WO_QTY=2");
+                    Descendants(panel).OfType<TextBox>().First().Text = no;
+                    Ui.Click(Ui.Field<Control>(f, "btnQuery"));
+                    Ui.WaitFor(() => Ui.Rows(Ui.Grid(f)).Count == 1);
+                    Assert.Equal("仓" + l.Key + "乙", Ui.Rows(Ui.Grid(f)).Single()["WI_NAME"]);
+                }
+                f.Dispose();
+            }
+        });
+
+        [Fact]
+        public void SaleOutListPagesAndDropsDeletedRows() => Ui.Run(() =>
+        {
+            Db.Demo();
+            for (int i = 1; i <= 21; i++) Db.Move(false, "0802", "丙酮", i, new DateTime(2026, 1, 1).AddHours(i).ToString("yyyy-MM-dd HH:mm:ss"), "9101", "0302");
+            Db.Sql("UPDATE BS_WAREHOUSE_OUTPUT SET ISDELETE=0");
+            using (var d = new Dialogs())
+            {
+                var list = Ui.Open(new BaoBei_ChuKu_Saled_List());
+                var grid = Ui.Grid(list);
+                Ui.WaitFor(() => Ui.Rows(grid).Count == 20);
+                Assert.Equal("共2页", grid.lb2.Text);
+                Ui.Click(grid.lnpagedown);
+                Ui.WaitFor(() => Ui.Rows(grid).Count == 1);
+                Assert.Equal("1", Ui.Rows(grid).Single()["WO_QTY"]);
+                Assert.Equal("当前是第2页", grid.lb1.Text);
+                Ui.Click(grid.lnpageup);
+                Ui.WaitFor(() => Ui.Rows(grid).Count == 20);
+                Ui.ClickRowButton(grid, "21", "delete");
+                Ui.WaitFor(() => grid.lb2.Text == "共1页");
+                Ui.WaitFor(() => Ui.Rows(grid).Count == 20 && Ui.Rows(grid).All(r => r["WO_QTY"] != "21"));
+                Assert.Equal("1", Db.Scalar("SELECT ISDELETE FROM BS_WAREHOUSE_OUTPUT WHERE WO_QTY=21"));
+                list.Dispose();
+            }
+        });
+}
 }

@@ -58,5 +58,11 @@ namespace CommonCtrls.UserCtrls.DataBaoBei
         {
             ds.OUTPORT_NO = txtNo.Text.Trim();
         }
+
+        /// <summary>许可证号是否必填</summary>
+        public bool ISMUST()
+        {
+            return txtNo.IsMustInput;
+        }
     }
 }

@@ -171,5 +171,74 @@ namespace CommonCtrls.UserCtrls.DataBaoBei
             base.Save(ds);
             ds.SECURITYNUMBER = txtSecurity.Text.Trim();
         }
+
+        #region 出库（销售出库）
+        /// <summary>显示记录；canChange 为证明可否重选（新增、草稿、待受理），已保存的由 SHow() 锁定</summary>
+        public void ShowForm(BS_WAREHOUSE_OUTPUT ds, bool canChange)
+        {
+            ShowForm(ds);
+            txtSecurity.Text = ds.SECURITYNUMBER;
+        }
+
+        public override void Save(BS_WAREHOUSE_OUTPUT ds)
+        {
+            base.Save(ds);
+            ds.SECURITYNUMBER = txtSecurity.Text.Trim();
+        }
+
+        /// <summary>已保存的记录：证明不能再换</summary>
+        public void SHow()
+        {
+            cbxLicense.Enabled = false;
+        }
+
+        /// <summary>重新装入可选的证明</summary>
+        public void ShowSearch1()
+        {
+            ShowSearch();
+        }
+
+        public void ShowChemical(VL_X_LICENSE lic)
+        {
+            ShowFormFromLicense(lic, fInput);
+        }
+
+        public void ShowChemical1(BS_LICENSE lic)
+        {
+            ShowFormFromLicense1(lic, fInput);
+        }
+
+        public void ShowChemical1(BUYLICENSE lic)
+        {
+            ShowFormFromLicense1(lic, fInput);
+        }
+
+        /// <summary>外地购买证</summary>
+        public void ShowBuyLicense(BUYLICENSE lic, bool input)
+        {
+            ShowFormFromLicense1(lic, input);
+        }
+
+        public void ShowBuyLiceneForm(BUYLICENSE lic)
+        {
+            ShowFormFromLicense1(lic, fInput);
+        }
+
+        /// <summary>外地（转移）证明</summary>
+        public void ShowOutChemical(BS_OTHER_BUY lic)
+        {
+            if (lic != null) ShowFormFromLicense1(new BUYLICENSE { ID = lic.ID, LICENSE_NO = lic.LICENSE_NO }, fInput);
+        }
+
+        BS_LICENSE Shown
+        {
+            get { return WebAccessBase.Select<BS_LICENSE>("LICENSE_NO='" + cbxLicense.Text.Trim().Replace("'", "''") + "'").FirstOrDefault() ?? new BS_LICENSE(); }
+        }
+
+        /// <summary>所示证明的持证单位信用代码、化学品名称与代码</summary>
+        public string CREDIT_CODE { get { return Shown.CREDIT_CODE; } }
+        public string CATE_NAME { get { return Shown.PC_CATE_NAME; } }
+        public string CATE_CODE { get { return Shown.PC_CATE_CODE; } }
+        #endregion
     }
 }
