@@ -30,14 +30,10 @@ namespace DrabeVia.Tests
         static IEnumerable<Control> Descendants(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
 
-        /// <summary>Clicks the save bar's own button (提交, 保存...).</summary>
-        static void Click(Form f, string button) =>
-            Ui.Click(Descendants(Ui.Field<UCSaveControl>(f, "ucSaveControl1")).OfType<Button>().First(b => b.Text.StartsWith(button)));
-
         /// <summary>Clicks the save bar's button and expects the form to close (else fails with the messages shown).</summary>
         static void Done(Dialogs d, Form f, string button)
         {
-            Click(f, button);
+            Ui.SaveBar(f, button);
             Assert.False(f.Visible, string.Join(" | ", d.Messages));
         }
 
@@ -89,7 +85,7 @@ namespace DrabeVia.Tests
             using (var d = new Dialogs())
             {
                 Ui.Open(list);
-                d.When<TEdit>(e => { fill(e); Done(d, e, "提交"); });
+                d.When<TEdit>(e => { fill(e); Done(d, e, "btnSubmit"); });
                 Ui.Click(Ui.Grid(list).Buttons["add"]);
                 Ui.WaitFor(() => Ui.Shows(list, shows));
                 Assert.Contains("提交成功！", d.Messages);
@@ -129,7 +125,7 @@ namespace DrabeVia.Tests
                     Assert.Equal("100千克", Ui.Field<BCLabel>(e, "lblQty").Text);
                     Ui.Field<BCTextBox>(e, "txtReciUser").Text = "王五";
                     Ui.Field<BCTextBox>(e, "txtReason").Text = "生产领用";
-                    Click(e, "提交");
+                    Ui.SaveBar(e, "btnSubmit");
                 });
                 Ui.Click(Ui.Grid(list).Buttons["add"]);
                 Ui.WaitFor(() => Ui.Shows(list, "王五"));
@@ -153,7 +149,7 @@ namespace DrabeVia.Tests
                 {
                     Fill(e, 5);
                     Ui.Field<BCTextBox>(e, "txtReason").Text = "包装破损";
-                    Click(e, "提交");
+                    Ui.SaveBar(e, "btnSubmit");
                 });
                 Ui.Click(Ui.Grid(list).Buttons["add"]);
                 Ui.WaitFor(() => Ui.Shows(list, "丙酮"));
@@ -181,7 +177,7 @@ namespace DrabeVia.Tests
                     Assert.Equal("10千克", Ui.Field<BCLabel>(e, "lblQty").Text);
                     Ui.Field<BCTextBox>(e, "txtReciUser").Text = "王五";
                     Ui.Field<BCTextBox>(e, "txtReason").Text = "生产领用";
-                    Click(e, "提交");
+                    Ui.SaveBar(e, "btnSubmit");
                     Assert.Equal(new[] { "数量不能大于当前库存10！", "提交失败！" }, d.Messages.Select(m => m.Trim()));
                     e.Close();
                 });
@@ -204,7 +200,9 @@ namespace DrabeVia.Tests
                 {
                     PickLicense<CustBuyLicenseCombox>(e, "GM001");
                     FillOutput(e, 20);
-                    Done(d, e, "保存");
+                    File.WriteAllText(d.SaveAs = Path.Combine(Path.GetDirectoryName(Statics.LocalDBFile), "购销合同.txt"), "合同");
+                    Ui.Click(Descendants(Ui.Field<UcSaled>(e, "ucSaled1")).OfType<Button>().First(b => b.Text == "添加材料"));
+                    Done(d, e, "btnSave");
                 });
                 Ui.Click(grid.Buttons["add"]);
                 Ui.WaitFor(() => Ui.Shows(list, "远方化工有限公司"));
@@ -213,13 +211,15 @@ namespace DrabeVia.Tests
                 {
                     var qty = Descendants(Ui.Field<BaoBei_Output_Saled_SaleInfo>(e, "baoBei_Output_Saled_SaleInfo1")).OfType<UCQty>().Single();
                     Assert.Equal(20, qty.Qty);
+                    Assert.Equal(1, Descendants(Ui.Field<UcSaled>(e, "ucSaled1")).OfType<ListBox>().Single().Items.Count);
                     qty.Qty = 25;
-                    Done(d, e, "提交");
+                    Done(d, e, "btnSubmit");
                 });
                 Ui.ClickRowButton(grid, "远方化工有限公司", "edit");
                 Ui.WaitFor(() => Ui.Rows(grid).Any(r => r["WO_QTY"] == "25"));
                 Assert.Equal(new[] { "保存成功！", "提交成功！" }, d.Messages.Where(m => m.EndsWith("成功！")));
                 Assert.Equal("0802|0302|25|千克|一号仓库|9102", Row("WO_LICENSE_NO='GM001' AND WO_TO_NAME='远方化工有限公司'"));
+                Assert.Equal("购销合同.txt", Db.Scalar("SELECT UPLOAD_NAME FROM BS_SALED_UPLOADE U JOIN BS_WAREHOUSE_OUTPUT O ON O.ID=U.PID"));
                 list.Dispose();
             }
         });
