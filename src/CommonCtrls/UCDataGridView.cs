@@ -210,7 +210,7 @@ namespace CommonCtrls
                     SortMode = DataGridViewColumnSortMode.Programmatic,
                     MinimumWidth = 40,
                 };
-                if (c.Width > 0) col.Width = c.Width;
+                if (c.Width > 0) col.Width = Math.Max(c.Width, col.MinimumWidth);
                 else col.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 if (c.FixedWidth) col.Resizable = DataGridViewTriState.False;
                 grid.Columns.Add(col);
@@ -231,6 +231,7 @@ namespace CommonCtrls
 
         public void ClearColumn()
         {
+            items = new List<object>(); // 行随列一起清除
             PopulateData(new List<DataGridColumns>());
         }
 

@@ -127,12 +127,18 @@ namespace CommonCtrls
         /// <summary>container 内 IsMustInput 且为空的输入控件的 MustInputMsg，逐行拼接；全部已填返回空串</summary>
         public string CheckInputMsg(Control container)
         {
+            return InputMsg(container);
+        }
+
+        /// <summary>同 CheckInputMsg，另含 container 内业务控件（BCUserControl.CheckInputMsg，如仓库、数量）的检查</summary>
+        internal static string InputMsg(Control container)
+        {
             StringBuilder sb = new StringBuilder();
             CheckInput(container, sb);
             return sb.ToString();
         }
 
-        static void CheckInput(Control parent, StringBuilder sb)
+        internal static void CheckInput(Control parent, StringBuilder sb)
         {
             foreach (Control c in parent.Controls)
             {
@@ -143,11 +149,15 @@ namespace CommonCtrls
                     {
                         PropertyInfo msg = c.GetType().GetProperty("MustInputMsg");
                         string m = msg == null ? null : msg.GetValue(c, null) as string;
-                        sb.AppendLine(string.IsNullOrEmpty(m) ? "[" + c.Name + "]不能为空！" : m);
+                        sb.AppendLine(string.IsNullOrEmpty(m) ? "[" + c.Name + "]不能为空！" : m.EndsWith("！") ? m : m + "不能为空！");
                     }
                     continue;
                 }
-                CheckInput(c, sb);
+                if (c is BaseCtrls.BCUserControl)
+                {
+                    if (c.Visible) sb.Append(((BaseCtrls.BCUserControl)c).CheckInputMsg());
+                }
+                else CheckInput(c, sb);
             }
         }
 
