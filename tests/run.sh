@@ -8,13 +8,14 @@ out=tests/DrabeVia.Tests/bin/Debug/net48
 rm -f "$out/results.xml"
 # The tests run from a folder of links to the build output whose setup.dat names a free loopback port, so the
 # platform-server stand-in they start cannot clash with one already running on the shipped port. The runner is
-# linked there too, so Application.StartupPath is that folder (the program's files beside "the exe").
+# linked there too and runs the tests in its own application domain, so that Application.StartupPath and
+# AppDomain.BaseDirectory are that folder, as for the program (the program's files beside "the exe").
 run="$(mktemp -d)"
 for f in "$out"/* "$(dirname "$runner")"/*; do ln -sf "$(realpath "$f")" "$run/"; done
 port="$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')"
 rm "$run/setup.dat"; sed -E "s/:[0-9]+/:$port/g" "$out/setup.dat" > "$run/setup.dat"
 PISSERVER_DIR="$(realpath stubs/PisServer/bin/Debug/net48)" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
-    mono "$run/xunit.console.exe" "$run/DrabeVia.Tests.dll" -parallel none -noshadow -xml "$out/results.xml"
+    mono "$run/xunit.console.exe" "$run/DrabeVia.Tests.dll" -parallel none -noshadow -noappdomain -xml "$out/results.xml"
 code=$?
 rm -rf "$run"
 python3 - "$out/results.xml" <<'PY'

@@ -73,6 +73,8 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("报表", "销售出库报表", () => new frmSellChuKu()),
             Tuple.Create<string, string, Func<Form>>("报表", "生产报备报表", () => new frmProductionBaobei()),
             Tuple.Create<string, string, Func<Form>>("报表", "库存报表", () => new frmProductionStore()),
+            Tuple.Create<string, string, Func<Form>>("报表", "年度统计", () => new frmReportYear()),
+            Tuple.Create<string, string, Func<Form>>("报表", "企业年度情况上报", () => new ReportYearStat()),
             Tuple.Create<string, string, Func<Form>>("单位信息", "从业人员", () => new frmEmployeeList()),
             // 信息互动
         };

@@ -156,6 +156,96 @@ namespace DrabeVia.Tests
             CloseMain();
         });
 
+        static readonly int Y = DateTime.Now.Year;
+
+        /// <summary>Filed 丙酮 movements in the last and this year, and this year's purchase and transport licences.</summary>
+        static void TwoYears()
+        {
+            Statics.ReportYear = 0;
+            foreach (int y in new[] { Y, Y - 1 }) File.Delete(Path.Combine(Application.StartupPath, y + "ReportYear.xml"));
+            Db.Move(true, "0702", "丙酮", 100, (Y - 1) + "-03-01 10:00:00", code: "0302");
+            Db.Move(false, "0802", "丙酮", 30, (Y - 1) + "-06-01 10:00:00", code: "0302");
+            Db.Move(true, "0701", "丙酮", 40, Y + "-01-05 10:00:00", code: "0302");
+            Db.Move(true, "0702", "丙酮", 50, Y + "-01-06 10:00:00", code: "0302");
+            Db.Move(false, "0801", "丙酮", 20, Y + "-01-07 10:00:00", code: "0302");
+            Db.Move(false, "0802", "丙酮", 10, Y + "-01-08 10:00:00", code: "0302");
+            Db.Sql("UPDATE BS_WAREHOUSE_INPUT SET WII_DATE = WII_INPUT_DATE, IMPORT_NO = CASE WHEN WII_QTY = 50 THEN 'JK001' END");
+            foreach (var l in new[] { "8001,60", "8002,25" })
+                Db.Sql("INSERT INTO BS_LICENSE (ID,EM_ID,LICENSE_NO,TYPE_CODE,PC_CATE_CODE,PC_CATE_NAME,PC_QTY,PC_UNIT,ADATE) VALUES ('" + Guid.NewGuid() + "','"
+                    + Statics.EM_ID + "','L" + l.Split(',')[0] + "','" + l.Split(',')[0] + "','0302','丙酮'," + l.Split(',')[1] + ",'千克','" + Y + "-02-01 10:00:00')");
+        }
+
+        static string Row(System.Data.DataRow r) => string.Join(" ", r.ItemArray);
+
+        /// <summary>The PDF's text, as pdftotext lays it out, spaces collapsed.</summary>
+        static string PdfText(byte[] pdf)
+        {
+            string f = Path.Combine(Path.GetDirectoryName(Statics.LocalDBFile), "shown.pdf");
+            File.WriteAllBytes(f, pdf);
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout " + f + " -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return System.Text.RegularExpressions.Regex.Replace(text, @"[ \t]+", " ");
+        }
+
+        static Control Button(Control bar, string text) => Descendants(bar).OfType<Button>().Single(b => b.Text == text);
+
+        [Fact]
+        public void AnnualStatisticsBuildEditPrintAndPickAnotherYear() => Ui.Run(() =>
+        {
+            Db.Demo();
+            TwoYears();
+            using (var d = new Dialogs())
+            {
+                var f = FromMenu("年度统计");
+                var table = (System.Data.DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
+                // opening = last year's 100 - 30; closing = opening + this year's 90 in - 30 out
+                Assert.Equal("丙酮(千克) 70 40 60 20 10 130 25 50 0", Row(table.Rows.Cast<System.Data.DataRow>().Single()));
+                Assert.True(File.Exists(Path.Combine(Application.StartupPath, Y + "ReportYear.xml")));
+
+                Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView2").FocusedRowHandle = 0;
+                Ui.Click(Button(Ui.Field<Control>(f, "userAddForReport1"), "修改"));
+                var edit = Application.OpenForms.OfType<frmReportYearEdit>().Single();
+                Assert.Equal("10", Ui.Field<Control>(edit, "btxSale").Text);
+                Ui.Field<Control>(edit, "btxSale").Text = "12";
+                Ui.Field<Control>(edit, "btxNianMo").Text = "128";
+                Ui.Click(Ui.Field<Control>(edit, "btnSave"));
+                Assert.Equal("保存成功！", d.Messages.Single());
+                table = (System.Data.DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
+                Assert.Equal("丙酮(千克) 70 40 60 20 12 128 25 50 0", Row(table.Rows.Cast<System.Data.DataRow>().Single()));
+
+                Ui.Click(Button(Ui.Field<Control>(f, "userYearQuery1"), "打印"));
+                var print = Application.OpenForms.OfType<FrmReportYearPrint>().Single();
+                Assert.Equal(new[] { "保存成功！" }, d.Messages);
+                string pdf = PdfText(Ui.Field<CommonCtrls.ExtendCtls.UC_PDFControl_Adobe>(print, "uC_PDFControl_Adobe1").Data);
+                Assert.Contains("易制毒化学品企业 " + Y + "年度情况上报表", pdf);
+                Assert.Contains("示范化工有限公司", pdf);
+                Assert.Contains("丙酮(千克) 70 40 60 20 12 128 25 50 0", pdf);
+                print.Dispose();
+
+                // last year: nothing before it, its 100 in and 30 sold
+                ((CommonCtrls.UserCtrls.BaseControl.UserYearQuery)Ui.Field<Control>(f, "userYearQuery1")).YearText = (Y - 1) + "年";
+                Ui.Click(Button(Ui.Field<Control>(f, "userYearQuery1"), "查询"));
+                table = (System.Data.DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
+                Assert.Equal("丙酮(千克) 0 0 0 0 30 70 0 0 0", Row(table.Rows.Cast<System.Data.DataRow>().Single()));
+                Statics.ReportYear = 0;
+                CloseMain();
+            }
+        });
+
+        [Fact]
+        public void AnnualReportPdfShowsEnterpriseAndThisYearsFigures() => Ui.Run(() =>
+        {
+            Db.Demo();
+            TwoYears();
+            var f = FromMenu("企业年度情况上报");
+            string pdf = PdfText(Ui.Field<CommonCtrls.ExtendCtls.UC_PDFControl_Adobe>(f, "uC_PDFControl_Adobe1").Data);
+            Assert.Contains("示范化工有限公司", pdf);
+            Assert.Contains("91440104MA5X000001", pdf);
+            Assert.Contains("丙酮(千克) 70 40 60 20 10 130 25 50 0", pdf);
+            CloseMain();
+        });
+
         static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
     }
 }

@@ -179,7 +179,7 @@ namespace DrabeVia
                     {
                         drCworkoutput = "0";
                     }
-                    decimal allnum = decimal.Parse(drCworkinput) - decimal.Parse(drCworkoutput);
+                    decimal allnum = str + decimal.Parse(drCworkinput) - decimal.Parse(drCworkoutput);
                     if (allnum == 0)
                     {
                         allnum = 0;
@@ -343,7 +343,7 @@ namespace DrabeVia
                     {
                         drCworkoutput = "0";
                     }
-                    decimal allnum = decimal.Parse(drCworkinput) - decimal.Parse(drCworkoutput);
+                    decimal allnum = str + decimal.Parse(drCworkinput) - decimal.Parse(drCworkoutput);
                     if (allnum == 0)
                     {
                         allnum = 0;

@@ -72,10 +72,11 @@ namespace DrabeVia
         //创建PDF文档
         public void MakePDF()
         {
+            FileStream pdfStream = null; // 这个 iTextSharp 关闭文档时不关闭所给的文件流
             try
             {
                 Document doc = new Document(PageSize.A4.Rotate());
-                PdfWriter.GetInstance(doc, new FileStream(PDFSavePath, FileMode.Create));
+                PdfWriter.GetInstance(doc, pdfStream = new FileStream(PDFSavePath, FileMode.Create));
                 doc.Open();
 
                 doc.AddAuthor("姓名");
@@ -97,7 +98,7 @@ namespace DrabeVia
 
                 Paragraph p1 = new Paragraph(" ",f3);
                 p1.Leading = lineHeight;
-                Paragraph p2 = new Paragraph("易制毒化学品企业 " + System.DateTime.Now.Year+ "年度情况上报表", f1);
+                Paragraph p2 = new Paragraph("易制毒化学品企业 " + (PIS.Utils.Statics.ReportYear != 0 ? PIS.Utils.Statics.ReportYear : System.DateTime.Now.Year)+ "年度情况上报表", f1);
                 p2.Alignment = 1;
                 p2.Leading = 2.0F;
                 doc.Add(p2);
@@ -115,6 +116,10 @@ namespace DrabeVia
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                if (pdfStream != null) pdfStream.Close();
             }
         }
 

@@ -64,10 +64,11 @@ namespace DrabeVia
         /// </summary>
         public void MakePDF()
         {
+            FileStream pdfStream = null; // 这个 iTextSharp 关闭文档时不关闭所给的文件流
             try
             {
                 Document document = new Document(PageSize.A4.Rotate());
-                PdfWriter.GetInstance(document, new FileStream(PDFSavePath, FileMode.Create));
+                PdfWriter.GetInstance(document, pdfStream = new FileStream(PDFSavePath, FileMode.Create));
                 document.Open();
                 //文档属性
                 document.AddAuthor("姓名");
@@ -113,6 +114,10 @@ namespace DrabeVia
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                if (pdfStream != null) pdfStream.Close();
             }
         }
 
@@ -433,7 +438,7 @@ namespace DrabeVia
                         sqlnCn1111199 = "0";
                     }
 
-                    decimal sqlnCn111119 = decimal.Parse(yunum) - decimal.Parse(sqlnCn1111199);
+                    decimal sqlnCn111119 = shuu + decimal.Parse(yunum) - decimal.Parse(sqlnCn1111199);
                     if (sqlnCn111119 == 0)
                     {
                         sqlnCn111119 = 0;
