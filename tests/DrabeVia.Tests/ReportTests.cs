@@ -51,7 +51,7 @@ namespace DrabeVia.Tests
             return File.ReadAllLines(d.SaveAs);
         }
 
-        /// <summary>Filed purchases across two years, a draft, a voided one and a production input.</summary>
+        /// <summary>Filed purchases across two years, a voided one and a production input.</summary>
         static void Purchases()
         {
             Db.Move(true, "0702", "甲苯", 10, "2023-03-01 10:00:00", code: "0301");
