@@ -53,10 +53,17 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("许可证", "运输许可证续表打印", () => new trafrmXuBiaoPrint()),
             Tuple.Create<string, string, Func<Form>>("许可证", "运输备案证明续表打印", () => new trafrmXuBiaoPrintThree()),
             // 入库备案
+            Tuple.Create<string, string, Func<Form>>("入库备案", "购买入库", () => new BaoBei_RuKu_GouMai_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "生产入库", () => new BaoBei_ShengChanRuKu_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "退货入库", () => new BaoBei_RuKu_TuiHuo_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "调剂入库", () => new BaoBei_RuKu_TiaoJi_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "调拨入库", () => new BaoBei_Ruku_DiaoBo_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "增溢入库", () => new BaoBei_Increase_List()),
+            Tuple.Create<string, string, Func<Form>>("入库备案", "内部调拨", () => new InsideAdjust_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "期初化学品", () => new frmBeginChemicals()),
             // 出库备案
+            Tuple.Create<string, string, Func<Form>>("出库备案", "使用出库", () => new BaoBei_ChuKu_ShiYong_List()),
+            Tuple.Create<string, string, Func<Form>>("出库备案", "报损出库", () => new BaoBei_Loss_List()),
             Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),
             Tuple.Create<string, string, Func<Form>>("库存", "仓库列表", () => new frmStorageList()),
             Tuple.Create<string, string, Func<Form>>("库存", "库存变更记录", () => new WarehouseStore_ChangedLog()),
@@ -76,7 +83,22 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("报表", "年度统计", () => new frmReportYear()),
             Tuple.Create<string, string, Func<Form>>("报表", "企业年度情况上报", () => new ReportYearStat()),
             Tuple.Create<string, string, Func<Form>>("单位信息", "从业人员", () => new frmEmployeeList()),
-            // 信息互动
+            Tuple.Create<string, string, Func<Form>>("单位信息", "基础信息", () => new frmBaseInfo()),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "基本信息记录查看", () => new frmBaseInfo(new WebAccess.EnterPriseHelper().GetCurrentBaseInfo())),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "基本信息变更", () => new frmEnterpriseChangeInfo(new WebAccess.EnterPriseHelper().GetLastChange() ?? new WebAccess.EnterPriseHelper().GetCurrentBaseInfo())),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "账户信息", () => new frmPiseInfo(Statics.UserID)),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "单位基本信息维护", () => new frmEnterpriseDefendEidt(new WebAccess.EnterPriseHelper().GetCurrentBaseInfo())),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "证件", () => new Identity_List()),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "信息员", () => new frmMessagerInfo(new WebAccess.EnterPriseMessagerHelper().GetCurrent())),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "单位关系", () => new frmRelationlist()),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "记忆备份", () => new frmRemBackupList()),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "新增记忆信息", () => new frmRemInfo(null)),
+            Tuple.Create<string, string, Func<Form>>("单位信息", "化学品信息", () => new frmChemCateInfoList()),
+            // 通知公告
+            Tuple.Create<string, string, Func<Form>>("通知公告", "门户首页", () => new FirstForm()),
+            Tuple.Create<string, string, Func<Form>>("通知公告", "入网协议", () => new frmConfidentialAgree(SysEnums.PolicyType.YWRWXY.GetEnumStr())),
+            Tuple.Create<string, string, Func<Form>>("通知公告", "责任书", () => new frmConfidentialAgree(SysEnums.PolicyType.FWZRS.GetEnumStr())),
+            Tuple.Create<string, string, Func<Form>>("通知公告", "举报投诉", () => new frmRepComList()),
         };
 
         private void BuildMenu()
@@ -117,7 +139,7 @@ namespace DrabeVia
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
-            form.FormClosed += delegate { tabForms.TabPages.Remove(page); };
+            form.FormClosed += delegate { tabForms.SelectedIndex = 0; tabForms.TabPages.Remove(page); };
             page.Controls.Add(form);
             tabForms.TabPages.Add(page);
             tabForms.SelectedTab = page;
