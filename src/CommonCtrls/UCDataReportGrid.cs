@@ -37,7 +37,26 @@ namespace CommonCtrls
         public bool isRadio { get; set; }
         public bool isYear { get; set; }
         public string title { get; set; }
-        public DataTable dtCHEMICAL { get; set; }
+
+        /// <summary>图表的数据；其行变化时（查询结果稍后到达）图表随之重画</summary>
+        public DataTable dtCHEMICAL
+        {
+            get { return dtChemical; }
+            set
+            {
+                if (dtChemical != null) { dtChemical.RowChanged -= Chemical_Changed; dtChemical.TableCleared -= Chemical_Changed; }
+                dtChemical = value;
+                if (value != null) { value.RowChanged += Chemical_Changed; value.TableCleared += Chemical_Changed; }
+            }
+        }
+        DataTable dtChemical;
+        bool dirty;
+
+        void Chemical_Changed(object sender, EventArgs e)
+        {
+            dirty = true;
+            chart.Invalidate();
+        }
 
         public void PopulateData(List<DataGridColumns> columns)
         {
@@ -58,6 +77,7 @@ namespace CommonCtrls
         public void ShowCharts(bool show)
         {
             if (show) BuildSeries();
+            dirty = false;
             chart.Visible = show;
             grid.Visible = !show;
             chart.Invalidate();
@@ -77,6 +97,8 @@ namespace CommonCtrls
 
         void Chart_Paint(object sender, PaintEventArgs e)
         {
+            if (dirty) BuildSeries();
+            dirty = false;
             Graphics g = e.Graphics;
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             using (Font bold = new Font(Font.FontFamily, 12F, FontStyle.Bold))

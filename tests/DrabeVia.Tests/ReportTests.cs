@@ -74,14 +74,15 @@ namespace DrabeVia.Tests
                 Ui.WaitFor(() => Rows(f).Count == 4);
                 Assert.Equal(new[] { "10", "20", "5", "7" }, Rows(f).Select(r => r["WII_QTY"]).OrderBy(q => q));
 
-                Period(f, "按年度统计", new DateTime(2024, 1, 1));
-                Assert.Equal(new[] { "丙酮 7 2024年", "甲苯 25 2024年" }, Rows(f).Select(r => r["WII_PC_CATE_NAME"] + " " + r["WII_QTY"] + " " + r["WII_INPUT_DATE"]).OrderBy(s => s));
-                // 视图: the year's total per chemical
+                // 视图: each chemical's share, then the year's total per chemical
                 var view = Ui.Field<CommonCtrls.BaseCtrls.BCRadioGroup>(f, "bcRadioGroup1");
+                Func<string[]> chart = () => Ui.Field<List<KeyValuePair<string, double>>>(Report(f), "series").Select(s => s.Key + "=" + s.Value).ToArray();
                 view.SelectedIndex = 1;
-                var series = Ui.Field<List<KeyValuePair<string, double>>>(Report(f), "series");
-                Assert.Equal(new[] { "2024年 丙酮=7", "2024年 甲苯=25" }, series.Select(s => s.Key + "=" + s.Value));
+                Assert.Equal(new[] { "丙酮=7", "甲苯=35" }, chart());
+                Period(f, "按年度统计", new DateTime(2024, 1, 1));
+                Assert.Equal(new[] { "2024年 丙酮=7", "2024年 甲苯=25" }, chart());
                 view.SelectedIndex = 0;
+                Assert.Equal(new[] { "丙酮 7 2024年", "甲苯 25 2024年" }, Rows(f).Select(r => r["WII_PC_CATE_NAME"] + " " + r["WII_QTY"] + " " + r["WII_INPUT_DATE"]).OrderBy(s => s));
                 Period(f, "按月份统计", new DateTime(2024, 6, 1));
                 Ui.Click(Ui.Field<Control>(f, "btnQuery"));
                 Assert.Equal("甲苯 25 2024年06月", Rows(f).Select(r => r["WII_PC_CATE_NAME"] + " " + r["WII_QTY"] + " " + r["WII_INPUT_DATE"]).Single());
@@ -95,6 +96,7 @@ namespace DrabeVia.Tests
                 CloseMain();
             }
         });
+
         [Fact]
         public void SaleReportTotalsByYearAndBuyer() => Ui.Run(() =>
         {
