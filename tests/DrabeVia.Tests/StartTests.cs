@@ -8,7 +8,7 @@ using Xunit;
 
 namespace DrabeVia.Tests
 {
-    /// <summary>Issue 3: logon, first-logon download, main frame, registration, opening a form by name.</summary>
+    /// <summary>Issue 3: logon, first-logon download, main frame, registration (the frame opening a form by name is driven by the home tiles in ApplyTests and LicenseTests).</summary>
     [Collection("app")]
     public class StartTests
     {
@@ -75,21 +75,6 @@ namespace DrabeVia.Tests
                 Assert.Equal("新注册化工厂", SqliteOperateDataHelper.ExecuteScalar("SELECT EI_NAME FROM BS_ENTERPRISE_INFO"));
                 AppState.Close(main);
             }
-        });
-
-        [Fact]
-        public void MainFrameOpensFormByName() => Ui.Run(() =>
-        {
-            Db.Demo();
-            AppState.Reset();
-            new SplashHelper().LoadMainForm();
-            var main = Application.OpenForms.OfType<frmMain>().Last();
-            var home = (Main)Ui.Field<TabControl>(main, "tabForms").TabPages[0].Tag;
-            NotifyAndSubscribe.Notify(home, new EventArgs<string, Main>("frmStorelist"));
-            Application.DoEvents();
-            var tabs = Ui.Field<TabControl>(main, "tabForms");
-            Assert.IsType<frmStorelist>(tabs.SelectedTab.Tag);
-            AppState.Close(main);
         });
     }
 }
