@@ -14,8 +14,9 @@ run="$(mktemp -d)"
 for f in "$out"/* "$(dirname "$runner")"/*; do ln -sf "$(realpath "$f")" "$run/"; done
 port="$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')"
 rm "$run/setup.dat"; sed -E "s/:[0-9]+/:$port/g" "$out/setup.dat" > "$run/setup.dat"
-PISSERVER_DIR="$(realpath stubs/PisServer/bin/Debug/net48)" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
-    mono "$run/xunit.console.exe" "$run/DrabeVia.Tests.dll" -parallel none -noshadow -noappdomain -xml "$out/results.xml"
+# HOME is that folder too: Mono's file dialogs keep a recently-used list there, which runs side by side would garble.
+HOME="$run" PISSERVER_DIR="$(realpath stubs/PisServer/bin/Debug/net48)" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
+    mono "$run/xunit.console.exe" "$run/DrabeVia.Tests.dll" -parallel none -noshadow -noappdomain -xml "$out/results.xml" "$@"
 code=$?
 rm -rf "$run"
 python3 - "$out/results.xml" <<'PY'

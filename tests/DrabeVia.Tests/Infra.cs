@@ -154,6 +154,7 @@ namespace DrabeVia.Tests
                 else if (t.Name == "DialogForm" && SaveAs != null)
                 {
                     seen.Add(f);
+                    answered[f] = DateTime.Now;
                     object dlg = t.GetField("owner", Any).GetValue(f);
                     f.BeginInvoke((MethodInvoker)(() =>
                     {
