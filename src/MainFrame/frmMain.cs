@@ -40,7 +40,14 @@ namespace DrabeVia
         private static readonly Tuple<string, string, Func<Form>>[] MenuItems =
         {
             // 许可证/备案证明申请
+            Tuple.Create<string, string, Func<Form>>("许可申请", "购买申请", () => new frmOneClassApplyList()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "个人第三类购买备案", () => new frmPersonApplyList()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "进口申请", () => new frmImport_Apply_List()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "运输申请", () => new frmTransferList()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "调剂证明申请", () => new Apply_AdjustCertList()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "退货证明申请", () => new Apply_ReturnCertList()),
             Tuple.Create<string, string, Func<Form>>("许可申请", "废料回购申请", () => new Apply_WasteReturnList()),
+            Tuple.Create<string, string, Func<Form>>("许可申请", "外地证录入", () => new frmOutCertList()),
             // 证件管理
             Tuple.Create<string, string, Func<Form>>("许可证", "许可证查询打印", () => new Check_MyCertsList()),
             Tuple.Create<string, string, Func<Form>>("许可证", "许可证注销", () => new CancellationsList()),
@@ -62,7 +69,11 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("入库备案", "内部调拨", () => new InsideAdjust_List()),
             Tuple.Create<string, string, Func<Form>>("入库备案", "期初化学品", () => new frmBeginChemicals()),
             // 出库备案
+            Tuple.Create<string, string, Func<Form>>("出库备案", "销售出库", () => new BaoBei_ChuKu_Saled_List()),
             Tuple.Create<string, string, Func<Form>>("出库备案", "使用出库", () => new BaoBei_ChuKu_ShiYong_List()),
+            Tuple.Create<string, string, Func<Form>>("出库备案", "退货出库", () => new BaoBei_ChuKu_TuiHuo_List()),
+            Tuple.Create<string, string, Func<Form>>("出库备案", "调剂出库", () => new BaoBei_ChuKu_TiaoJi_List()),
+            Tuple.Create<string, string, Func<Form>>("出库备案", "调拨出库", () => new BaoBei_ChuKu_DiaoBo_List()),
             Tuple.Create<string, string, Func<Form>>("出库备案", "报损出库", () => new BaoBei_Loss_List()),
             Tuple.Create<string, string, Func<Form>>("库存", "单位库存", () => new frmStorelist()),
             Tuple.Create<string, string, Func<Form>>("库存", "仓库列表", () => new frmStorageList()),
@@ -80,6 +91,8 @@ namespace DrabeVia
             Tuple.Create<string, string, Func<Form>>("报表", "销售出库报表", () => new frmSellChuKu()),
             Tuple.Create<string, string, Func<Form>>("报表", "生产报备报表", () => new frmProductionBaobei()),
             Tuple.Create<string, string, Func<Form>>("报表", "库存报表", () => new frmProductionStore()),
+            Tuple.Create<string, string, Func<Form>>("报表", "年度统计", () => new frmReportYear()),
+            Tuple.Create<string, string, Func<Form>>("报表", "企业年度情况上报", () => new ReportYearStat()),
             Tuple.Create<string, string, Func<Form>>("单位信息", "从业人员", () => new frmEmployeeList()),
             Tuple.Create<string, string, Func<Form>>("单位信息", "基础信息", () => new frmBaseInfo()),
             Tuple.Create<string, string, Func<Form>>("单位信息", "基本信息记录查看", () => new frmBaseInfo(new WebAccess.EnterPriseHelper().GetCurrentBaseInfo())),
