@@ -125,7 +125,8 @@ namespace DrabeVia.Tests
 
         static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
 
-        static string PrintedFolder => Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+        /// <summary>Where the cups-pdf queue writes what was printed: PDF/ in the printing user's home (its passwd entry, not $HOME).</summary>
+        static string PrintedFolder => Path.Combine(File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5], "PDF");
 
         static int PdfPages(string file)
         {
