@@ -137,6 +137,33 @@ namespace DrabeVia.Tests
         });
 
         [Fact]
+        public void ApprovedPurchaseShowsItsApprovalAndLicence() => Ui.Run(() =>
+        {
+            Db.Demo();
+            Pushed("BS_BUYLICENSE_APPLY", "app-ok", "EM_ID,SEQ_NO,STATUS,SELL_NAME,BA_ATTN_NAME,APPLYDATE", "'E0001','2026000123','9106','示范贸易有限公司','王五','2026-02-01 09:00:00'");
+            Pushed("BS_BUYLICENSE_CCATE", "app-ok-c", "PID,ECC_PC_CATE_CODE,ECC_PC_CATE_NAME,ECC_QTY,ECC_UNIT", "'app-ok','0302','丙酮',20,'千克'");
+            Pushed("BS_LICENSE_APPROVAL", "app-ok-a", "PID,RESULT,COMMENTS,DEPT_NAME,USER_NAME,CREATEDATE", "'app-ok',1,'同意','广州市公安局','李警官','2026-02-03 10:00:00'");
+            Pushed("BS_LICENSE", "app-ok-l", "BRID,EM_ID,LICENSE_NO,TYPE,TYPE_CODE,STATUS,STATUS_TYPE,PC_CATE_CODE,PC_CATE_NAME,PC_QTY,PC_UNIT,ADATE",
+                "'app-ok','E0001','GM2026000123','购买','8001','9201','有效','0302','丙酮',20,'千克','2026-02-03 10:00:00'");
+            using (var d = new Dialogs())
+            {
+                var list = Ui.Open(new frmOneClassApplyList());
+                Assert.True(Ui.Shows(list, "GM2026000123"));
+                d.When<frmOneClassApplyEdit>(e =>
+                {
+                    var flow = Descendants(Ui.Field<UCApprovalFlow>(e, "ucApprovalFlow1")).OfType<ListView>().Single();
+                    Assert.Equal("广州市公安局|李警官|通过|同意", string.Join("|", flow.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(4).Select(x => x.Text)));
+                    var buttons = Descendants(e).OfType<Button>().Where(b => b.Visible).Select(b => b.Text).ToList();
+                    Assert.Contains("查看证书", buttons);
+                    Assert.DoesNotContain(buttons, b => b.StartsWith("提交"));
+                    e.Close();
+                });
+                Ui.ClickRowButton(Ui.Grid(list), "GM2026000123", "edit");
+                list.Dispose();
+            }
+        });
+
+        [Fact]
         public void PersonCategory3SubmitUpload() => Ui.Run(() =>
         {
             Db.Demo();
