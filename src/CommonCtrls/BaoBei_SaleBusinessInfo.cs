@@ -45,12 +45,6 @@ namespace CommonCtrls
         public string EI_TYPE { get; set; }
         public string EI_SUB_TYPE { get; set; }
 
-        /// <summary>单位名称必填而未填时的提示；已填为空串</summary>
-        public string CheckInputMsg()
-        {
-            return txtName.IsMustInput && txtName.Text.Trim() == "" ? txtName.MustInputMsg + "\r\n" : "";
-        }
-
         /// <summary>单位名称必填</summary>
         public void ShowISMust()
         {

@@ -33,15 +33,6 @@ namespace CommonCtrls
             Size = new Size(700, 70);
         }
 
-        /// <summary>未填的必填项（承运单位、运输方式）的提示，逐行；全部已填为空串</summary>
-        public string CheckInputMsg()
-        {
-            string msg = "";
-            if (txtName.Text.Trim() == "") msg += txtName.MustInputMsg + "\r\n";
-            if (cbxWay.IsMustInput && cbxWay.Text.Trim() == "") msg += cbxWay.MustInputMsg + "\r\n";
-            return msg;
-        }
-
         /// <summary>运输方式改为非必填</summary>
         public void SetRouteNotMustInput()
         {

@@ -37,7 +37,7 @@ namespace CommonCtrls
 
         void ChooseFiles()
         {
-            using (OpenFileDialog dlg = new OpenFileDialog { Multiselect = true, Title = "选择上传材料" })
+            using (OpenFileDialog dlg = new OpenFileDialog { Title = "选择上传材料" })
             {
                 if (dlg.ShowDialog(this) != DialogResult.OK) return;
                 foreach (string f in dlg.FileNames)

@@ -89,10 +89,10 @@ namespace CommonCtrls.UserCtrls.DataBaoBei.SALED_OUTPUT
             ucQty1.SetNumMaxValue(s.Qty);
         }
 
-        public string CheckInputMsg()
+        /// <summary>化学品（由证明带出）、仓库、数量（不超过当前库存）的检查</summary>
+        public override string CheckInputMsg()
         {
-            string msg = string.IsNullOrEmpty(cateCode) ? "化学品不能为空！\r\n" : "";
-            return msg + select_Storage1.CheckInputMsg() + ucQty1.CheckInputMsg();
+            return (string.IsNullOrEmpty(cateCode) ? "化学品不能为空！\r\n" : "") + base.CheckInputMsg();
         }
 
         #region 由许可证/备案证明带出化学品
