@@ -200,6 +200,8 @@ namespace DrabeVia.Tests
                 {
                     PickLicense<CustBuyLicenseCombox>(e, "GM001");
                     FillOutput(e, 20);
+                    File.WriteAllText(d.SaveAs = Path.Combine(Path.GetDirectoryName(Statics.LocalDBFile), "购销合同.txt"), "合同");
+                    Ui.Click(Descendants(Ui.Field<UcSaled>(e, "ucSaled1")).OfType<Button>().First(b => b.Text == "添加材料"));
                     Done(d, e, "btnSave");
                 });
                 Ui.Click(grid.Buttons["add"]);
@@ -209,6 +211,7 @@ namespace DrabeVia.Tests
                 {
                     var qty = Descendants(Ui.Field<BaoBei_Output_Saled_SaleInfo>(e, "baoBei_Output_Saled_SaleInfo1")).OfType<UCQty>().Single();
                     Assert.Equal(20, qty.Qty);
+                    Assert.Equal(1, Descendants(Ui.Field<UcSaled>(e, "ucSaled1")).OfType<ListBox>().Single().Items.Count);
                     qty.Qty = 25;
                     Done(d, e, "btnSubmit");
                 });
@@ -216,6 +219,7 @@ namespace DrabeVia.Tests
                 Ui.WaitFor(() => Ui.Rows(grid).Any(r => r["WO_QTY"] == "25"));
                 Assert.Equal(new[] { "保存成功！", "提交成功！" }, d.Messages.Where(m => m.EndsWith("成功！")));
                 Assert.Equal("0802|0302|25|千克|一号仓库|9102", Row("WO_LICENSE_NO='GM001' AND WO_TO_NAME='远方化工有限公司'"));
+                Assert.Equal("购销合同.txt", Db.Scalar("SELECT UPLOAD_NAME FROM BS_SALED_UPLOADE U JOIN BS_WAREHOUSE_OUTPUT O ON O.ID=U.PID"));
                 list.Dispose();
             }
         });
