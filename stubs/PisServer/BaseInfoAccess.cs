@@ -45,7 +45,8 @@ namespace PisServer
         static LogonInfo Info(SQLiteConnection c, DataRow acc)
         {
             string em = acc["EM_ID"].ToString();
-            var ei = Store.Table(c, "SELECT * FROM BS_ENTERPRISE_INFO WHERE EM_ID=@p0", em);
+            // its row in use first: change requests it uploaded are rows not in use (ISUSE 0); none in use = locked
+            var ei = Store.Table(c, "SELECT * FROM BS_ENTERPRISE_INFO WHERE EM_ID=@p0 ORDER BY IFNULL(ISUSE, 1) DESC, rowid", em);
             if (ei.Rows.Count == 0) throw new FaultException("账号所属企业不存在");
             var r = ei.Rows[0];
             string token = Guid.NewGuid().ToString("N");

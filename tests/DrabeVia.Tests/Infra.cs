@@ -197,7 +197,7 @@ namespace DrabeVia.Tests
     {
         static Process server;
         static string serverDir;
-        public static readonly string TempRoot = Path.Combine(Path.GetTempPath(), "drabevia-tests-" + Process.GetCurrentProcess().Id);
+        public static readonly string TempRoot = Path.Combine(Path.GetTempPath(), "drabevia-tests-" + Guid.NewGuid().ToString("N"));
 
         public PisServerFixture()
         {
