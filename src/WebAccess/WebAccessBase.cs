@@ -191,8 +191,15 @@ namespace WebAccess
             string table = (WriteType ?? entity.GetType()).Name;
             DataTable dt = SqliteHelper.ExecuteDataTable("SELECT * FROM " + table + " WHERE ID=@ID AND STATUS=@S AND (SEQ_NO IS NULL OR SEQ_NO='')",
                 new SQLiteParameter("@ID", GetValue(entity, "ID")), new SQLiteParameter("@S", StatusSubmitted));
-            if (dt.Rows.Count == 0) return GetValue(entity, "SEQ_NO") as string;
             string seq;
+            if (dt.Rows.Count == 0)
+            {
+                // 已提交的记录可能刚由定时上报取得业务编号：以库中为准
+                dt = SqliteHelper.ExecuteDataTable("SELECT SEQ_NO FROM " + table + " WHERE ID=@ID", new SQLiteParameter("@ID", GetValue(entity, "ID")));
+                seq = dt.Rows.Count > 0 ? dt.Rows[0][0] as string : null;
+                SetValue(entity, "SEQ_NO", seq);
+                return seq;
+            }
             using (WCFChannelFactory<IBaseInfoAccess> f = Channel()) seq = UploadRow(f, table, dt.Rows[0]);
             SetValue(entity, "SEQ_NO", seq);
             return seq;
