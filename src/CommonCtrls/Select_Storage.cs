@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
 using CommonCtrls.BaseCtrls;
@@ -71,7 +72,9 @@ namespace CommonCtrls
         /// <summary>container 内必填项（本控件、数量、IsMustInput 的输入框）的检查信息</summary>
         public string CheckInputMsg(Control container)
         {
-            return frmBase.InputMsg(container);
+            StringBuilder sb = new StringBuilder();
+            frmBase.CheckInput(container, sb);
+            return sb.ToString();
         }
 
         public override string CheckInputMsg()

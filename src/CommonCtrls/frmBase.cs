@@ -124,14 +124,8 @@ namespace CommonCtrls
         #endregion
 
         #region 输入检查
-        /// <summary>container 内 IsMustInput 且为空的输入控件的 MustInputMsg，逐行拼接；全部已填返回空串</summary>
+        /// <summary>container 内 IsMustInput 且为空的输入控件的 MustInputMsg，及业务控件（BCUserControl.CheckInputMsg，如仓库、数量）的检查，逐行拼接；全部已填返回空串</summary>
         public string CheckInputMsg(Control container)
-        {
-            return InputMsg(container);
-        }
-
-        /// <summary>同 CheckInputMsg，另含 container 内业务控件（BCUserControl.CheckInputMsg，如仓库、数量）的检查</summary>
-        internal static string InputMsg(Control container)
         {
             StringBuilder sb = new StringBuilder();
             CheckInput(container, sb);

@@ -11,7 +11,10 @@ namespace WebAccess
     /// <summary>企业基本信息（BS_ENTERPRISE_INFO）：使用中的一条为当前信息（ISUSE=1），其余为变更申请（明细 BS_ENTERPRISE_CHANGE）</summary>
     public class EnterPriseHelper : WebAccessBase<BS_ENTERPRISE_INFO, BS_ENTERPRISE_INFO>
     {
-        public EnterPriseHelper() : base(null) { }
+        public EnterPriseHelper() : base(null)
+        {
+            WithChildren = true; // 变更明细、审批意见
+        }
 
         /// <summary>本企业经营/使用的化学品（BS_ENTERPRISE_CCATE）</summary>
         public List<object> GetChemicalType(string where)
@@ -58,17 +61,6 @@ namespace WebAccess
             return GetApply(EM + " AND ISUSE=0 AND STATUS IN ('9102','9103','9104','9105')") != null;
         }
 
-        /// <summary>一条基本信息及其变更明细、审批意见</summary>
-        public new BS_ENTERPRISE_INFO GetOneByID(string id)
-        {
-            BS_ENTERPRISE_INFO bs = base.GetOneByID(id);
-            if (bs == null) return null;
-            string pid = "PID='" + bs.ID.Replace("'", "''") + "'";
-            bs.Details_Change.AddRange(Select<BS_ENTERPRISE_CHANGE>(pid));
-            bs.Details_Approval.AddRange(Select<BS_LICENSE_APPROVAL>(pid + " ORDER BY CREATEDATE"));
-            return bs;
-        }
-
         /// <summary>企业已上传的证件</summary>
         public List<object> SearchCert(string where)
         {
@@ -88,7 +80,7 @@ namespace WebAccess
             return true;
         }
 
-        /// <summary>保存基本信息：主管公安机关取自 cft，并保存变更明细；使用中的信息同时替换其化学品</summary>
+        /// <summary>保存基本信息（连同变更明细）：主管公安机关取自 cft；使用中的信息同时替换其化学品</summary>
         public new bool Save1(object entity, ClassForSaveToDB cft)
         {
             BS_ENTERPRISE_INFO bs = (BS_ENTERPRISE_INFO)entity;
@@ -100,11 +92,6 @@ namespace WebAccess
                 bs.DEPT_SYS_CODE = cft.DEPT_SYS_CODE;
             }
             if (!base.Save1(bs, cft)) return false;
-            foreach (BS_ENTERPRISE_CHANGE c in bs.Details_Change)
-            {
-                c.PID = bs.ID;
-                if (!Save(c)) return false;
-            }
             if (bs.ISUSE == 1 && cft != null && cft.lst != null && cft.lst.Count > 0)
             {
                 SqliteHelper.ExecuteNonQuery("DELETE FROM BS_ENTERPRISE_CCATE WHERE EM_ID=@EM", new SQLiteParameter("@EM", bs.EM_ID));

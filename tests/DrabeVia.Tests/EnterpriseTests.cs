@@ -422,7 +422,9 @@ namespace DrabeVia.Tests
             using (var d = new Dialogs())
             {
                 // in the main frame, whose tab goes when the signed agreement closes itself
-                var main = Ui.Open(new frmMain());
+                AppState.Reset();
+                new SplashHelper().LoadMainForm();
+                var main = Application.OpenForms.OfType<frmMain>().Last();
                 var group = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == "通知公告");
                 group.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "入网协议").PerformClick();
                 var tabs = F<TabControl>(main, "tabForms");
