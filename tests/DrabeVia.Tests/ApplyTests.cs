@@ -29,15 +29,6 @@ namespace DrabeVia.Tests
         static void Click(Form f, string button) =>
             Ui.Click(Descendants(Ui.Field<UCSaveControl>(f, "ucSaveControl1")).OfType<Button>().First(b => b.Text.StartsWith(button)));
 
-        /// <summary>Runs SQL in the platform stand-in's own database (the authority's decisions).</summary>
-        static void OnPlatform(string sql)
-        {
-            using (var c = new SQLiteConnection("Data Source=" + Path.Combine(PisServerFixture.TempRoot, "server", "pisserver.db")))
-            {
-                c.Open();
-                using (var cmd = new SQLiteCommand(sql, c)) cmd.ExecuteNonQuery();
-            }
-        }
 
         /// <summary>The main frame; Main's tiles and the menu open the lists in its tabs. sync: its timer uploads at once.</summary>
         static frmMain MainFrame(bool sync = false)
@@ -68,7 +59,7 @@ namespace DrabeVia.Tests
         /// <summary>A record the platform puts in the enterprise's change feed; the client brings it down as after logon.</summary>
         static void Pushed(string table, string id, string columns, string values)
         {
-            OnPlatform("INSERT OR REPLACE INTO " + table + " (ID," + columns + ") VALUES ('" + id + "'," + values + ");"
+            Db.OnPlatform("INSERT OR REPLACE INTO " + table + " (ID," + columns + ") VALUES ('" + id + "'," + values + ");"
                 + "INSERT OR REPLACE INTO PIS_CHANGE VALUES ('" + table + "','" + id + "','E0001',NULL,'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')");
             new WebAccessBase().GetUpdatedBRdata();
         }
@@ -352,7 +343,7 @@ namespace DrabeVia.Tests
         public void LockedEnterpriseCannotOpenEditForms() => Ui.Run(() =>
         {
             Db.Demo();
-            OnPlatform("UPDATE PIS_ACCOUNT SET IS_LOCK=1 WHERE ACCOUNT='demo'");
+            Db.OnPlatform("UPDATE PIS_ACCOUNT SET IS_LOCK=1 WHERE ACCOUNT='demo'");
             try
             {
                 LogOn();
@@ -371,7 +362,7 @@ namespace DrabeVia.Tests
             }
             finally
             {
-                OnPlatform("UPDATE PIS_ACCOUNT SET IS_LOCK=0 WHERE ACCOUNT='demo'");
+                Db.OnPlatform("UPDATE PIS_ACCOUNT SET IS_LOCK=0 WHERE ACCOUNT='demo'");
                 LogOn();
             }
         });
@@ -386,7 +377,7 @@ namespace DrabeVia.Tests
             Db.Demo();
             Db.Sql("INSERT INTO BS_BUYLICENSE_APPLY (ID,EM_ID,STATUS,APPLYDATE) VALUES ('old','E0001','9106','" + DateTime.Now.ToString("yyyy") + "-01-02 00:00:00');"
                 + "INSERT INTO BS_BUYLICENSE_CCATE (ID,PID,ECC_PC_CATE_CODE,ECC_QTY) VALUES ('old-c','old','0302'," + appliedBefore + ")");
-            OnPlatform("UPDATE BS_ENTERPRISE_INFO SET EI_CLASS='" + eiClass + "' WHERE EM_ID='E0001'");
+            Db.OnPlatform("UPDATE BS_ENTERPRISE_INFO SET EI_CLASS='" + eiClass + "' WHERE EM_ID='E0001'");
             try
             {
                 LogOn();
@@ -403,7 +394,7 @@ namespace DrabeVia.Tests
             }
             finally
             {
-                OnPlatform("UPDATE BS_ENTERPRISE_INFO SET EI_CLASS='A级' WHERE EM_ID='E0001'");
+                Db.OnPlatform("UPDATE BS_ENTERPRISE_INFO SET EI_CLASS='A级' WHERE EM_ID='E0001'");
                 LogOn();
             }
         });

@@ -335,13 +335,8 @@ namespace DrabeVia.Tests
             Add<BaoBei_ShengChanRuKu>(list, e => Fill(e, "盐酸", 70));
             Assert.Equal(1, WebAccess.WebAccessBase.UploadAll());
             string id = Db.Scalar("SELECT ID FROM BS_WAREHOUSE_INPUT");
-            using (var c = Elvonex.Data.SqliteHelper.CreateConnection(System.IO.Path.Combine(PisServerFixture.TempRoot, "server", "pisserver.db")))
-            using (var cmd = c.CreateCommand())
-            {
-                cmd.CommandText = "UPDATE BS_WAREHOUSE_INPUT SET STATUS='9106' WHERE ID='" + id + "';"
-                    + "UPDATE PIS_CHANGE SET CHANGED='" + DateTime.Now.AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE ROW_ID='" + id + "'";
-                cmd.ExecuteNonQuery();
-            }
+            Db.OnPlatform("UPDATE BS_WAREHOUSE_INPUT SET STATUS='9106' WHERE ID='" + id + "';"
+                + "UPDATE PIS_CHANGE SET CHANGED='" + DateTime.Now.AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE ROW_ID='" + id + "'");
             new WebAccess.WebAccessBase().GetUpdatedBRdata();
             var stock = Ui.Open(new frmStorelist());
             Ui.WaitFor(() => Ui.Shows(stock, "盐酸"));

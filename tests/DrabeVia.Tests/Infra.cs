@@ -283,6 +283,17 @@ namespace DrabeVia.Tests
 
         public static void Sql(string sql) => SqliteHelper.ExecuteNonQuery(sql);
 
+        /// <summary>Runs SQL in the platform stand-in's own database (the authority's decisions); returns the rows changed.</summary>
+        public static int OnPlatform(string sql, params System.Data.SQLite.SQLiteParameter[] ps)
+        {
+            using (var c = SqliteHelper.CreateConnection(Path.Combine(PisServerFixture.TempRoot, "server", "pisserver.db")))
+            using (var cmd = new System.Data.SQLite.SQLiteCommand(sql, c))
+            {
+                cmd.Parameters.AddRange(ps);
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
         public static string Scalar(string sql) => SqliteOperateDataHelper.ExecuteScalar(sql);
 
         /// <summary>A stock movement of the demo enterprise (BS_WAREHOUSE_INPUT or _OUTPUT).</summary>

@@ -24,16 +24,11 @@ namespace DrabeVia.Tests
         static void Platform(string table, Dictionary<string, object> row)
         {
             if (!row.ContainsKey("PID")) row["EM_ID"] = "E0001"; // child rows (PID) belong to their parent
-            using (var c = new SQLiteConnection("Data Source=" + ServerDb))
-            {
-                c.Open();
-                var cmd = new SQLiteCommand("INSERT OR REPLACE INTO " + table + " (" + string.Join(",", row.Keys) + ") VALUES (" + string.Join(",", row.Keys.Select(k => "@" + k))
-                    + ");INSERT OR REPLACE INTO PIS_CHANGE VALUES (@T,@ID,'E0001',NULL,@NOW)", c);
-                foreach (var p in row) cmd.Parameters.AddWithValue("@" + p.Key, p.Value ?? DBNull.Value);
-                cmd.Parameters.AddWithValue("@T", table);
-                cmd.Parameters.AddWithValue("@NOW", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                cmd.ExecuteNonQuery();
-            }
+            var ps = row.Select(p => new SQLiteParameter("@" + p.Key, p.Value ?? DBNull.Value)).ToList();
+            ps.Add(new SQLiteParameter("@T", table));
+            ps.Add(new SQLiteParameter("@NOW", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")));
+            Db.OnPlatform("INSERT OR REPLACE INTO " + table + " (" + string.Join(",", row.Keys) + ") VALUES (" + string.Join(",", row.Keys.Select(k => "@" + k))
+                + ");INSERT OR REPLACE INTO PIS_CHANGE VALUES (@T,@ID,'E0001',NULL,@NOW)", ps.ToArray());
         }
 
         /// <summary>The authority issues a licence (BS_LICENSE) to the demo enterprise.</summary>
@@ -448,19 +443,10 @@ namespace DrabeVia.Tests
         });
 
         /// <summary>The authority decides an uploaded record on the platform: its new status, stamped as changed.</summary>
-        static void Decide(string table, string id, string status)
-        {
-            using (var c = new SQLiteConnection("Data Source=" + ServerDb))
-            {
-                c.Open();
-                var cmd = new SQLiteCommand("UPDATE " + table + " SET STATUS=@S WHERE ID=@ID;UPDATE PIS_CHANGE SET CHANGED=@NOW WHERE TABLE_NAME=@T AND ROW_ID=@ID", c);
-                cmd.Parameters.AddWithValue("@S", status);
-                cmd.Parameters.AddWithValue("@ID", id);
-                cmd.Parameters.AddWithValue("@T", table);
-                cmd.Parameters.AddWithValue("@NOW", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                cmd.ExecuteNonQuery();
-            }
-        }
+        static void Decide(string table, string id, string status) =>
+            Db.OnPlatform("UPDATE " + table + " SET STATUS=@S WHERE ID=@ID;UPDATE PIS_CHANGE SET CHANGED=@NOW WHERE TABLE_NAME=@T AND ROW_ID=@ID",
+                new SQLiteParameter("@S", status), new SQLiteParameter("@ID", id), new SQLiteParameter("@T", table),
+                new SQLiteParameter("@NOW", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")));
 
         [Fact]
         public void CancellationIsRefusedForUsedCancelledVoidedOrPendingLicences() => Ui.Run(() =>

@@ -101,14 +101,9 @@ namespace DrabeVia.Tests
         static void ApproveOnPlatform(string outputId)
         {
             WebAccessBase.UploadAll();
-            using (var c = SqliteHelper.CreateConnection(Path.Combine(PisServerFixture.TempRoot, "server", "pisserver.db")))
-            using (var cmd = new SQLiteCommand("UPDATE BS_WAREHOUSE_OUTPUT SET STATUS='9106' WHERE ID=@ID;"
-                + "UPDATE PIS_CHANGE SET CHANGED=@NOW WHERE TABLE_NAME='BS_WAREHOUSE_OUTPUT' AND ROW_ID=@ID", c))
-            {
-                cmd.Parameters.AddWithValue("@ID", outputId);
-                cmd.Parameters.AddWithValue("@NOW", DateTime.Now.AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss"));
-                Assert.Equal(2, cmd.ExecuteNonQuery());
-            }
+            Assert.Equal(2, Db.OnPlatform("UPDATE BS_WAREHOUSE_OUTPUT SET STATUS='9106' WHERE ID=@ID;"
+                + "UPDATE PIS_CHANGE SET CHANGED=@NOW WHERE TABLE_NAME='BS_WAREHOUSE_OUTPUT' AND ROW_ID=@ID",
+                new SQLiteParameter("@ID", outputId), new SQLiteParameter("@NOW", DateTime.Now.AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss"))));
             new WebAccessBase(null).GetUpdatedBRdata();
         }
 
