@@ -284,7 +284,7 @@ namespace DrabeVia.Tests
                 var f = Menu("化学品信息");
                 Assert.Contains(Ui.Rows(Ui.Grid(f)), r => r["CC_NAME"] == "麻黄素");
                 string text = null;
-                d.When<frmChemCateInfoEdit>(e => { text = F<UCRichEdit>(e, "ucRichEdit1").DocumentText; e.Close(); });
+                d.When<frmChemCateInfoEdit>(e => { text = Ui.Descendants(e).OfType<RichTextBox>().Single().Text; e.Close(); });
                 Ui.ClickRowButton(Ui.Grid(f), "麻黄素", "edit");
                 Assert.Contains("麻黄素(第一类)", text);
                 Assert.Contains("合法用途:", text);
@@ -306,7 +306,7 @@ namespace DrabeVia.Tests
                 string content = null;
                 d.When<frmNoticeEdit>(e =>
                 {
-                    content = F<UCRichEdit>(e, "ucRichEdit1").DocumentText;
+                    content = Ui.Descendants(e).OfType<RichTextBox>().Single().Text;
                     F<BCCheckEdit>(e, "chkAgree").Checked = true;
                     F<BCTextBox>(e, "txtLRName").Text = "张明";
                     Ui.SaveBar(e, "btnSubmit");
@@ -429,7 +429,7 @@ namespace DrabeVia.Tests
                 group.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "入网协议").PerformClick();
                 var tabs = F<TabControl>(main, "tabForms");
                 var f = (Form)tabs.SelectedTab.Tag;
-                Assert.Equal("入网须遵守本协议", F<UCRichEdit>(f, "ucRichEdit1").DocumentText);
+                Assert.Equal("入网须遵守本协议", Ui.Descendants(f).OfType<RichTextBox>().Single().Text);
                 Assert.True(F<UCSaveControl>(f, "ucSaveControl1").Visible && F<Control>(f, "pnlSign").Visible);
                 F<BCCheckEdit>(f, "chkAgree").Checked = true;
                 F<BCTextBox>(f, "txtLRName").Text = "张明";

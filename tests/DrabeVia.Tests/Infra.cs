@@ -69,9 +69,21 @@ namespace DrabeVia.Tests
         public static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
-        /// <summary>A user's click: the control's own OnClick.</summary>
-        public static void Click(Control c) =>
+        /// <summary>A user's click: the control's own OnClick, on a control the user can reach (enabled and visible).</summary>
+        public static void Click(Control c)
+        {
+            Assert.True(c.Enabled && c.Visible, (c.Name == "" ? c.GetType().Name : c.Name) + " is not enabled and visible");
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        public static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+
+        /// <summary>Picks the warehouse in a Select_Storage's drop-down as a user does.</summary>
+        public static void PickWarehouse(Control storage, string name = "一号仓库")
+        {
+            var cbx = Descendants(storage).OfType<ComboBox>().Single();
+            cbx.SelectedIndex = cbx.Items.Cast<PIS.Entities.BS_WAREHOUSE_INFO>().ToList().FindIndex(w => w.WI_NAME == name);
+        }
 
         /// <summary>Clicks a button of the form's save bar (btnSave, btnSubmit...).</summary>
         public static void SaveBar(Form f, string button) => Click(Field<Control>(Field<CommonCtrls.UCSaveControl>(f, "ucSaveControl1"), button));
@@ -103,8 +115,8 @@ namespace DrabeVia.Tests
     }
 
     /// <summary>
-    /// Answers modal dialogs while a test runs: message boxes (Mono's MessageBoxForm: text recorded, first button
-    /// clicked), the save-file dialog (Mono's FileDialog form: SaveAs typed in, Save clicked),
+    /// Answers modal dialogs while a test runs: message boxes (Mono's MessageBoxForm: text recorded; a notice is
+    /// closed with OK, a question answered as the test named it in Answer, an unnamed question fails the test), the save-file dialog (Mono's FileDialog form: SaveAs typed in, Save clicked),
     /// and forms the test waits for (When&lt;T&gt;).
     /// </summary>
     sealed class Dialogs : IDisposable
@@ -122,6 +134,15 @@ namespace DrabeVia.Tests
         {
             timer.Tick += (s, e) => Tick();
             timer.Start();
+        }
+
+        readonly List<KeyValuePair<string, bool>> answers = new List<KeyValuePair<string, bool>>();
+
+        /// <summary>The answer to the questions (Yes/No, OK/Cancel) whose text holds question.</summary>
+        public Dialogs Answer(string question, bool yes = true)
+        {
+            answers.Insert(0, new KeyValuePair<string, bool>(question, yes));
+            return this;
         }
 
         public Dialogs When<T>(Action<T> act) where T : Form
@@ -146,9 +167,17 @@ namespace DrabeVia.Tests
                 if (t.Name == "MessageBoxForm")
                 {
                     seen.Add(f);
-                    Messages.Add((string)t.GetField("msgbox_text", Any).GetValue(f));
+                    string text = (string)t.GetField("msgbox_text", Any).GetValue(f);
+                    Messages.Add(text);
                     var buttons = (MessageBoxButtons)t.GetField("msgbox_buttons", Any).GetValue(f);
-                    string click = (buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? "Yes" : "Ok");
+                    bool yesNo = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel, yes = true;
+                    if (buttons != MessageBoxButtons.OK)
+                    {
+                        var a = answers.FirstOrDefault(q => text.Contains(q.Key));
+                        if (a.Key == null) Ui.Fail(new InvalidOperationException("unexpected question: " + text));
+                        yes = a.Key != null && a.Value;
+                    }
+                    string click = yesNo ? (yes ? "Yes" : "No") : (yes ? "Ok" : "Cancel");
                     f.BeginInvoke((MethodInvoker)(() => t.GetMethod(click + "Click", Any).Invoke(f, new object[] { null, EventArgs.Empty })));
                 }
                 else if (t.Name == "DialogForm" && SaveAs != null)
@@ -262,21 +291,28 @@ namespace DrabeVia.Tests
         }
 
         static string demoTemplate;
+        static readonly FieldInfo[] logonState = typeof(Statics).GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Where(f => f.Name != nameof(Statics.LocalDBFile) && f.Name != nameof(Statics.IsExit) && !f.IsLiteral && !f.IsInitOnly).ToArray();
+        static object[] demoState;
 
-        /// <summary>A fresh copy of the demo enterprise's database, as a logon through frmLogon left it (once per run).</summary>
+        /// <summary>
+        /// A fresh copy of the demo enterprise's database and the Statics a logon through frmLogon left (one logon per run):
+        /// each test starts logged on as demo, whatever ran before it.
+        /// </summary>
         public static void Demo()
         {
             if (demoTemplate == null)
             {
                 Fresh();
-                AppState.Reset();
                 using (var d = new Dialogs())
                 {
-                    AppState.Close(AppState.WaitForMain(AppState.LogOn("demo", "demo123")));
+                    AppState.Close(AppState.LogOn());
                     Assert.Empty(d.Messages);
                 }
                 demoTemplate = Statics.LocalDBFile;
+                demoState = logonState.Select(f => f.GetValue(null)).ToArray();
             }
+            for (int i = 0; i < logonState.Length; i++) logonState[i].SetValue(null, demoState[i]);
             Fresh();
             File.Copy(demoTemplate, Statics.LocalDBFile);
         }
@@ -296,6 +332,39 @@ namespace DrabeVia.Tests
 
         public static string Scalar(string sql) => SqliteOperateDataHelper.ExecuteScalar(sql);
 
+        public static string PlatformScalar(string sql)
+        {
+            using (var c = SqliteHelper.CreateConnection(Path.Combine(PisServerFixture.TempRoot, "server", "pisserver.db")))
+                return Convert.ToString(new System.Data.SQLite.SQLiteCommand(sql, c).ExecuteScalar());
+        }
+
+        /// <summary>A row the platform sends the demo enterprise (issued, or changed by the authority), with its change stamp; the next logon brings it down.</summary>
+        public static void Platform(string table, Dictionary<string, object> row)
+        {
+            if (!row.ContainsKey("PID") && !row.ContainsKey("EM_ID")) row["EM_ID"] = "E0001"; // child rows (PID) belong to their parent
+            var ps = row.Select(p => new System.Data.SQLite.SQLiteParameter("@" + p.Key, p.Value ?? DBNull.Value)).ToList();
+            ps.Add(new System.Data.SQLite.SQLiteParameter("@T", table));
+            ps.Add(new System.Data.SQLite.SQLiteParameter("@NOW", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")));
+            OnPlatform("INSERT OR REPLACE INTO " + table + " (" + string.Join(",", row.Keys) + ") VALUES (" + string.Join(",", row.Keys.Select(k => "@" + k))
+                + ");INSERT OR REPLACE INTO PIS_CHANGE VALUES (@T,@ID,'E0001',NULL,@NOW)", ps.ToArray());
+        }
+
+        /// <summary>The authority decides an uploaded record on the platform: its new status, stamped as changed.</summary>
+        public static void Decide(string table, string id, string status) =>
+            Assert.Equal(2, OnPlatform("UPDATE " + table + " SET STATUS=@S WHERE ID=@ID;UPDATE PIS_CHANGE SET CHANGED=@NOW WHERE TABLE_NAME=@T AND ROW_ID=@ID",
+                new System.Data.SQLite.SQLiteParameter("@S", status), new System.Data.SQLite.SQLiteParameter("@ID", id), new System.Data.SQLite.SQLiteParameter("@T", table),
+                new System.Data.SQLite.SQLiteParameter("@NOW", DateTime.Now.AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss"))));
+
+        /// <summary>Waits for the upload to give the local row its business number, and checks the platform holds the row under that number.</summary>
+        public static string Uploaded(string table, string where)
+        {
+            string sql = "SELECT IFNULL(SEQ_NO,'') FROM " + table + " WHERE " + where;
+            Ui.WaitFor(() => Scalar(sql) != "");
+            string no = Scalar(sql);
+            Assert.Equal(no, PlatformScalar("SELECT SEQ_NO FROM " + table + " WHERE ID='" + Scalar("SELECT ID FROM " + table + " WHERE " + where) + "'"));
+            return no;
+        }
+
         /// <summary>A stock movement of the demo enterprise (BS_WAREHOUSE_INPUT or _OUTPUT).</summary>
         public static void Move(bool input, string type, string name, decimal qty, string date, string status = "9106",
             string code = "0101", string wh = "一号仓库", string tunit = null)
@@ -313,14 +382,52 @@ namespace DrabeVia.Tests
 {
     static class AppState
     {
-        /// <summary>Types account and password into frmLogon and clicks 登录, as Program.Main shows it.</summary>
-        public static ValidateId.frmLogon LogOn(string account, string pwd)
+        /// <summary>Types account and password into frmLogon and clicks 登录 once the update check lets it, as Program.Main shows it.</summary>
+        public static ValidateId.frmLogon Type(string account, string pwd)
         {
             var f = Ui.Open(new ValidateId.frmLogon());
             Ui.Field<CommonCtrls.BaseCtrls.BCTextBox>(f, "txtAccount").Text = account;
             Ui.Field<CommonCtrls.BaseCtrls.BCTextBox>(f, "txtPwd").Text = pwd;
-            Ui.Click(Ui.Field<Control>(f, "lblLogon"));
+            var logon = Ui.Field<Control>(f, "lblLogon");
+            Ui.WaitFor(() => logon.Enabled);
+            Ui.Click(logon);
             return f;
+        }
+
+        /// <summary>
+        /// Logs on through frmLogon (the client brings down what changed on the platform) and returns the main frame it opens;
+        /// upload: the frame's periodic upload runs without pause.
+        /// </summary>
+        public static frmMain LogOn(string account = "demo", string pwd = "demo123", bool upload = false)
+        {
+            Uploads(upload);
+            return WaitForMain(Type(account, pwd));
+        }
+
+        /// <summary>The main frame as the logon opens it (SplashHelper.LoadMainForm); upload: its periodic upload runs without pause.</summary>
+        public static frmMain Frame(bool upload = false)
+        {
+            Uploads(upload);
+            new SplashHelper().LoadMainForm();
+            return Application.OpenForms.OfType<frmMain>().Last();
+        }
+
+        static void Uploads(bool on)
+        {
+            if (on) StopUploads();
+            Reset();
+            if (on) Statics.SynIntervalTime = 0;
+            Statics.IsExit = !on;
+        }
+
+        /// <summary>Ends the periodic upload threads of earlier frames (each finishes its round first).</summary>
+        static void StopUploads()
+        {
+            if (Statics.IsExit && Statics.SynIntervalTime != 0) return;
+            Statics.IsExit = true;
+            Statics.SynIntervalTime = 0;
+            var sw = Stopwatch.StartNew();
+            Ui.WaitFor(() => sw.ElapsedMilliseconds > 2500);
         }
 
         public static frmMain WaitForMain(ValidateId.frmLogon logon)
@@ -329,8 +436,26 @@ namespace DrabeVia.Tests
             return Application.OpenForms.OfType<frmMain>().Last();
         }
 
+        /// <summary>Clicks group → item in the main frame's menu and returns the form it opens in the new tab.</summary>
+        public static Form Menu(frmMain m, string group, string item)
+        {
+            var top = m.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == group);
+            top.DropDownItems.OfType<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+            Application.DoEvents();
+            return Current(m);
+        }
+
+        /// <summary>The form in the frame's selected tab.</summary>
+        public static Form Current(frmMain m) => (Form)Ui.Field<TabControl>(m, "tabForms").SelectedTab.Tag;
+
+        /// <summary>The home page (首页) in the frame's first tab.</summary>
+        public static Main Home(frmMain m) => (Main)Ui.Field<TabControl>(m, "tabForms").TabPages[0].Tag;
+
+        /// <summary>Closes the frame (and the forms in its tabs); its uploads end.</summary>
         public static void Close(frmMain m)
         {
+            StopUploads();
+            Statics.IsExit = true;
             m.Dispose();
             Reset();
         }

@@ -70,7 +70,7 @@ namespace DrabeVia.Tests
             AppState.Reset();
             if (upload) Statics.SynIntervalTime = 0;
             Statics.IsExit = false;
-            return AppState.WaitForMain(AppState.LogOn("demo", "demo123"));
+            return AppState.LogOn();
         }
 
         /// <summary>Ends the periodic upload threads of earlier logons (each finishes its round first), so they do not upload alongside this test's.</summary>

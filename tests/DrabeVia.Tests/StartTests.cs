@@ -20,7 +20,7 @@ namespace DrabeVia.Tests
             Db.Fresh();
             using (var d = new Dialogs())
             {
-                var f = AppState.LogOn(account, pwd);
+                var f = AppState.Type(account, pwd);
                 Ui.WaitFor(() => d.Messages.Count > 0);
                 Assert.Contains(message, d.Messages[0]);
                 Assert.False(f.IsDisposed);
@@ -36,7 +36,7 @@ namespace DrabeVia.Tests
             AppState.Reset();
             using (var d = new Dialogs())
             {
-                var main = AppState.WaitForMain(AppState.LogOn("demo", "demo123"));
+                var main = AppState.LogOn();
                 Assert.Empty(d.Messages);
                 Assert.Equal("示范化工有限公司", SqliteOperateDataHelper.ExecuteScalar("SELECT EI_NAME FROM BS_ENTERPRISE_INFO WHERE EM_ID='" + Statics.EM_ID + "'"));
                 Assert.Equal("一号仓库", SqliteOperateDataHelper.ExecuteScalar("SELECT WI_NAME FROM BS_WAREHOUSE_INFO"));
@@ -47,7 +47,7 @@ namespace DrabeVia.Tests
 
                 // a later logon reuses the local database (a local-only row survives)
                 Db.Sql("INSERT INTO BS_WAREHOUSE_INFO (ID, EM_ID, WI_NAME) VALUES ('local', '" + Statics.EM_ID + "', '本地仓库')");
-                AppState.Close(AppState.WaitForMain(AppState.LogOn("demo", "demo123")));
+                AppState.Close(AppState.LogOn());
                 Assert.Empty(d.Messages);
                 Assert.Equal("本地仓库", SqliteOperateDataHelper.ExecuteScalar("SELECT WI_NAME FROM BS_WAREHOUSE_INFO WHERE ID='local'"));
             }
@@ -70,7 +70,7 @@ namespace DrabeVia.Tests
                 });
                 Assert.Equal(DialogResult.OK, new frmUserRegister().ShowDialog());
                 Assert.Contains("注册成功", d.Messages.Single());
-                var main = AppState.WaitForMain(AppState.LogOn(account, "pw1"));
+                var main = AppState.LogOn(account, "pw1");
                 Assert.Equal("新注册化工厂", Statics.EI_NAME);
                 Assert.Equal("新注册化工厂", SqliteOperateDataHelper.ExecuteScalar("SELECT EI_NAME FROM BS_ENTERPRISE_INFO"));
                 AppState.Close(main);
