@@ -66,8 +66,15 @@ namespace DrabeVia.Tests
         /// <summary>Fails the running test from inside a message-loop callback.</summary>
         public static void Fail(Exception e) => uiError = uiError ?? e;
 
-        public static T Field<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        /// <summary>A field of the object, declared by its class or a base class.</summary>
+        public static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+        }
 
         /// <summary>A user's click: the control's own OnClick, on a control the user can reach (enabled and visible).</summary>
         public static void Click(Control c)
