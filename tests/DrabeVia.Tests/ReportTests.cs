@@ -13,24 +13,6 @@ namespace DrabeVia.Tests
     [Collection("app")]
     public class ReportTests
     {
-        /// <summary>Starts the main frame and clicks 报表 → item; returns the form it shows.</summary>
-        static Form FromMenu(string item)
-        {
-            AppState.Reset();
-            new SplashHelper().LoadMainForm();
-            var main = Application.OpenForms.OfType<frmMain>().Last();
-            Ui.Field<MenuStrip>(main, "menuStrip1").Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "报表")
-                .DropDownItems.OfType<ToolStripMenuItem>().Single(m => m.Text == item).PerformClick();
-            Application.DoEvents();
-            return (Form)Ui.Field<TabControl>(main, "tabForms").SelectedTab.Tag;
-        }
-
-        static void CloseMain()
-        {
-            foreach (var m in Application.OpenForms.OfType<frmMain>().ToList()) m.Dispose();
-            AppState.Reset();
-        }
-
         static UCDataReportGrid Report(Form f) => Ui.Field<UCDataReportGrid>(f, "ucDataReportGrid1");
 
         static List<Dictionary<string, string>> Rows(Form f) => Ui.Rows(Report(f).DataGridView);
@@ -68,33 +50,37 @@ namespace DrabeVia.Tests
         {
             Db.Demo();
             Purchases();
-            using (var d = new Dialogs())
+            var main = AppState.Frame();
+            try
             {
-                var f = FromMenu("购买入库报表");
-                Ui.WaitFor(() => Rows(f).Count == 4);
-                Assert.Equal(new[] { "10", "20", "5", "7" }, Rows(f).Select(r => r["WII_QTY"]).OrderBy(q => q));
+                using (var d = new Dialogs())
+                {
+                    var f = AppState.Menu(main, "报表", "购买入库报表");
+                    Ui.WaitFor(() => Rows(f).Count == 4);
+                    Assert.Equal(new[] { "10", "20", "5", "7" }, Rows(f).Select(r => r["WII_QTY"]).OrderBy(q => q));
 
-                // 视图: each chemical's share, then the year's total per chemical
-                var view = Ui.Field<CommonCtrls.BaseCtrls.BCRadioGroup>(f, "bcRadioGroup1");
-                Func<string[]> chart = () => Ui.Field<List<KeyValuePair<string, double>>>(Report(f), "series").Select(s => s.Key + "=" + s.Value).ToArray();
-                view.SelectedIndex = 1;
-                Assert.Equal(new[] { "丙酮=7", "甲苯=35" }, chart());
-                Period(f, "按年度统计", new DateTime(2024, 1, 1));
-                Assert.Equal(new[] { "2024年 丙酮=7", "2024年 甲苯=25" }, chart());
-                view.SelectedIndex = 0;
-                Assert.Equal(new[] { "丙酮 7 2024年", "甲苯 25 2024年" }, Rows(f).Select(r => r["WII_PC_CATE_NAME"] + " " + r["WII_QTY"] + " " + r["WII_INPUT_DATE"]).OrderBy(s => s));
-                Period(f, "按月份统计", new DateTime(2024, 6, 1));
-                Ui.Click(Ui.Field<Control>(f, "btnQuery"));
-                Assert.Equal("甲苯 25 2024年06月", Rows(f).Select(r => r["WII_PC_CATE_NAME"] + " " + r["WII_QTY"] + " " + r["WII_INPUT_DATE"]).Single());
+                    // 视图: each chemical's share, then the year's total per chemical
+                    var view = Ui.Field<CommonCtrls.BaseCtrls.BCRadioGroup>(f, "bcRadioGroup1");
+                    Func<string[]> chart = () => Ui.Field<List<KeyValuePair<string, double>>>(Report(f), "series").Select(s => s.Key + "=" + s.Value).ToArray();
+                    view.SelectedIndex = 1;
+                    Assert.Equal(new[] { "丙酮=7", "甲苯=35" }, chart());
+                    Period(f, "按年度统计", new DateTime(2024, 1, 1));
+                    Assert.Equal(new[] { "2024年 丙酮=7", "2024年 甲苯=25" }, chart());
+                    view.SelectedIndex = 0;
+                    Assert.Equal(new[] { "丙酮 7 2024年", "甲苯 25 2024年" }, Rows(f).Select(r => r["WII_PC_CATE_NAME"] + " " + r["WII_QTY"] + " " + r["WII_INPUT_DATE"]).OrderBy(s => s));
+                    Period(f, "按月份统计", new DateTime(2024, 6, 1));
+                    Ui.Click(Ui.Field<Control>(f, "btnQuery"));
+                    Assert.Equal("甲苯 25 2024年06月", Rows(f).Select(r => r["WII_PC_CATE_NAME"] + " " + r["WII_QTY"] + " " + r["WII_INPUT_DATE"]).Single());
 
-                Period(f, "按销售单位统计");
-                Assert.Equal(new[] { "丙酮 甲公司 7", "甲苯 乙公司 5", "甲苯 甲公司 30" }, Rows(f).Select(r => r["WII_PC_CATE_NAME"] + " " + r["WII_FROM_NAME"] + " " + r["WII_QTY"]).OrderBy(s => s));
+                    Period(f, "按销售单位统计");
+                    Assert.Equal(new[] { "丙酮 甲公司 7", "甲苯 乙公司 5", "甲苯 甲公司 30" }, Rows(f).Select(r => r["WII_PC_CATE_NAME"] + " " + r["WII_FROM_NAME"] + " " + r["WII_QTY"]).OrderBy(s => s));
 
-                var csv = Export(d, Report(f).DataGridView);
-                Assert.Equal(4, csv.Length);
-                Assert.Contains("第三类,甲苯,30,千克,一号仓库,甲公司", csv);
-                CloseMain();
+                    var csv = Export(d, Report(f).DataGridView);
+                    Assert.Equal(4, csv.Length);
+                    Assert.Contains("第三类,甲苯,30,千克,一号仓库,甲公司", csv);
+                }
             }
+            finally { AppState.Close(main); }
         });
 
         [Fact]
@@ -107,13 +93,17 @@ namespace DrabeVia.Tests
             Db.Move(false, "0801", "甲苯", 50, "2024-09-02 10:00:00", code: "0301");
             Db.Move(false, "0802", "甲苯", 60, "2024-09-03 10:00:00", "9109", code: "0301");
             Db.Sql("UPDATE BS_WAREHOUSE_OUTPUT SET WO_TO_NAME = CASE WHEN WO_QTY = 4 THEN '丁公司' ELSE '丙公司' END");
-            var f = FromMenu("销售出库报表");
-            Ui.WaitFor(() => Rows(f).Count == 3);
-            Period(f, "按年度统计", new DateTime(2024, 1, 1));
-            Assert.Equal("甲苯 7 2024年", Rows(f).Select(r => r["WO_PC_CATE_NAME"] + " " + r["WO_QTY"] + " " + r["WO_OUTPUT_DATE"]).Single());
-            Period(f, "按购买单位统计");
-            Assert.Equal(new[] { "丁公司 4", "丙公司 11" }, Rows(f).Select(r => r["WO_TO_NAME"] + " " + r["WO_QTY"]).OrderBy(x => x));
-            CloseMain();
+            var main = AppState.Frame();
+            try
+            {
+                var f = AppState.Menu(main, "报表", "销售出库报表");
+                Ui.WaitFor(() => Rows(f).Count == 3);
+                Period(f, "按年度统计", new DateTime(2024, 1, 1));
+                Assert.Equal("甲苯 7 2024年", Rows(f).Select(r => r["WO_PC_CATE_NAME"] + " " + r["WO_QTY"] + " " + r["WO_OUTPUT_DATE"]).Single());
+                Period(f, "按购买单位统计");
+                Assert.Equal(new[] { "丁公司 4", "丙公司 11" }, Rows(f).Select(r => r["WO_TO_NAME"] + " " + r["WO_QTY"]).OrderBy(x => x));
+            }
+            finally { AppState.Close(main); }
         });
 
         [Fact]
@@ -125,11 +115,15 @@ namespace DrabeVia.Tests
             Db.Move(true, "0701", "盐酸", 60, "2024-01-20 10:00:00", code: "0306");
             Db.Move(true, "0702", "盐酸", 999, "2024-01-21 10:00:00", code: "0306");
             Db.Sql("UPDATE BS_WAREHOUSE_INPUT SET WII_DATE = WII_INPUT_DATE");
-            var f = FromMenu("生产报备报表");
-            Ui.WaitFor(() => Rows(f).Count == 3);
-            Period(f, "按月份统计", new DateTime(2024, 1, 1));
-            Assert.Equal("第三类 盐酸 100 2024年01月", Rows(f).Select(r => r["CHEMICAL_TYPE"] + " " + r["WII_PC_CATE_NAME"] + " " + r["WII_QTY"] + " " + r["WII_DATE"]).Single());
-            CloseMain();
+            var main = AppState.Frame();
+            try
+            {
+                var f = AppState.Menu(main, "报表", "生产报备报表");
+                Ui.WaitFor(() => Rows(f).Count == 3);
+                Period(f, "按月份统计", new DateTime(2024, 1, 1));
+                Assert.Equal("第三类 盐酸 100 2024年01月", Rows(f).Select(r => r["CHEMICAL_TYPE"] + " " + r["WII_PC_CATE_NAME"] + " " + r["WII_QTY"] + " " + r["WII_DATE"]).Single());
+            }
+            finally { AppState.Close(main); }
         });
 
         [Fact]
@@ -144,18 +138,22 @@ namespace DrabeVia.Tests
             Db.Move(false, "0801", "丙酮", 20, "2024-01-20 10:00:00", code: "0302");
             Db.Move(true, "0702", "丙酮", 500, "2024-01-25 10:00:00", "9101", code: "0302");
             Db.Move(true, "0702", "丙酮", 9, "2024-03-01 10:00:00", code: "0302");
-            var f = FromMenu("库存报表");
-            var pickers = Descendants(Ui.Field<Control>(f, "ucSenQueryStoreRep1")).OfType<DateTimePicker>().ToList();
-            pickers[0].Value = new DateTime(2024, 1, 1);
-            pickers[1].Value = new DateTime(2024, 1, 31);
-            Ui.Click(Ui.Field<Control>(f, "btnQuery"));
-            Func<Dictionary<string, string>, string> line = r => string.Join(" ", r["CC_NAME"], r["QICHUSHULIANG"], r["RUKUSHULIANG"], r["CHUKUSHULIANG"], r["QIMOSHULIANG"], r["CHEMICAL_UNIT"]);
-            Assert.Equal("丙酮 70 62 20 112 千克", line(Ui.Rows(Ui.Grid(f)).Single()));
+            var main = AppState.Frame();
+            try
+            {
+                var f = AppState.Menu(main, "报表", "库存报表");
+                var pickers = Ui.Descendants(Ui.Field<Control>(f, "ucSenQueryStoreRep1")).OfType<DateTimePicker>().ToList();
+                pickers[0].Value = new DateTime(2024, 1, 1);
+                pickers[1].Value = new DateTime(2024, 1, 31);
+                Ui.Click(Ui.Field<Control>(f, "btnQuery"));
+                Func<Dictionary<string, string>, string> line = r => string.Join(" ", r["CC_NAME"], r["QICHUSHULIANG"], r["RUKUSHULIANG"], r["CHUKUSHULIANG"], r["QIMOSHULIANG"], r["CHEMICAL_UNIT"]);
+                Assert.Equal("丙酮 70 62 20 112 千克", line(Ui.Rows(Ui.Grid(f)).Single()));
 
-            Ui.Click(Ui.Field<Control>(f, "bcWarehouse"));
-            Assert.Equal(new[] { "丙酮 0 12 0 12 千克 二号仓库", "丙酮 70 50 20 100 千克 一号仓库" },
-                Ui.Rows(Ui.Grid(f)).Select(r => line(r) + " " + r["WI_NAME"]).OrderBy(x => x));
-            CloseMain();
+                Ui.Click(Ui.Field<Control>(f, "bcWarehouse"));
+                Assert.Equal(new[] { "丙酮 0 12 0 12 千克 二号仓库", "丙酮 70 50 20 100 千克 一号仓库" },
+                    Ui.Rows(Ui.Grid(f)).Select(r => line(r) + " " + r["WI_NAME"]).OrderBy(x => x));
+            }
+            finally { AppState.Close(main); }
         });
 
         static readonly int Y = DateTime.Now.Year;
@@ -190,48 +188,55 @@ namespace DrabeVia.Tests
             return System.Text.RegularExpressions.Regex.Replace(text, @"[ \t]+", " ");
         }
 
-        static Control Button(Control bar, string text) => Descendants(bar).OfType<Button>().Single(b => b.Text == text);
+        static Control Button(Control bar, string text) => Ui.Descendants(bar).OfType<Button>().Single(b => b.Text == text);
 
         [Fact]
         public void AnnualStatisticsBuildEditPrintAndPickAnotherYear() => Ui.Run(() =>
         {
             Db.Demo();
             TwoYears();
-            using (var d = new Dialogs())
+            var main = AppState.Frame();
+            try
             {
-                var f = FromMenu("年度统计");
-                var table = (System.Data.DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
-                // opening = last year's 100 - 30; closing = opening + this year's 90 in - 30 out
-                Assert.Equal("丙酮(千克) 70 40 60 20 10 130 25 50 0", Row(table.Rows.Cast<System.Data.DataRow>().Single()));
-                Assert.True(File.Exists(Path.Combine(Application.StartupPath, Y + "ReportYear.xml")));
+                using (var d = new Dialogs())
+                {
+                    var f = AppState.Menu(main, "报表", "年度统计");
+                    var table = (System.Data.DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
+                    // opening = last year's 100 - 30; closing = opening + this year's 90 in - 30 out
+                    Assert.Equal("丙酮(千克) 70 40 60 20 10 130 25 50 0", Row(table.Rows.Cast<System.Data.DataRow>().Single()));
+                    Assert.True(File.Exists(Path.Combine(Application.StartupPath, Y + "ReportYear.xml")));
 
-                Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView2").FocusedRowHandle = 0;
-                Ui.Click(Button(Ui.Field<Control>(f, "userAddForReport1"), "修改"));
-                var edit = Application.OpenForms.OfType<frmReportYearEdit>().Single();
-                Assert.Equal("10", Ui.Field<Control>(edit, "btxSale").Text);
-                Ui.Field<Control>(edit, "btxSale").Text = "12";
-                Ui.Field<Control>(edit, "btxNianMo").Text = "128";
-                Ui.Click(Ui.Field<Control>(edit, "btnSave"));
-                Assert.Equal("保存成功！", d.Messages.Single());
-                table = (System.Data.DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
-                Assert.Equal("丙酮(千克) 70 40 60 20 12 128 25 50 0", Row(table.Rows.Cast<System.Data.DataRow>().Single()));
+                    Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView2").FocusedRowHandle = 0;
+                    Ui.Click(Button(Ui.Field<Control>(f, "userAddForReport1"), "修改"));
+                    var edit = Application.OpenForms.OfType<frmReportYearEdit>().Single();
+                    Assert.Equal("10", Ui.Field<Control>(edit, "btxSale").Text);
+                    Ui.Field<Control>(edit, "btxSale").Text = "12";
+                    Ui.Field<Control>(edit, "btxNianMo").Text = "128";
+                    Ui.Click(Ui.Field<Control>(edit, "btnSave"));
+                    Assert.Equal("保存成功！", d.Messages.Single());
+                    table = (System.Data.DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
+                    Assert.Equal("丙酮(千克) 70 40 60 20 12 128 25 50 0", Row(table.Rows.Cast<System.Data.DataRow>().Single()));
 
-                Ui.Click(Button(Ui.Field<Control>(f, "userYearQuery1"), "打印"));
-                var print = Application.OpenForms.OfType<FrmReportYearPrint>().Single();
-                Assert.Equal(new[] { "保存成功！" }, d.Messages);
-                string pdf = PdfText(Ui.Field<CommonCtrls.ExtendCtls.UC_PDFControl_Adobe>(print, "uC_PDFControl_Adobe1").Data);
-                Assert.Contains("易制毒化学品企业 " + Y + "年度情况上报表", pdf);
-                Assert.Contains("示范化工有限公司", pdf);
-                Assert.Contains("丙酮(千克) 70 40 60 20 12 128 25 50 0", pdf);
-                print.Dispose();
+                    Ui.Click(Button(Ui.Field<Control>(f, "userYearQuery1"), "打印"));
+                    var print = Application.OpenForms.OfType<FrmReportYearPrint>().Single();
+                    Assert.Equal(new[] { "保存成功！" }, d.Messages);
+                    string pdf = PdfText(Ui.Field<CommonCtrls.ExtendCtls.UC_PDFControl_Adobe>(print, "uC_PDFControl_Adobe1").Data);
+                    Assert.Contains("易制毒化学品企业 " + Y + "年度情况上报表", pdf);
+                    Assert.Contains("示范化工有限公司", pdf);
+                    Assert.Contains("丙酮(千克) 70 40 60 20 12 128 25 50 0", pdf);
 
-                // last year: nothing before it, its 100 in and 30 sold
-                ((CommonCtrls.UserCtrls.BaseControl.UserYearQuery)Ui.Field<Control>(f, "userYearQuery1")).YearText = (Y - 1) + "年";
-                Ui.Click(Button(Ui.Field<Control>(f, "userYearQuery1"), "查询"));
-                table = (System.Data.DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
-                Assert.Equal("丙酮(千克) 0 0 0 0 30 70 0 0 0", Row(table.Rows.Cast<System.Data.DataRow>().Single()));
-                Statics.ReportYear = 0;
-                CloseMain();
+                    // last year: nothing before it, its 100 in and 30 sold
+                    ((CommonCtrls.UserCtrls.BaseControl.UserYearQuery)Ui.Field<Control>(f, "userYearQuery1")).YearText = (Y - 1) + "年";
+                    Ui.Click(Button(Ui.Field<Control>(f, "userYearQuery1"), "查询"));
+                    table = (System.Data.DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource;
+                    Assert.Equal("丙酮(千克) 0 0 0 0 30 70 0 0 0", Row(table.Rows.Cast<System.Data.DataRow>().Single()));
+                    Statics.ReportYear = 0;
+                }
+            }
+            finally
+            {
+                foreach (var w in Application.OpenForms.Cast<Form>().Where(w => w is frmReportYearEdit || w is FrmReportYearPrint).ToList()) w.Dispose();
+                AppState.Close(main);
             }
         });
 
@@ -240,14 +245,16 @@ namespace DrabeVia.Tests
         {
             Db.Demo();
             TwoYears();
-            var f = FromMenu("企业年度情况上报");
-            string pdf = PdfText(Ui.Field<CommonCtrls.ExtendCtls.UC_PDFControl_Adobe>(f, "uC_PDFControl_Adobe1").Data);
-            Assert.Contains("示范化工有限公司", pdf);
-            Assert.Contains("91440104MA5X000001", pdf);
-            Assert.Contains("丙酮(千克) 70 40 60 20 10 130 25 50 0", pdf);
-            CloseMain();
+            var main = AppState.Frame();
+            try
+            {
+                var f = AppState.Menu(main, "报表", "企业年度情况上报");
+                string pdf = PdfText(Ui.Field<CommonCtrls.ExtendCtls.UC_PDFControl_Adobe>(f, "uC_PDFControl_Adobe1").Data);
+                Assert.Contains("示范化工有限公司", pdf);
+                Assert.Contains("91440104MA5X000001", pdf);
+                Assert.Contains("丙酮(千克) 70 40 60 20 10 130 25 50 0", pdf);
+            }
+            finally { AppState.Close(main); }
         });
-
-        static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
     }
 }
