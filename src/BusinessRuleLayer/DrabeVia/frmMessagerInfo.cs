@@ -166,6 +166,7 @@ namespace DrabeVia
             if (bs.ISUSE == 1 && bs.STATUS == "9106")
             {
                 ucSaveControl1.IsShowUnUse = true;
+                bcApply.Visible = bcSubmit.Visible = bcCancle.Visible = true;
                 bcSubmit.Enabled = false;
                 bcCancle.Enabled = false;
             }
