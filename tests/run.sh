@@ -11,11 +11,15 @@ rm -f "$out/results.xml"
 # linked there too and runs the tests in its own application domain, so that Application.StartupPath and
 # AppDomain.BaseDirectory are that folder, as for the program (the program's files beside "the exe").
 run="$(mktemp -d)"
+# The USB-key driver stand-in is built beside the program's exe (src/bin): beside its copy here too, where Mono
+# (which follows the links) looks for it.
+cp src/bin/Debug/net48/libngp11v211.so "$out/"
 for f in "$out"/* "$(dirname "$runner")"/*; do ln -sf "$(realpath "$f")" "$run/"; done
 port="$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')"
 rm "$run/setup.dat"; sed -E "s/:[0-9]+/:$port/g" "$out/setup.dat" > "$run/setup.dat"
 # HOME is that folder too: Mono's file dialogs keep a recently-used list there, which runs side by side would garble.
-HOME="$run" PISSERVER_DIR="$(realpath stubs/PisServer/bin/Debug/net48)" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
+# PATH: the logon form's connection and speed tests start cmd.exe, the stand-in in stubs/bin (as README starts the program).
+HOME="$run" PATH="$PWD/stubs/bin:$PATH" PISSERVER_DIR="$(realpath stubs/PisServer/bin/Debug/net48)" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" \
     mono "$run/xunit.console.exe" "$run/DrabeVia.Tests.dll" -parallel none -noshadow -noappdomain -xml "$out/results.xml" "$@"
 code=$?
 rm -rf "$run"
