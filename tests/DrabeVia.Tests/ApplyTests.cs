@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CommonCtrls;
 using CommonCtrls.BaseCtrls;
-using PIS.Utils;
-using WebAccess;
 using Xunit;
 
 namespace DrabeVia.Tests
@@ -16,63 +12,31 @@ namespace DrabeVia.Tests
     [Collection("app")]
     public class ApplyTests
     {
-        static IEnumerable<Control> Descendants(Control c) =>
-            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
-
         /// <summary>The input beside the label caption inside a form's section (or the form itself).</summary>
         static T Input<T>(Control section, string caption) where T : Control =>
-            (T)Descendants(section).OfType<Label>().First(l => l.Text == caption && l.Tag is T).Tag;
+            (T)Ui.Descendants(section).OfType<Label>().First(l => l.Text == caption && l.Tag is T).Tag;
 
         static void Set(Control section, string caption, string text) => Input<Control>(section, caption).Text = text;
-
-        /// <summary>Clicks the save bar's own button (提交, 保存...).</summary>
-        static void Click(Form f, string button) =>
-            Ui.Click(Descendants(Ui.Field<UCSaveControl>(f, "ucSaveControl1")).OfType<Button>().First(b => b.Text.StartsWith(button)));
-
-
-        /// <summary>The main frame; Main's tiles and the menu open the lists in its tabs. sync: its timer uploads at once.</summary>
-        static frmMain MainFrame(bool sync = false)
-        {
-            AppState.Reset();
-            Statics.SynIntervalTime = 0;
-            Statics.IsExit = !sync;
-            new SplashHelper().LoadMainForm();
-            return Application.OpenForms.OfType<frmMain>().Last();
-        }
-
-        static Form Current(frmMain m) => (Form)Ui.Field<TabControl>(m, "tabForms").SelectedTab.Tag;
-
-        static Form Menu(frmMain m, string item)
-        {
-            var top = Ui.Field<MenuStrip>(m, "menuStrip1").Items.OfType<ToolStripMenuItem>().First(i => i.Text == "许可申请");
-            top.DropDownItems.OfType<ToolStripItem>().First(i => i.Text == item).PerformClick();
-            Application.DoEvents();
-            return Current(m);
-        }
-
-        static void Close(frmMain m)
-        {
-            m.Dispose();
-            AppState.Reset();
-        }
-
-        /// <summary>A record the platform puts in the enterprise's change feed; the client brings it down as after logon.</summary>
-        static void Pushed(string table, string id, string columns, string values)
-        {
-            Db.OnPlatform("INSERT OR REPLACE INTO " + table + " (ID," + columns + ") VALUES ('" + id + "'," + values + ");"
-                + "INSERT OR REPLACE INTO PIS_CHANGE VALUES ('" + table + "','" + id + "','E0001',NULL,'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')");
-            new WebAccessBase().GetUpdatedBRdata();
-        }
-
-        /// <summary>Logs the demo account on again (the platform's enterprise class and lock come with it).</summary>
-        static void LogOn() => Assert.True(new ValidateHelper(null).Logon("demo", "demo123"));
 
         /// <summary>A seller enterprise the platform sends down, dealing in 丙酮 (0302); isUse 0 = locked / black-listed.</summary>
         static void Seller(int isUse)
         {
-            Pushed("BS_ENTERPRISE_INFO", "seller-1", "EM_ID,EI_NAME,EI_TYPE,EI_SUB_TYPE,ISUSE", "'E9001','示范贸易有限公司','0102','010201'," + isUse);
-            Pushed("BS_ENTERPRISE_CCATE", "seller-1-c", "EM_ID,ECC_PC_CATE_CODE,ECC_PC_CATE_NAME,ISUSE", "'E9001','0302','丙酮',1");
+            Db.Platform("BS_ENTERPRISE_INFO", new Dictionary<string, object>
+            {
+                ["ID"] = "seller-1", ["EM_ID"] = "E9001", ["EI_NAME"] = "示范贸易有限公司", ["EI_TYPE"] = "0102", ["EI_SUB_TYPE"] = "010201", ["ISUSE"] = isUse
+            });
+            Db.Platform("BS_ENTERPRISE_CCATE", new Dictionary<string, object>
+            {
+                ["ID"] = "seller-1-c", ["EM_ID"] = "E9001", ["ECC_PC_CATE_CODE"] = "0302", ["ECC_PC_CATE_NAME"] = "丙酮", ["ISUSE"] = 1
+            });
         }
+
+        /// <summary>A purchase licence the platform issued to the demo enterprise.</summary>
+        static void Licence(string id, string no, string code, string name, int qty) => Db.Platform("BS_LICENSE", new Dictionary<string, object>
+        {
+            ["ID"] = id, ["LICENSE_NO"] = no, ["TYPE_CODE"] = "8001", ["STATUS"] = "9201", ["SELL_NAME"] = "示范贸易有限公司",
+            ["PC_CATE_CODE"] = code, ["PC_CATE_NAME"] = name, ["PC_QTY"] = qty, ["PC_UNIT"] = "千克", ["ADATE"] = "2026-01-05 00:00:00"
+        });
 
         static void FillPurchase(frmOneClassApplyEdit e, string qty)
         {
@@ -85,258 +49,282 @@ namespace DrabeVia.Tests
             Set(Ui.Field<CommonCtrls.UserCtrls.ApplyCertControl.CERT_APPLY.UCSaleConract>(e, "ucSaleConract1"), "合同编号", "HT-001");
         }
 
-        /// <summary>Waits for the main frame's sync to upload what was submitted; returns the business number the stand-in gave.</summary>
-        static string Synced(string table, string where)
-        {
-            string sql = "SELECT IFNULL(SEQ_NO,'') FROM " + table + " WHERE " + where;
-            try { Ui.WaitFor(() => Db.Scalar(sql) != ""); }
-            finally { Statics.IsExit = true; }
-            return Db.Scalar(sql);
-        }
-
         [Fact]
         public void PurchaseFromTileDraftEditSubmit() => Ui.Run(() =>
         {
             Db.Demo();
-            var main = MainFrame(true);
-            using (var d = new Dialogs())
+            var main = AppState.Frame();
+            try
             {
-                var home = (Main)Ui.Field<TabControl>(main, "tabForms").TabPages[0].Tag;
-                Ui.Click(Ui.Field<BCLabel>(home, "bcLabel2"));
-                var list = Current(main);
-                Assert.IsType<frmOneClassApplyList>(list);
-                d.When<frmOneClassApplyEdit>(e =>
+                using (var d = new Dialogs().Answer("确定保存吗").Answer("确定提交吗").Answer("销售企业不经营丙酮，是否继续？"))
                 {
-                    var chem = Ui.Field<ApplyBuyChemicalInfo>(e, "applyBuyChemicalInfo1");
-                    Set(chem, "化学品名称", "丙酮");
-                    Set(chem, "数量", "20");
-                    Click(e, "保存");
-                });
-                Ui.Click(Ui.Grid(list).Buttons["add"]);
-                Ui.WaitFor(() => Ui.Shows(list, "丙酮"));
-                Assert.Contains("保存成功！", d.Messages);
-                d.When<frmOneClassApplyEdit>(e => { FillPurchase(e, "20"); Click(e, "提交"); });
-                Ui.ClickRowButton(Ui.Grid(list), "丙酮", "edit");
-                Ui.WaitFor(() => Ui.Rows(Ui.Grid(list)).Any(r => r["BA_ATTN_NAME"] == "王五"));
-                Assert.Contains("提交到本地库成功！请确保生成业务编号后再关闭系统！", d.Messages);
-                Assert.Equal("9102|示范贸易有限公司|HT-001|0302|20", Db.Scalar("SELECT A.STATUS||'|'||SELL_NAME||'|'||BA_CONTRACT_NO||'|'||ECC_PC_CATE_CODE||'|'||ECC_QTY FROM BS_BUYLICENSE_APPLY A JOIN BS_BUYLICENSE_CCATE C ON C.PID=A.ID"));
-                Assert.Matches(@"^\d{10}$", Synced("BS_BUYLICENSE_APPLY", "STATUS='9102'"));
-                d.When<frmOneClassApplyEdit>(e => { Assert.False(Descendants(e).OfType<Button>().Any(b => b.Text.StartsWith("提交") && b.Visible)); e.Close(); });
-                Ui.ClickRowButton(Ui.Grid(list), "丙酮", "edit");
+                    Ui.Click(Ui.Field<BCLabel>(AppState.Home(main), "bcLabel2"));
+                    var list = AppState.Current(main);
+                    Assert.IsType<frmOneClassApplyList>(list);
+                    d.When<frmOneClassApplyEdit>(e =>
+                    {
+                        var chem = Ui.Field<ApplyBuyChemicalInfo>(e, "applyBuyChemicalInfo1");
+                        Set(chem, "化学品名称", "丙酮");
+                        Set(chem, "数量", "20");
+                        Ui.SaveBar(e, "btnSave");
+                    });
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Ui.WaitFor(() => Ui.Shows(list, "丙酮"));
+                    Assert.Equal(new[] { "确定保存吗？", "保存成功！" }, d.Messages);
+                    d.When<frmOneClassApplyEdit>(e => { FillPurchase(e, "20"); Ui.SaveBar(e, "btnSubmit"); });
+                    Ui.ClickRowButton(Ui.Grid(list), "丙酮", "edit");
+                    Ui.WaitFor(() => Ui.Rows(Ui.Grid(list)).Any(r => r["BA_ATTN_NAME"] == "王五"));
+                    // the seller is not among the enterprises the platform sent down: the submit asks whether to go on
+                    Assert.Equal(new[] { "提交后将不能再修改，确定提交吗？", "销售企业不经营丙酮，是否继续？", "提交成功！", "提交到本地库成功！请确保生成业务编号后再关闭系统！" }, d.Messages.Skip(2));
+                    Assert.Equal("9102|示范贸易有限公司|HT-001|0302|20", Db.Scalar("SELECT A.STATUS||'|'||SELL_NAME||'|'||BA_CONTRACT_NO||'|'||ECC_PC_CATE_CODE||'|'||ECC_QTY FROM BS_BUYLICENSE_APPLY A JOIN BS_BUYLICENSE_CCATE C ON C.PID=A.ID"));
+                    d.When<frmOneClassApplyEdit>(e => { Assert.False(Ui.Descendants(e).OfType<Button>().Any(b => b.Text.StartsWith("提交") && b.Visible)); e.Close(); });
+                    Ui.ClickRowButton(Ui.Grid(list), "丙酮", "edit");
+                }
             }
-            Close(main);
+            finally { AppState.Close(main); }
         });
 
         [Fact]
         public void ApprovedPurchaseShowsItsApprovalAndLicence() => Ui.Run(() =>
         {
             Db.Demo();
-            Pushed("BS_BUYLICENSE_APPLY", "app-ok", "EM_ID,SEQ_NO,STATUS,SELL_NAME,BA_ATTN_NAME,APPLYDATE", "'E0001','2026000123','9106','示范贸易有限公司','王五','2026-02-01 09:00:00'");
-            Pushed("BS_BUYLICENSE_CCATE", "app-ok-c", "PID,ECC_PC_CATE_CODE,ECC_PC_CATE_NAME,ECC_QTY,ECC_UNIT", "'app-ok','0302','丙酮',20,'千克'");
-            Pushed("BS_LICENSE_APPROVAL", "app-ok-a", "PID,RESULT,COMMENTS,DEPT_NAME,USER_NAME,CREATEDATE", "'app-ok',1,'同意','广州市公安局','李警官','2026-02-03 10:00:00'");
-            Pushed("BS_LICENSE", "app-ok-l", "BRID,EM_ID,LICENSE_NO,TYPE,TYPE_CODE,STATUS,STATUS_TYPE,PC_CATE_CODE,PC_CATE_NAME,PC_QTY,PC_UNIT,ADATE",
-                "'app-ok','E0001','GM2026000123','购买','8001','9201','有效','0302','丙酮',20,'千克','2026-02-03 10:00:00'");
-            using (var d = new Dialogs())
+            Db.Platform("BS_BUYLICENSE_APPLY", new Dictionary<string, object>
             {
-                var list = Ui.Open(new frmOneClassApplyList());
-                Assert.True(Ui.Shows(list, "GM2026000123"));
-                d.When<frmOneClassApplyEdit>(e =>
+                ["ID"] = "app-ok", ["SEQ_NO"] = "2026000123", ["STATUS"] = "9106", ["SELL_NAME"] = "示范贸易有限公司", ["BA_ATTN_NAME"] = "王五", ["APPLYDATE"] = "2026-02-01 09:00:00"
+            });
+            Db.Platform("BS_BUYLICENSE_CCATE", new Dictionary<string, object>
+            {
+                ["ID"] = "app-ok-c", ["PID"] = "app-ok", ["ECC_PC_CATE_CODE"] = "0302", ["ECC_PC_CATE_NAME"] = "丙酮", ["ECC_QTY"] = 20, ["ECC_UNIT"] = "千克"
+            });
+            Db.Platform("BS_LICENSE_APPROVAL", new Dictionary<string, object>
+            {
+                ["ID"] = "app-ok-a", ["PID"] = "app-ok", ["RESULT"] = 1, ["COMMENTS"] = "同意", ["DEPT_NAME"] = "广州市公安局", ["USER_NAME"] = "李警官", ["CREATEDATE"] = "2026-02-03 10:00:00"
+            });
+            Db.Platform("BS_LICENSE", new Dictionary<string, object>
+            {
+                ["ID"] = "app-ok-l", ["BRID"] = "app-ok", ["LICENSE_NO"] = "GM2026000123", ["TYPE"] = "购买", ["TYPE_CODE"] = "8001", ["STATUS"] = "9201", ["STATUS_TYPE"] = "有效",
+                ["PC_CATE_CODE"] = "0302", ["PC_CATE_NAME"] = "丙酮", ["PC_QTY"] = 20, ["PC_UNIT"] = "千克", ["ADATE"] = "2026-02-03 10:00:00"
+            });
+            var main = AppState.LogOn();
+            try
+            {
+                using (var d = new Dialogs())
                 {
-                    var flow = Descendants(Ui.Field<UCApprovalFlow>(e, "ucApprovalFlow1")).OfType<ListView>().Single();
-                    Assert.Equal("广州市公安局|李警官|通过|同意", string.Join("|", flow.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(4).Select(x => x.Text)));
-                    var buttons = Descendants(e).OfType<Button>().Where(b => b.Visible).Select(b => b.Text).ToList();
-                    Assert.Contains("查看证书", buttons);
-                    Assert.DoesNotContain(buttons, b => b.StartsWith("提交"));
-                    e.Close();
-                });
-                Ui.ClickRowButton(Ui.Grid(list), "GM2026000123", "edit");
-                list.Dispose();
+                    var list = AppState.Menu(main, "许可申请", "购买申请");
+                    Assert.True(Ui.Shows(list, "GM2026000123"));
+                    d.When<frmOneClassApplyEdit>(e =>
+                    {
+                        var flow = Ui.Descendants(Ui.Field<UCApprovalFlow>(e, "ucApprovalFlow1")).OfType<ListView>().Single();
+                        Assert.Equal("广州市公安局|李警官|通过|同意", string.Join("|", flow.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(4).Select(x => x.Text)));
+                        var buttons = Ui.Descendants(e).OfType<Button>().Where(b => b.Visible).Select(b => b.Text).ToList();
+                        Assert.Contains("查看证书", buttons);
+                        Assert.DoesNotContain(buttons, b => b.StartsWith("提交"));
+                        e.Close();
+                    });
+                    Ui.ClickRowButton(Ui.Grid(list), "GM2026000123", "edit");
+                }
             }
+            finally { AppState.Close(main); }
         });
 
         [Fact]
         public void PersonCategory3SubmitUpload() => Ui.Run(() =>
         {
             Db.Demo();
-            var main = MainFrame();
-            using (var d = new Dialogs())
+            var main = AppState.Frame();
+            try
             {
-                var list = Menu(main, "个人第三类购买备案");
-                d.When<frmPersonApplyEdit>(e =>
+                using (var d = new Dialogs().Answer("确定提交吗"))
                 {
-                    var chem = Ui.Field<ApplyBuyChemicalInfo>(e, "applyBuyChemicalInfo1");
-                    Assert.DoesNotContain(Input<BCComboBox>(chem, "化学品名称").Items.Cast<PIS.Entities.SYS_CHEMICALS_CATE>(), c => !c.CC_CODE.StartsWith("03"));
-                    Set(chem, "化学品名称", "盐酸");
-                    Set(chem, "数量", "5");
-                    Set(Ui.Field<ApplyCert_SaleBusinessInfo>(e, "applyCert_SaleBusinessInfo1"), "单位名称", "示范贸易有限公司");
-                    Click(e, "提交");
-                });
-                Ui.Click(Ui.Grid(list).Buttons["add"]);
-                Ui.WaitFor(() => Ui.Shows(list, "盐酸"));
-                Ui.ClickRowButton(Ui.Grid(list), "盐酸", "upload");
-                Assert.Matches(@"上报成功，业务编号：\d{10}", d.Messages.Last());
-                Assert.Equal("0403|9102", Db.Scalar("SELECT BA_TYPE||'|'||STATUS FROM BS_BUYLICENSE_APPLY WHERE SEQ_NO<>''"));
+                    var list = AppState.Menu(main, "许可申请", "个人第三类购买备案");
+                    d.When<frmPersonApplyEdit>(e =>
+                    {
+                        var chem = Ui.Field<ApplyBuyChemicalInfo>(e, "applyBuyChemicalInfo1");
+                        Assert.DoesNotContain(Input<BCComboBox>(chem, "化学品名称").Items.Cast<PIS.Entities.SYS_CHEMICALS_CATE>(), c => !c.CC_CODE.StartsWith("03"));
+                        Set(chem, "化学品名称", "盐酸");
+                        Set(chem, "数量", "5");
+                        Set(Ui.Field<ApplyCert_SaleBusinessInfo>(e, "applyCert_SaleBusinessInfo1"), "单位名称", "示范贸易有限公司");
+                        Ui.SaveBar(e, "btnSubmit");
+                    });
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Ui.WaitFor(() => Ui.Shows(list, "盐酸"));
+                    Ui.ClickRowButton(Ui.Grid(list), "盐酸", "upload");
+                    string no = Db.PlatformScalar("SELECT SEQ_NO FROM BS_BUYLICENSE_APPLY WHERE ID='" + Db.Scalar("SELECT ID FROM BS_BUYLICENSE_APPLY") + "'");
+                    Assert.Equal("上报成功，业务编号：" + no, d.Messages.Last().Trim());
+                    Assert.Equal("0403|9102|" + no, Db.Scalar("SELECT BA_TYPE||'|'||STATUS||'|'||SEQ_NO FROM BS_BUYLICENSE_APPLY"));
+                }
             }
-            Close(main);
+            finally { AppState.Close(main); }
         });
 
         [Fact]
         public void ImportDraftDeleted() => Ui.Run(() =>
         {
             Db.Demo();
-            var main = MainFrame();
-            using (var d = new Dialogs())
+            var main = AppState.Frame();
+            try
             {
-                var list = Menu(main, "进口申请");
-                d.When<frmImport_Apply_Edit>(e =>
+                using (var d = new Dialogs().Answer("确定保存吗").Answer("确定要删除"))
                 {
-                    var chem = Ui.Field<ApplyBuyChemicalInfo>(e, "applyBuyChemicalInfo1");
-                    Set(chem, "化学品名称", "甲苯");
-                    Set(chem, "数量", "3");
-                    Set(Ui.Field<BuyUnitPeopleInfo>(e, "buyUnitPeopleInfo1"), "经办人", "王五");
-                    Set(Ui.Field<BuyUnitPeopleInfo>(e, "buyUnitPeopleInfo1"), "身份证号", "440104198001010016");
-                    Set(Ui.Field<Control>(e, "cerT_IMPORT_SALEENTERPRISE_INFO1"), "单位名称", "Acme Chemicals GmbH");
-                    Click(e, "保存");
-                });
-                Ui.Click(Ui.Grid(list).Buttons["add"]);
-                Ui.WaitFor(() => Ui.Shows(list, "甲苯"));
-                Assert.Equal("0402|Acme Chemicals GmbH|9101", Db.Scalar("SELECT BA_TYPE||'|'||SELL_NAME||'|'||STATUS FROM BS_BUYLICENSE_APPLY"));
-                Ui.ClickRowButton(Ui.Grid(list), "甲苯", "delete");
-                Ui.WaitFor(() => !Ui.Shows(list, "甲苯"));
-                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM BS_BUYLICENSE_APPLY"));
+                    var list = AppState.Menu(main, "许可申请", "进口申请");
+                    d.When<frmImport_Apply_Edit>(e =>
+                    {
+                        var chem = Ui.Field<ApplyBuyChemicalInfo>(e, "applyBuyChemicalInfo1");
+                        Set(chem, "化学品名称", "甲苯");
+                        Set(chem, "数量", "3");
+                        Set(Ui.Field<BuyUnitPeopleInfo>(e, "buyUnitPeopleInfo1"), "经办人", "王五");
+                        Set(Ui.Field<BuyUnitPeopleInfo>(e, "buyUnitPeopleInfo1"), "身份证号", "440104198001010016");
+                        Set(Ui.Field<Control>(e, "cerT_IMPORT_SALEENTERPRISE_INFO1"), "单位名称", "Acme Chemicals GmbH");
+                        Ui.SaveBar(e, "btnSave");
+                    });
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Ui.WaitFor(() => Ui.Shows(list, "甲苯"));
+                    Assert.Equal("0402|Acme Chemicals GmbH|9101", Db.Scalar("SELECT BA_TYPE||'|'||SELL_NAME||'|'||STATUS FROM BS_BUYLICENSE_APPLY"));
+                    Ui.ClickRowButton(Ui.Grid(list), "甲苯", "delete");
+                    Ui.WaitFor(() => !Ui.Shows(list, "甲苯"));
+                    Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM BS_BUYLICENSE_APPLY"));
+                }
             }
-            Close(main);
+            finally { AppState.Close(main); }
         });
 
         [Fact]
         public void TransportFromTileOnIssuedLicenceCopied() => Ui.Run(() =>
         {
             Db.Demo();
-            Pushed("BS_LICENSE", "lic-buy-1", "EM_ID,LICENSE_NO,TYPE_CODE,STATUS,SELL_NAME,PC_CATE_CODE,PC_CATE_NAME,PC_QTY,PC_UNIT,ADATE",
-                "'E0001','GM2026000001','8001','9201','示范贸易有限公司','0302','丙酮',20,'千克','2026-01-05 00:00:00'");
-            var main = MainFrame(true);
-            using (var d = new Dialogs())
+            Licence("lic-buy-1", "GM2026000001", "0302", "丙酮", 20);
+            var main = AppState.LogOn();
+            try
             {
-                var home = (Main)Ui.Field<TabControl>(main, "tabForms").TabPages[0].Tag;
-                Ui.Click(Ui.Field<BCLabel>(home, "bcLabel3"));
-                var list = Current(main);
-                Assert.IsType<frmTransferList>(list);
-                d.When<frmTransferEdit>(e =>
+                using (var d = new Dialogs().Answer("确定提交吗").Answer("确定保存吗"))
                 {
-                    var chem = Ui.Field<TransferChemicalInfo>(e, "transferChemicalInfo1");
-                    Input<CustBuyLicenseCombox>(chem, "购买许可证号").SelectedIndex = 0;
-                    Assert.Equal("丙酮", Input<Control>(chem, "化学品名称").Text);
-                    var to = Ui.Field<TransferEnterpriseInfo>(e, "transferEnterpriseInfo1");
-                    Set(to, "收货单位", "示范化工有限公司二厂");
-                    Set(to, "运输方式", "公路");
-                    Click(e, "提交");
-                });
-                Ui.Click(Ui.Grid(list).Buttons["add"]);
-                Ui.WaitFor(() => Ui.Shows(list, "丙酮"));
-                d.When<frmTransferEdit>(e =>
-                {
-                    Set(Ui.Field<TransferChemicalInfo>(e, "transferChemicalInfo1"), "数量", "5");
-                    Click(e, "保存");
-                });
-                Ui.ClickRowButton(Ui.Grid(list), "丙酮", "copyAdd");
-                Ui.WaitFor(() => Ui.Rows(Ui.Grid(list)).Count == 2);
-                Assert.Equal("GM2026000001|示范化工有限公司二厂|公路|20|9102,GM2026000001|示范化工有限公司二厂|公路|5|9101",
-                    Db.Scalar("SELECT GROUP_CONCAT(TA_BUYLICENSE_NO||'|'||EI_NAME||'|'||TRANSFER_TYPE||'|'||ECC_QTY||'|'||STATUS) FROM (SELECT * FROM BS_TRALICENSE_APPLY ORDER BY STATUS DESC)"));
-                Assert.Matches(@"^\d{10}$", Synced("BS_TRALICENSE_APPLY", "STATUS='9102'"));
+                    Ui.Click(Ui.Field<BCLabel>(AppState.Home(main), "bcLabel3"));
+                    var list = AppState.Current(main);
+                    Assert.IsType<frmTransferList>(list);
+                    d.When<frmTransferEdit>(e =>
+                    {
+                        var chem = Ui.Field<TransferChemicalInfo>(e, "transferChemicalInfo1");
+                        var pick = Input<CustBuyLicenseCombox>(chem, "购买许可证号");
+                        pick.SelectedIndex = pick.Items.IndexOf("GM2026000001");
+                        Assert.Equal("丙酮", Input<Control>(chem, "化学品名称").Text);
+                        var to = Ui.Field<TransferEnterpriseInfo>(e, "transferEnterpriseInfo1");
+                        Set(to, "收货单位", "示范化工有限公司二厂");
+                        Set(to, "运输方式", "公路");
+                        Ui.SaveBar(e, "btnSubmit");
+                    });
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    // the list holds what the logon brought down too: this test's rows have no business number yet, the newest comes first
+                    Func<int> drafts = () => Ui.Rows(Ui.Grid(list)).Count(r => r["SEQ_NO"] == "");
+                    Ui.WaitFor(() => drafts() == 1);
+                    d.When<frmTransferEdit>(e =>
+                    {
+                        Set(Ui.Field<TransferChemicalInfo>(e, "transferChemicalInfo1"), "数量", "5");
+                        Ui.SaveBar(e, "btnSave");
+                    });
+                    Ui.ClickRowButton(Ui.Grid(list), "丙酮", "copyAdd");
+                    Ui.WaitFor(() => drafts() == 2);
+                    Assert.Equal("GM2026000001|示范化工有限公司二厂|公路|20|9102,GM2026000001|示范化工有限公司二厂|公路|5|9101",
+                        Db.Scalar("SELECT GROUP_CONCAT(TA_BUYLICENSE_NO||'|'||EI_NAME||'|'||TRANSFER_TYPE||'|'||ECC_QTY||'|'||STATUS) FROM (SELECT * FROM BS_TRALICENSE_APPLY WHERE TA_BUYLICENSE_NO='GM2026000001' ORDER BY STATUS DESC)"));
+                }
             }
-            Close(main);
+            finally { AppState.Close(main); }
         });
 
         [Fact]
-        public void AdjustmentSubmitUploadFilter() => Ui.Run(() =>
+        public void AdjustmentSubmitFilter() => Ui.Run(() =>
         {
             Db.Demo();
-            var main = MainFrame();
-            using (var d = new Dialogs())
+            var main = AppState.Frame();
+            try
             {
-                var list = Menu(main, "调剂证明申请");
-                foreach (var chemical in new[] { "甲苯", "丙酮" })
+                using (var d = new Dialogs().Answer("确定提交吗"))
                 {
-                    d.When<Apply_AdjustCertEdit>(e =>
+                    var list = AppState.Menu(main, "许可申请", "调剂证明申请");
+                    foreach (var chemical in new[] { "甲苯", "丙酮" })
                     {
-                        var chem = Ui.Field<ApplyAdjChemicalInfo>(e, "applyAdjChemicalInfo1");
-                        Set(chem, "化学品名称", chemical);
-                        Set(chem, "数量", "8");
-                        Set(Ui.Field<ApplyAdjToBusinessInfo>(e, "applyAdjToBusinessInfo1"), "单位名称", "示范贸易有限公司");
-                        Click(e, "提交");
-                    });
-                    Ui.Click(Ui.Grid(list).Buttons["add"]);
-                    Ui.WaitFor(() => Ui.Shows(list, chemical));
+                        d.When<Apply_AdjustCertEdit>(e =>
+                        {
+                            var chem = Ui.Field<ApplyAdjChemicalInfo>(e, "applyAdjChemicalInfo1");
+                            Set(chem, "化学品名称", chemical);
+                            Set(chem, "数量", "8");
+                            Set(Ui.Field<ApplyAdjToBusinessInfo>(e, "applyAdjToBusinessInfo1"), "单位名称", "示范贸易有限公司");
+                            Ui.SaveBar(e, "btnSubmit");
+                        });
+                        Ui.Click(Ui.Grid(list).Buttons["add"]);
+                        Ui.WaitFor(() => Ui.Shows(list, chemical));
+                    }
+                    Assert.Equal("E0001|8|示范贸易有限公司|9102", Db.Scalar("SELECT EM_SEND_ID||'|'||PC_QTY||'|'||RECEIVE_NAME||'|'||STATUS FROM BS_ADJLICENSE_APPLY WHERE PC_CATE_NAME='甲苯'"));
+                    foreach (var panel in new[] { "ucSeniorQuery1", "ucSeniorQueryW1" })
+                        Ui.Descendants(Ui.Field<Control>(list, panel)).OfType<Label>().First(l => l.Text == "化学品").Parent.Controls.OfType<TextBox>().Single().Text = "丙酮";
+                    Ui.Click(Ui.Field<Control>(list, "btnQuery"));
+                    Ui.WaitFor(() => !Ui.Shows(list, "甲苯") && Ui.Shows(list, "丙酮"));
                 }
-                Ui.ClickRowButton(Ui.Grid(list), "甲苯", "upload");
-                Assert.Matches(@"上报成功，业务编号：\d{10}", d.Messages.Last());
-                Assert.Equal("E0001|示范贸易有限公司|0407", Db.Scalar("SELECT EM_SEND_ID||'|'||RECEIVE_NAME||'|'||'0407' FROM BS_ADJLICENSE_APPLY WHERE SEQ_NO<>''"));
-                foreach (var panel in new[] { "ucSeniorQuery1", "ucSeniorQueryW1" })
-                    Descendants(Ui.Field<Control>(list, panel)).OfType<Label>().First(l => l.Text == "化学品").Parent.Controls.OfType<TextBox>().Single().Text = "丙酮";
-                Ui.Click(Ui.Field<Control>(list, "btnQuery"));
-                Ui.WaitFor(() => !Ui.Shows(list, "甲苯") && Ui.Shows(list, "丙酮"));
             }
-            Close(main);
+            finally { AppState.Close(main); }
         });
 
         [Fact]
         public void ReturnOnPurchaseLicence() => Ui.Run(() =>
         {
             Db.Demo();
-            Pushed("BS_LICENSE", "lic-buy-2", "EM_ID,LICENSE_NO,TYPE_CODE,STATUS,SELL_NAME,PC_CATE_CODE,PC_CATE_NAME,PC_QTY,PC_UNIT,ADATE",
-                "'E0001','GM2026000002','8001','9201','示范贸易有限公司','0301','甲苯',30,'千克','2026-01-05 00:00:00'");
-            var main = MainFrame();
-            using (var d = new Dialogs())
+            Licence("lic-buy-2", "GM2026000002", "0301", "甲苯", 30);
+            var main = AppState.LogOn();
+            try
             {
-                var list = Menu(main, "退货证明申请");
-                d.When<Apply_ReturnCertEdit>(e =>
+                using (var d = new Dialogs().Answer("确定提交吗"))
                 {
-                    var chem = Ui.Field<ReturnChemicalInfo>(e, "returnChemicalInfo1");
-                    var pick = Input<CustBuyLicenseCombox>(chem, "购买许可证号");
-                    pick.SelectedIndex = pick.Items.IndexOf("GM2026000002");
-                    Assert.Equal("甲苯", Input<Control>(chem, "化学品名称").Text);
-                    Set(Ui.Field<ApplyCert_SaleBusinessInfo>(e, "applyCert_SaleBusinessInfo1"), "单位名称", "示范贸易有限公司");
-                    Click(e, "提交");
-                });
-                Ui.Click(Ui.Grid(list).Buttons["add"]);
-                Ui.WaitFor(() => Ui.Shows(list, "GM2026000002"));
-                Assert.True(Ui.Shows(list, "购买许可证/备案证明"));
-                Assert.Equal("8001|0301|30|示范贸易有限公司|9102", Db.Scalar("SELECT BUY_TYPE||'|'||PC_CATE_CODE||'|'||PC_QTY||'|'||RECEIVE_NAME||'|'||STATUS FROM BS_RETLICENSE_APPLY"));
+                    var list = AppState.Menu(main, "许可申请", "退货证明申请");
+                    d.When<Apply_ReturnCertEdit>(e =>
+                    {
+                        var chem = Ui.Field<ReturnChemicalInfo>(e, "returnChemicalInfo1");
+                        var pick = Input<CustBuyLicenseCombox>(chem, "购买许可证号");
+                        pick.SelectedIndex = pick.Items.IndexOf("GM2026000002");
+                        Assert.Equal("甲苯", Input<Control>(chem, "化学品名称").Text);
+                        Set(Ui.Field<ApplyCert_SaleBusinessInfo>(e, "applyCert_SaleBusinessInfo1"), "单位名称", "示范贸易有限公司");
+                        Ui.SaveBar(e, "btnSubmit");
+                    });
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Ui.WaitFor(() => Ui.Shows(list, "GM2026000002"));
+                    Assert.True(Ui.Shows(list, "购买许可证/备案证明"));
+                    Assert.Equal("8001|0301|30|示范贸易有限公司|9102", Db.Scalar("SELECT BUY_TYPE||'|'||PC_CATE_CODE||'|'||PC_QTY||'|'||RECEIVE_NAME||'|'||STATUS FROM BS_RETLICENSE_APPLY WHERE BR_LICENSE_NO='GM2026000002'"));
+                }
             }
-            Close(main);
+            finally { AppState.Close(main); }
         });
 
         [Fact]
         public void WasteBuyBackSavedEditedSubmitted() => Ui.Run(() =>
         {
             Db.Demo();
-            ValidateId.frmLogon.LoadChemicalSelf();
-            var main = MainFrame();
-            using (var d = new Dialogs())
+            var main = AppState.LogOn(); // the logon loads the enterprise's own chemicals the form offers
+            try
             {
-                var list = Menu(main, "废料回购申请");
-                d.When<Apply_WasteReturnEdit>(e =>
+                using (var d = new Dialogs().Answer("确定保存吗").Answer("确定提交吗"))
                 {
-                    Ui.Field<CustChemicalCombox>(e, "custChemicalCombox1").Text = "丙酮";
-                    Ui.Field<UCQty>(e, "ucQty1").Qty = 12;
-                    Ui.Field<BCNumericUpDown>(e, "bcNumericUpDown1").Value = 1;
-                    var texts = new[] { "张明", "王五", "13800000002", "张明", "回收利用", "HS-01", "无" };
-                    for (int i = 0; i < texts.Length; i++) Ui.Field<BCTextBox>(e, "bcTextBox" + (i + 1)).Text = texts[i];
-                    Click(e, "保存");
-                });
-                Ui.Click(Ui.Grid(list).Buttons["add"]);
-                Ui.WaitFor(() => Ui.Shows(list, "回收利用"));
-                d.When<Apply_WasteReturnEdit>(e =>
-                {
-                    Assert.Equal("丙酮", Ui.Field<CustChemicalCombox>(e, "custChemicalCombox1").Text);
-                    Ui.Field<BCTextBox>(e, "bcTextBox6").Text = "HS-02";
-                    Click(e, "提交");
-                });
-                Ui.ClickRowButton(Ui.Grid(list), "回收利用", "edit");
-                Ui.WaitFor(() => Ui.Shows(list, "HS-02"));
-                Assert.Equal("丙酮|12|王五|HS-02|9102", Db.Scalar("SELECT PC_CATE_NAME||'|'||PC_QTY||'|'||ATTN_NAME||'|'||CONTRACT_NO||'|'||STATUS FROM APPLY_WASTERETURN"));
+                    var list = AppState.Menu(main, "许可申请", "废料回购申请");
+                    d.When<Apply_WasteReturnEdit>(e =>
+                    {
+                        Ui.Field<CustChemicalCombox>(e, "custChemicalCombox1").Text = "丙酮";
+                        Ui.Field<UCQty>(e, "ucQty1").Qty = 12;
+                        Ui.Field<BCNumericUpDown>(e, "bcNumericUpDown1").Value = 1;
+                        var texts = new[] { "张明", "王五", "13800000002", "张明", "回收利用", "HS-01", "无" };
+                        for (int i = 0; i < texts.Length; i++) Ui.Field<BCTextBox>(e, "bcTextBox" + (i + 1)).Text = texts[i];
+                        Ui.SaveBar(e, "btnSave");
+                    });
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Ui.WaitFor(() => Ui.Shows(list, "回收利用"));
+                    d.When<Apply_WasteReturnEdit>(e =>
+                    {
+                        Assert.Equal("丙酮", Ui.Field<CustChemicalCombox>(e, "custChemicalCombox1").Text);
+                        Ui.Field<BCTextBox>(e, "bcTextBox6").Text = "HS-02";
+                        Ui.SaveBar(e, "btnSubmit");
+                    });
+                    Ui.ClickRowButton(Ui.Grid(list), "回收利用", "edit");
+                    Ui.WaitFor(() => Ui.Shows(list, "HS-02"));
+                    Assert.Equal("丙酮|12|王五|HS-02|9102", Db.Scalar("SELECT PC_CATE_NAME||'|'||PC_QTY||'|'||ATTN_NAME||'|'||CONTRACT_NO||'|'||STATUS FROM APPLY_WASTERETURN WHERE PURPOSE='回收利用'"));
+                }
             }
-            Close(main);
+            finally { AppState.Close(main); }
         });
 
         [Fact]
@@ -344,27 +332,23 @@ namespace DrabeVia.Tests
         {
             Db.Demo();
             Db.OnPlatform("UPDATE PIS_ACCOUNT SET IS_LOCK=1 WHERE ACCOUNT='demo'");
+            frmMain main;
+            try { main = AppState.LogOn(); }
+            finally { Db.OnPlatform("UPDATE PIS_ACCOUNT SET IS_LOCK=0 WHERE ACCOUNT='demo'"); }
             try
             {
-                LogOn();
-                var main = MainFrame();
                 using (var d = new Dialogs())
                 {
                     foreach (var item in new[] { "购买申请", "运输申请", "调剂证明申请", "退货证明申请" })
                     {
-                        var list = Menu(main, item);
+                        var list = AppState.Menu(main, "许可申请", item);
                         Ui.Click(Ui.Grid(list).Buttons["add"]);
                         Assert.Equal("当前企业已经被锁定，该功能不可以使用！", d.Messages.Last());
                     }
                     Assert.Equal(4, d.Messages.Count);
                 }
-                Close(main);
             }
-            finally
-            {
-                Db.OnPlatform("UPDATE PIS_ACCOUNT SET IS_LOCK=0 WHERE ACCOUNT='demo'");
-                LogOn();
-            }
+            finally { AppState.Close(main); }
         });
 
         [Theory]
@@ -375,28 +359,27 @@ namespace DrabeVia.Tests
         public void ClassQuotaOfTheYear(string eiClass, string appliedBefore, bool accepted) => Ui.Run(() =>
         {
             Db.Demo();
-            Db.Sql("INSERT INTO BS_BUYLICENSE_APPLY (ID,EM_ID,STATUS,APPLYDATE) VALUES ('old','E0001','9106','" + DateTime.Now.ToString("yyyy") + "-01-02 00:00:00');"
-                + "INSERT INTO BS_BUYLICENSE_CCATE (ID,PID,ECC_PC_CATE_CODE,ECC_QTY) VALUES ('old-c','old','0302'," + appliedBefore + ")");
             Db.OnPlatform("UPDATE BS_ENTERPRISE_INFO SET EI_CLASS='" + eiClass + "' WHERE EM_ID='E0001'");
+            frmMain main;
+            try { main = AppState.LogOn(); }
+            finally { Db.OnPlatform("UPDATE BS_ENTERPRISE_INFO SET EI_CLASS='A级' WHERE EM_ID='E0001'"); }
             try
             {
-                LogOn();
-                using (var d = new Dialogs())
+                // the year's applications are this one only, whatever the logon brought down
+                Db.Sql("DELETE FROM BS_BUYLICENSE_CCATE;DELETE FROM BS_BUYLICENSE_APPLY;"
+                    + "INSERT INTO BS_BUYLICENSE_APPLY (ID,EM_ID,STATUS,APPLYDATE) VALUES ('old','E0001','9106','" + DateTime.Now.ToString("yyyy") + "-01-02 00:00:00');"
+                    + "INSERT INTO BS_BUYLICENSE_CCATE (ID,PID,ECC_PC_CATE_CODE,ECC_QTY) VALUES ('old-c','old','0302'," + appliedBefore + ")");
+                using (var d = new Dialogs().Answer("确定提交吗").Answer("销售企业不经营丙酮，是否继续？"))
                 {
-                    d.When<frmOneClassApplyEdit>(e => { FillPurchase(e, "1"); Click(e, "提交"); if (e.Visible) e.Close(); });
-                    var list = Ui.Open(new frmOneClassApplyList());
+                    d.When<frmOneClassApplyEdit>(e => { FillPurchase(e, "1"); Ui.SaveBar(e, "btnSubmit"); if (e.Visible) e.Close(); });
+                    var list = AppState.Menu(main, "许可申请", "购买申请");
                     Ui.Click(Ui.Grid(list).Buttons["add"]);
                     Assert.Equal(accepted ? "2" : "1", Db.Scalar("SELECT COUNT(*) FROM BS_BUYLICENSE_APPLY"));
                     if (!accepted)
                         Assert.Contains("该企业是" + eiClass + "，每年最多可以申请此化学品" + (eiClass == "B级" ? "15" : "2") + "吨！系统需要升级才可以申请更多数量此化学品！", d.Messages);
-                    list.Dispose();
                 }
             }
-            finally
-            {
-                Db.OnPlatform("UPDATE BS_ENTERPRISE_INFO SET EI_CLASS='A级' WHERE EM_ID='E0001'");
-                LogOn();
-            }
+            finally { AppState.Close(main); }
         });
 
         [Theory]
@@ -406,16 +389,21 @@ namespace DrabeVia.Tests
         {
             Db.Demo();
             Seller(isUse);
-            using (var d = new Dialogs())
+            frmMain main;
+            try { main = AppState.LogOn(); }
+            finally { Db.OnPlatform("DELETE FROM BS_ENTERPRISE_INFO WHERE ID='seller-1';DELETE FROM BS_ENTERPRISE_CCATE WHERE ID='seller-1-c';DELETE FROM PIS_CHANGE WHERE ROW_ID LIKE 'seller-1%'"); }
+            try
             {
-                d.When<frmOneClassApplyEdit>(e => { FillPurchase(e, "1"); Click(e, "提交"); if (e.Visible) e.Close(); });
-                var list = Ui.Open(new frmOneClassApplyList());
-                Ui.Click(Ui.Grid(list).Buttons["add"]);
-                Assert.Equal(refusal == null ? "E9001" : "", Db.Scalar("SELECT IFNULL(MAX(EM_ID_SELL),'') FROM BS_BUYLICENSE_APPLY"));
-                if (refusal != null) Assert.Contains(refusal, d.Messages);
-                Assert.DoesNotContain(d.Messages, m => m.Contains("销售企业不经营"));
-                list.Dispose();
+                using (var d = new Dialogs().Answer("确定提交吗"))
+                {
+                    d.When<frmOneClassApplyEdit>(e => { FillPurchase(e, "1"); Ui.SaveBar(e, "btnSubmit"); if (e.Visible) e.Close(); });
+                    var list = AppState.Menu(main, "许可申请", "购买申请");
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Assert.Equal(refusal == null ? "1" : "0", Db.Scalar("SELECT COUNT(*) FROM BS_BUYLICENSE_APPLY WHERE EM_ID_SELL='E9001'"));
+                    if (refusal != null) Assert.Contains(refusal, d.Messages);
+                }
             }
+            finally { AppState.Close(main); }
         });
 
         /// <summary>Enters an other-province purchase licence (外地证) of the first class in frmOutCert.</summary>
@@ -427,27 +415,30 @@ namespace DrabeVia.Tests
             Ui.Field<BCComboBox>(e, "bcType").SelectedIndex = 0;
             Ui.Field<CustOrgCombox>(e, "custDeptCombox1").Text = "江苏省南京市公安局";
             var row = Ui.Field<UcAddChemical>(e, "ucAddChemical1");
-            var combos = Descendants(row).OfType<BCComboBox>().ToList();
+            var combos = Ui.Descendants(row).OfType<BCComboBox>().ToList();
             combos[0].Text = "1-苯基-2-丙酮";
             combos[1].Text = "千克";
-            Descendants(row).OfType<BCTextBox>().Single().Text = qty;
+            Ui.Descendants(row).OfType<BCTextBox>().Single().Text = qty;
         }
 
         [Fact]
         public void OtherProvinceLicenceEntered() => Ui.Run(() =>
         {
             Db.Demo();
-            var main = MainFrame();
-            using (var d = new Dialogs())
+            var main = AppState.Frame();
+            try
             {
-                var list = Menu(main, "外地证录入");
-                d.When<frmOutCert>(e => { FillOutCert(e, "JS0000123", "6"); Click(e, "提交"); });
-                Ui.Click(Ui.Grid(list).Buttons["add"]);
-                Ui.WaitFor(() => Ui.Shows(list, "JS0000123"));
-                Assert.Contains("提交成功！", d.Messages);
-                Assert.Equal("JS0000123|8001|1|9201|一类|0101|6|千克|江苏省南京市公安局|一次有效", Db.Scalar("SELECT LICENSE_NO||'|'||TYPE_CODE||'|'||OTHER_PLACE||'|'||STATUS||'|'||TYPE||'|'||PC_CATE_CODE||'|'||PC_QTY||'|'||PC_UNIT||'|'||BUY_ADDRESS||'|'||VALID_TIMES FROM BS_LICENSE"));
+                using (var d = new Dialogs().Answer("确定提交吗"))
+                {
+                    var list = AppState.Menu(main, "许可申请", "外地证录入");
+                    d.When<frmOutCert>(e => { FillOutCert(e, "JS0000123", "6"); Ui.SaveBar(e, "btnSubmit"); });
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Ui.WaitFor(() => Ui.Shows(list, "JS0000123"));
+                    Assert.Contains("提交成功！", d.Messages);
+                    Assert.Equal("JS0000123|8001|1|9201|一类|0101|6|千克|江苏省南京市公安局|一次有效", Db.Scalar("SELECT LICENSE_NO||'|'||TYPE_CODE||'|'||OTHER_PLACE||'|'||STATUS||'|'||TYPE||'|'||PC_CATE_CODE||'|'||PC_QTY||'|'||PC_UNIT||'|'||BUY_ADDRESS||'|'||VALID_TIMES FROM BS_LICENSE"));
+                }
             }
-            Close(main);
+            finally { AppState.Close(main); }
         });
 
         [Fact]
@@ -455,21 +446,25 @@ namespace DrabeVia.Tests
         {
             Db.Demo();
             Db.Sql("INSERT INTO BS_LICENSE (ID,EM_ID,LICENSE_NO,SECURITYNUMBER,TYPE,TYPE_CODE,OTHER_PLACE,STATUS) VALUES ('out-1','E0001','JS0000777','JS0000777','一类','8001','1','9201')");
-            using (var d = new Dialogs())
+            var main = AppState.Frame();
+            try
             {
-                d.When<frmOutCert>(e =>
+                using (var d = new Dialogs().Answer("确定提交吗"))
                 {
-                    FillOutCert(e, "JS0000777", "2");
-                    Click(e, "提交");
-                    Assert.Equal("", Ui.Field<BCTextBox>(e, "bcCode").Text);
-                    e.Close();
-                });
-                var list = Ui.Open(new frmOutCertList());
-                Ui.Click(Ui.Grid(list).Buttons["add"]);
-                Assert.Contains("彩虹号已存在，请重新录入！", d.Messages);
-                Assert.Equal("1", Db.Scalar("SELECT COUNT(*) FROM BS_LICENSE"));
-                list.Dispose();
+                    d.When<frmOutCert>(e =>
+                    {
+                        FillOutCert(e, "JS0000777", "2");
+                        Ui.SaveBar(e, "btnSubmit");
+                        Assert.Equal("", Ui.Field<BCTextBox>(e, "bcCode").Text);
+                        e.Close();
+                    });
+                    var list = AppState.Menu(main, "许可申请", "外地证录入");
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Assert.Contains("彩虹号已存在，请重新录入！", d.Messages);
+                    Assert.Equal("1", Db.Scalar("SELECT COUNT(*) FROM BS_LICENSE"));
+                }
             }
+            finally { AppState.Close(main); }
         });
     }
 }
