@@ -30,7 +30,6 @@ namespace CommonCtrls
         readonly Label lblCaption = new Label();
         readonly FlowLayoutPanel toolbar = new FlowLayoutPanel();
         readonly FlowLayoutPanel pager = new FlowLayoutPanel();
-        readonly ToolTip toolTip = new ToolTip();
 
         List<DataGridColumns> columns;
         object dataSource;

@@ -17,12 +17,6 @@ namespace CommonCtrls
             Controls.Add(txtDoc);
         }
 
-        /// <summary>显示的文字</summary>
-        public string DocumentText
-        {
-            get { return txtDoc.Text; }
-        }
-
         public void LoadDocumentSyn(byte[] content, DocumentFormat format)
         {
             string html = content == null ? "" : Encoding.UTF8.GetString(content);

@@ -10,7 +10,6 @@ namespace PIS.Entities
         public string SELL_NAME { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public string BA_TYPE { get; set; }
         public string BA_ATTN_NAME { get; set; }
         public string BA_ATTN_IDNO { get; set; }
@@ -61,7 +60,6 @@ namespace PIS.Entities
         public string EM_ID { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public string EI_NAME { get; set; }
         public string SELL_NAME { get; set; }
         public string TA_BUYLICENSE_NO { get; set; }
@@ -103,7 +101,6 @@ namespace PIS.Entities
         public string EM_SEND_ID { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public string PC_CATE_CODE { get; set; }
         public string PC_CATE_NAME { get; set; }
         public decimal PC_QTY { get; set; }
@@ -126,7 +123,6 @@ namespace PIS.Entities
         public string PC_CATE_CODE { get; set; }
         public string PC_CATE_NAME { get; set; }
         public decimal PC_QTY { get; set; }
-        public string PC_UNIT { get; set; }
         public string QTY { get; set; }
         public string RECEIVE_NAME { get; set; }
         public DateTime APPLYDATE { get; set; }
@@ -138,7 +134,6 @@ namespace PIS.Entities
         public string EM_ID { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public string BUY_TYPE { get; set; }
         public string BR_LICENSE_NO { get; set; }
         public string PC_CATE_CODE { get; set; }
@@ -166,7 +161,6 @@ namespace PIS.Entities
         public string PC_CATE_CODE { get; set; }
         public string PC_CATE_NAME { get; set; }
         public decimal PC_QTY { get; set; }
-        public string PC_UNIT { get; set; }
         public string QTY { get; set; }
         public string RECEIVE_NAME { get; set; }
         public DateTime APPLYDATE { get; set; }
@@ -179,7 +173,6 @@ namespace PIS.Entities
         public string EM_ID { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public string PC_CATE_CODE { get; set; }
         public string PC_CATE_NAME { get; set; }
         public decimal PC_QTY { get; set; }
@@ -220,7 +213,6 @@ namespace PIS.Entities
         public string EM_ID { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public DateTime APPLYDATE { get; set; }
         public string REASON { get; set; }
         public string TYPE { get; set; }
@@ -251,7 +243,6 @@ namespace PIS.Entities
         public string EM_ID { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public DateTime APPLYDATE { get; set; }
         public string REASON { get; set; }
         public string TYPE { get; set; }
@@ -279,7 +270,6 @@ namespace PIS.Entities
         public string EM_ID { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public DateTime APPLYDATE { get; set; }
         public string REASON { get; set; }
         public string TYPE { get; set; }

@@ -25,7 +25,6 @@ namespace PIS.Entities
         public int ISUSE { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public DateTime CREATEDATE { get; set; }
         public CustList<BS_ENTERPRISE_CCATE> ChemiCals_Cate { get; set; } = new CustList<BS_ENTERPRISE_CCATE>();
         public CustList<BS_ENTERPRISE_CHANGE> Details_Change { get; set; } = new CustList<BS_ENTERPRISE_CHANGE>();
@@ -70,7 +69,6 @@ namespace PIS.Entities
         public string E_REMARK { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
     }
 
     public class BS_ENTERPRISE_MESSENGER
@@ -79,7 +77,6 @@ namespace PIS.Entities
         public string EM_ID { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public int ISUSE { get; set; }
         public string EM_NAME { get; set; }
         public string EM_ADDRESS { get; set; }

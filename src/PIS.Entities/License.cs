@@ -35,7 +35,6 @@ namespace PIS.Entities
         public string DEPT_CODE { get; set; }
         public string DEPT_SYS_CODE { get; set; }
         public string SEQ_NO { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public CustList<BS_LICENSE_RELATEDOC> RelateDoc { get; set; } = new CustList<BS_LICENSE_RELATEDOC>();
         public string CHEMICAL => Disp.Chem(PC_CATE_NAME, PC_CATE_CODE);
         public string CHEMICAL_TYPE => Disp.ChemType(PC_CATE_CODE);

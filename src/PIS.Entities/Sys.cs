@@ -52,7 +52,6 @@ namespace PIS.Entities
         public string NO { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public string IDTYPE { get; set; }
         public string IDNO { get; set; }
         public string IDNAME { get; set; }
@@ -74,7 +73,6 @@ namespace PIS.Entities
     {
         public string ID { get; set; }
         public string EM_ID { get; set; }
-        public string NO { get; set; }
         public string STATUS { get; set; }
     }
 
@@ -82,7 +80,6 @@ namespace PIS.Entities
     {
         public string ID { get; set; }
         public string EM_ID { get; set; }
-        public string USER_NAME { get; set; }
     }
 
     public class VL_SYS_DOC
@@ -120,7 +117,6 @@ namespace PIS.Entities
         public DateTime SIGN_DATE { get; set; }
         public string STATUS { get; set; }
         public string SEQ_NO { get; set; }
-        public string UPLOAD_STATUS { get; set; }
     }
 
     public class INFO_POLICY
@@ -144,7 +140,6 @@ namespace PIS.Entities
         public string REPLY { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public DateTime APPLYDATE { get; set; }
         public CustList<REPORT_UPLOAD> Uploads { get; set; } = new CustList<REPORT_UPLOAD>();
         public string TYPE_NAME => Disp.Name(TYPE);
@@ -182,7 +177,6 @@ namespace PIS.Entities
         public string EM_ID_VER { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
     }
 
     public class REM_INFO

@@ -68,7 +68,6 @@ namespace PIS.Entities
         public string WO_TO_DEPT_NAME { get; set; }
         public string WO_TO_DEPT_SYS_CODE { get; set; }
         public string WO_LICENSE_NO { get; set; }
-        public string WII_LICENSE_NO { get; set; }
         public string WO_TUNIT_LICENSE_NO { get; set; }
         public string WO_TUNIT_NAME { get; set; }
         public string WO_TUNIT_WAY_CODE { get; set; }
@@ -85,7 +84,6 @@ namespace PIS.Entities
         public int ISAPPLY { get; set; }
         public int INPUT_TYPE { get; set; }
         public string CONTENT { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public int ISDELETE { get; set; }
         public DateTime CREATEDATE { get; set; }
         public CustList<BS_SALED_UPLOADE> Uploads { get; set; } = new CustList<BS_SALED_UPLOADE>();
@@ -117,7 +115,6 @@ namespace PIS.Entities
         public string Dept { get; set; }
         public string SEQ_NO { get; set; }
         public string STATUS { get; set; }
-        public string UPLOAD_STATUS { get; set; }
         public DateTime CREATEDATE { get; set; }
         public string UPSTATUS => Disp.Name(STATUS);
     }
@@ -139,7 +136,6 @@ namespace PIS.Entities
         public string ID { get; set; }
         public string EM_ID { get; set; }
         public string WI_NAME { get; set; }
-        public string PC_CATE_CODE { get; set; }
         public string PC_CATE_NAME { get; set; }
         public string UNIT { get; set; }
         public string EXAMINE { get; set; }

@@ -24,13 +24,9 @@ namespace PIS.Utils
 
     public class EventArgs<T1, T2, T3, T4> : System.EventArgs
     {
-        public T1 Arg { get; set; }
-        public T2 Arg1 { get; set; }
     }
 
     public class EventArgs<T1, T2, T3, T4, T5> : System.EventArgs
     {
-        public T1 Arg { get; set; }
-        public T2 Arg1 { get; set; }
     }
 }

@@ -65,8 +65,7 @@ namespace PIS.Utils
             IMPORT_TRANSFER = 704,
             ReturnWarehouseIn = 705,
             mp_QiTaRuKu = 706,
-            期初化学品 = 707,
-            内部调拨 = 708
+            期初化学品 = 707
         }
 
         public enum WarehouseOutputType

@@ -83,7 +83,6 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnCollection : Collection<GridColumn>
     {
         internal event EventHandler Changed;
-        public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
         protected override void InsertItem(int index, GridColumn item) { base.InsertItem(index, item); OnChanged(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); OnChanged(); }
         protected override void ClearItems() { base.ClearItems(); OnChanged(); }
