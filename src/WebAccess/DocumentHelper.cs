@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using Elvonex.Data;
 using PIS.Entities;
-using PIS.Utils;
 
 namespace WebAccess
 {
@@ -28,8 +27,6 @@ namespace WebAccess
         public new bool Save1(object entity, ClassForSaveToDB save)
         {
             SYS_DOC_IDCARD bs = (SYS_DOC_IDCARD)entity;
-            if (string.IsNullOrEmpty(bs.EM_ID)) bs.EM_ID = Statics.EM_ID;
-            if (bs.APPLYDATE.Year == 1) bs.APPLYDATE = System.DateTime.Now;
             return base.Save1(bs, save) && SqliteHelper.ExecuteNonQuery("UPDATE SYS_DOC_IDCARD SET DATA=@D, DATA_BACK=@B WHERE ID=@ID",
                 new SQLiteParameter("@D", ToBytes(bs.DATA)), new SQLiteParameter("@B", ToBytes(bs.DATA_BACK)), new SQLiteParameter("@ID", bs.ID)) > 0;
         }

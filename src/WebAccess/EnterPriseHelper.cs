@@ -84,7 +84,6 @@ namespace WebAccess
         public new bool Save1(object entity, ClassForSaveToDB cft)
         {
             BS_ENTERPRISE_INFO bs = (BS_ENTERPRISE_INFO)entity;
-            if (string.IsNullOrEmpty(bs.EM_ID)) bs.EM_ID = Statics.EM_ID;
             if (cft != null && !string.IsNullOrEmpty(cft.DEPT_CODE))
             {
                 bs.DEPT_NAME = cft.DEPT_NAME;

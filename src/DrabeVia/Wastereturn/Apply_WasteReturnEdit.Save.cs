@@ -1,7 +1,5 @@
-using System;
 using System.Linq;
 using PIS.Entities;
-using PIS.Utils;
 using WebAccess;
 
 namespace DrabeVia
@@ -41,7 +39,7 @@ namespace DrabeVia
                 return false;
             }
             if (!ShowConfirmMsg(isSubmit)) return false;
-            if (ds == null) ds = new APPLY_WASTERETURN { EM_ID = Statics.EM_ID, APPLYDATE = DateTime.Now };
+            if (ds == null) ds = new APPLY_WASTERETURN();
             SYS_CHEMICALS_CATE c = (SYS_CHEMICALS_CATE)custChemicalCombox1.SelectedItem;
             ds.PC_CATE_CODE = c.CC_CODE;
             ds.PC_CATE_NAME = c.CC_NAME;
