@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using CommonCtrls.BaseCtrls;
 using DevExpress.XtraGrid.Views.Base;
 using PIS.Utils;
+using WebAccess;
 
 namespace CommonCtrls
 {
@@ -308,8 +309,6 @@ namespace CommonCtrls
             return text;
         }
 
-        static readonly Dictionary<string, PropertyInfo> props = new Dictionary<string, PropertyInfo>();
-
         /// <summary>实体属性或 DataRowView 列的值（不区分大小写）；没有则为 null</summary>
         internal static object GetValue(object item, string field)
         {
@@ -318,17 +317,7 @@ namespace CommonCtrls
             if (rv != null) return rv.Row.Table.Columns.Contains(field) ? rv[field] : null;
             DataRow dr = item as DataRow;
             if (dr != null) return dr.Table.Columns.Contains(field) ? dr[field] : null;
-            string key = item.GetType().FullName + "." + field;
-            PropertyInfo p;
-            lock (props)
-            {
-                if (!props.TryGetValue(key, out p))
-                {
-                    p = item.GetType().GetProperty(field, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-                    props[key] = p;
-                }
-            }
-            return p == null || p.GetIndexParameters().Length > 0 ? null : p.GetValue(item, null);
+            return WebAccessBase.GetValue(item, field);
         }
 
         sealed class ValueComparer : IComparer<object>

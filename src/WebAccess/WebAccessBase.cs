@@ -329,15 +329,16 @@ namespace WebAccess
             return declaredType.Contains("BLOB") ? (object)Convert.FromBase64String(s) : s;
         }
 
-        static object GetValue(object entity, string name)
+        /// <summary>实体属性的值（不区分大小写）；没有实体或属性为 null</summary>
+        public static object GetValue(object entity, string name)
         {
-            PropertyInfo p = entity.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            PropertyInfo p = entity == null ? null : entity.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             return p == null ? null : p.GetValue(entity, null);
         }
 
-        static void SetValue(object entity, string name, object value)
+        public static void SetValue(object entity, string name, object value)
         {
-            PropertyInfo p = entity.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            PropertyInfo p = entity == null ? null : entity.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             if (p != null && p.CanWrite) p.SetValue(entity, value, null);
         }
         #endregion

@@ -51,16 +51,16 @@ namespace CommonCtrls
         /// <summary>显示申请的销售单位（购买、运输申请的 SELL_NAME，退货申请的 RECEIVE_NAME）</summary>
         public void ShowForm(object ds)
         {
-            cbSeller.EditValue = Get(ds, "SELL_NAME") ?? Get(ds, "RECEIVE_NAME");
+            cbSeller.EditValue = WebAccessBase.GetValue(ds, "SELL_NAME") ?? WebAccessBase.GetValue(ds, "RECEIVE_NAME");
             Selected();
-            if (Get(ds, "EM_ID_SELL") != null) emIdSell = (string)Get(ds, "EM_ID_SELL");
+            if (WebAccessBase.GetValue(ds, "EM_ID_SELL") != null) emIdSell = (string)WebAccessBase.GetValue(ds, "EM_ID_SELL");
         }
 
         public void Save(object ds)
         {
-            Set(ds, "EM_ID_SELL", emIdSell);
-            Set(ds, "SELL_NAME", cbSeller.Text.Trim());
-            Set(ds, "RECEIVE_NAME", cbSeller.Text.Trim());
+            WebAccessBase.SetValue(ds, "EM_ID_SELL", emIdSell);
+            WebAccessBase.SetValue(ds, "SELL_NAME", cbSeller.Text.Trim());
+            WebAccessBase.SetValue(ds, "RECEIVE_NAME", cbSeller.Text.Trim());
         }
 
         /// <summary>按所选许可证带出销售单位</summary>

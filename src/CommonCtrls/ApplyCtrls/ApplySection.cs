@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
@@ -22,7 +21,6 @@ namespace CommonCtrls
         readonly TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 4, AutoScroll = true };
         protected BCComboBox cbChemical, cbUnit;
         protected BCTextBox txtQty;
-        readonly HashSet<Control> hidden = new HashSet<Control>();
 
         protected ApplySection(string title)
         {
@@ -72,20 +70,13 @@ namespace CommonCtrls
         protected void ShowItem(Control c, bool show)
         {
             c.Visible = show;
-            if (show) hidden.Remove(c); else hidden.Add(c);
             foreach (Control l in table.Controls) if (l.Tag == c) l.Visible = show;
         }
 
         /// <summary>必填而未填的项的提示，逐行拼接；全部已填返回空串</summary>
         public override string CheckInputMsg()
         {
-            string msg = "";
-            foreach (Control c in table.Controls)
-            {
-                PropertyInfo must = c.GetType().GetProperty("IsMustInput");
-                if (must != null && !hidden.Contains(c) && (bool)must.GetValue(c, null) && c.Text.Trim() == "")
-                    msg += c.GetType().GetProperty("MustInputMsg").GetValue(c, null) + "\r\n";
-            }
+            string msg = base.CheckInputMsg();
             if (txtQty != null && txtQty.Text.Trim() != "" && CATE_QTY <= 0) msg += "数量必须是大于0的数字！\r\n";
             return msg;
         }
@@ -134,23 +125,11 @@ namespace CommonCtrls
         #endregion
 
         #region 实体字段
-        protected static object Get(object entity, string name)
-        {
-            PropertyInfo p = entity == null ? null : entity.GetType().GetProperty(name);
-            return p == null ? null : p.GetValue(entity, null);
-        }
-
-        protected static void Set(object entity, string name, object value)
-        {
-            PropertyInfo p = entity == null ? null : entity.GetType().GetProperty(name);
-            if (p != null && p.CanWrite) p.SetValue(entity, value, null);
-        }
-
         /// <summary>新记录的申请单位与申请日期</summary>
         protected static void Stamp(object entity, string emField)
         {
-            if (string.IsNullOrEmpty(Get(entity, emField) as string)) Set(entity, emField, PIS.Utils.Statics.EM_ID);
-            if (Get(entity, "APPLYDATE") is DateTime d && d.Year == 1) Set(entity, "APPLYDATE", DateTime.Now);
+            if (string.IsNullOrEmpty(WebAccessBase.GetValue(entity, emField) as string)) WebAccessBase.SetValue(entity, emField, PIS.Utils.Statics.EM_ID);
+            if (WebAccessBase.GetValue(entity, "APPLYDATE") is DateTime d && d.Year == 1) WebAccessBase.SetValue(entity, "APPLYDATE", DateTime.Now);
         }
         #endregion
     }
