@@ -61,13 +61,13 @@ namespace CommonCtrls
         /// <summary>入库：对方为证上的销售单位</summary>
         public void ShowFormFromLicenseInput(VL_X_LICENSE lic)
         {
-            if (lic != null) Show(License(lic.ID), lic.SELL_NAME);
+            if (lic != null) Show(BRLicenseHelper.Default.GetOneByID(lic.ID), lic.SELL_NAME);
         }
 
         /// <summary>出库：对方为证上的购买（收货）单位</summary>
         public void ShowFormFromLicenseOutput(VL_X_LICENSE lic)
         {
-            if (lic != null) Show(License(lic.ID), lic.BUY_NAME);
+            if (lic != null) Show(BRLicenseHelper.Default.GetOneByID(lic.ID), lic.BUY_NAME);
         }
 
         public void ShowFormFromLicenseOutput(BS_LICENSE lic)
@@ -83,7 +83,7 @@ namespace CommonCtrls
 
         public void ShowFormFromLicenseOutput1(BUYLICENSE lic, string type)
         {
-            if (lic != null) ShowFormFromLicenseOutput1(License(lic.ID), type);
+            if (lic != null) ShowFormFromLicenseOutput1(BRLicenseHelper.Default.GetOneByID(lic.ID), type);
         }
 
         public void ShowFormFromLicenseOutputbuy(BUYLICENSE lic, string type)
@@ -105,12 +105,7 @@ namespace CommonCtrls
         /// <summary>外地（转移）证明</summary>
         public void ShowFormFromOutCodeOutput(BS_OTHER_BUY lic)
         {
-            if (lic != null) ShowFormFromLicenseOutput1(License(lic.ID), "sell");
-        }
-
-        static BS_LICENSE License(string id)
-        {
-            return WebAccessBase.Select<BS_LICENSE>("ID='" + (id ?? "").Replace("'", "''") + "'").FirstOrDefault();
+            if (lic != null) ShowFormFromLicenseOutput1(BRLicenseHelper.Default.GetOneByID(lic.ID), "sell");
         }
 
         void Show(BS_LICENSE lic, string name)

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using CommonCtrls.BaseCtrls;
 using DevExpress.XtraEditors.Controls;
@@ -44,7 +43,7 @@ namespace CommonCtrls
         {
             if (lic == null) return;
             cbxLicense.Text = lic.LICENSE_NO;
-            BS_LICENSE l = WebAccessBase.Select<BS_LICENSE>("ID='" + (lic.ID ?? "").Replace("'", "''") + "'").FirstOrDefault();
+            BS_LICENSE l = BRLicenseHelper.Default.GetOneByID(lic.ID);
             if (l != null && !string.IsNullOrEmpty(l.TRA_NAME)) txtName.Text = l.TRA_NAME;
         }
 

@@ -85,7 +85,7 @@ namespace CommonCtrls.UserCtrls.DataBaoBei
 
         public void ShowFormFromLicense(BUYLICENSE lic)
         {
-            if (lic != null) ShowFormFromLicense(WebAccessBase.Select<VL_X_LICENSE>("ID='" + (lic.ID ?? "").Replace("'", "''") + "'").FirstOrDefault());
+            if (lic != null) ShowFormFromLicense(BRLicenseHelper.Default.GetOneByID(lic.ID));
         }
 
         /// <summary>运输证明上的化学品与单位</summary>

@@ -163,7 +163,7 @@ namespace CommonCtrls.UserCtrls.DataBaoBei
 
         public void ShowFormFromLicense1(BUYLICENSE lic, bool input)
         {
-            ShowFormFromLicense1(lic == null ? null : WebAccessBase.Select<BS_LICENSE>("ID='" + (lic.ID ?? "").Replace("'", "''") + "'").FirstOrDefault(), input);
+            ShowFormFromLicense1(lic == null ? null : BRLicenseHelper.Default.GetOneByID(lic.ID), input);
         }
 
         public override void Save(BS_WAREHOUSE_INPUT ds)

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using CommonCtrls.BaseCtrls;
 using PIS.Entities;
@@ -129,7 +128,7 @@ namespace CommonCtrls.UserCtrls.DataBaoBei.SALED_OUTPUT
 
         public void ShowFormFromOutLicense(BUYLICENSE lic)
         {
-            if (lic != null) ShowFormFromLicense(WebAccessBase.Select<BS_LICENSE>("ID='" + (lic.ID ?? "").Replace("'", "''") + "'").FirstOrDefault());
+            if (lic != null) ShowFormFromLicense(BRLicenseHelper.Default.GetOneByID(lic.ID));
         }
 
         /// <summary>外地购买证</summary>
