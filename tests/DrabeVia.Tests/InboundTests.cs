@@ -60,14 +60,10 @@ namespace DrabeVia.Tests
             Ui.Field<UCQty>(sec, "ucQty1").Qty = qty;
         }
 
-        /// <summary>The questions the edit forms ask on 提交 (确定提交吗, then 请再次确认...) or on 保存 (确定保存吗), answered yes.</summary>
-        static Dialogs Answering(string button = "btnSubmit") =>
-            button == "btnSave" ? new Dialogs().Answer("确定保存吗") : new Dialogs().Answer("确定提交吗").Answer("请再次确认信息的准确性");
-
         /// <summary>Adds a filing through the list's 新增 and the edit form's 提交 (or 保存); returns the messages shown.</summary>
         static List<string> Add<TEdit>(Form list, Action<TEdit> fill, string button = "btnSubmit") where TEdit : Form
         {
-            using (var d = Answering(button))
+            using (var d = Dialogs.ForFiling(button))
             {
                 d.When<TEdit>(e => { fill(e); Ui.SaveBar(e, button); if (e.Visible) e.Close(); });
                 Ui.Click(Ui.Grid(list).Buttons["add"]);
@@ -82,7 +78,7 @@ namespace DrabeVia.Tests
             var main = AppState.Frame();
             try
             {
-                using (var d = Answering())
+                using (var d = Dialogs.ForFiling())
                 {
                     var list = AppState.Menu(main, "入库备案", "生产入库");
                     d.When<BaoBei_ShengChanRuKu>(e =>
@@ -113,7 +109,7 @@ namespace DrabeVia.Tests
                 Assert.Contains("保存成功！", m);
                 Ui.WaitFor(() => Ui.Shows(list, "甲苯"));
                 Assert.Equal("0702|0301|30|千克|一号仓库|9101", Row("WII_LICENSE_NO='GM001' AND WII_FROM_NAME='广州甲化工有限公司'"));
-                using (var d = Answering())
+                using (var d = Dialogs.ForFiling())
                 {
                     d.When<BaoBei_RuKu_GouMai>(e => { Ui.Field<UCQty>(Ui.Field<Control>(e, "baoBei_BuyInputInfo1"), "ucQty1").Qty = 40; Ui.SaveBar(e, "btnSubmit"); });
                     Ui.ClickRowButton(Ui.Grid(list), "甲苯", "edit");

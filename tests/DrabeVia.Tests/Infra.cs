@@ -152,6 +152,10 @@ namespace DrabeVia.Tests
             return this;
         }
 
+        /// <summary>The questions a filing's edit form asks on 提交 (确定提交吗, then 请再次确认...) or on 保存 (确定保存吗), answered yes.</summary>
+        public static Dialogs ForFiling(string button = "btnSubmit") =>
+            button == "btnSave" ? new Dialogs().Answer("确定保存吗") : new Dialogs().Answer("确定提交吗").Answer("请再次确认信息的准确性");
+
         public Dialogs When<T>(Action<T> act) where T : Form
         {
             handlers[typeof(T)] = f => act((T)f);

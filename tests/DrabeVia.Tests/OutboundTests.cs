@@ -32,8 +32,6 @@ namespace DrabeVia.Tests
         }
 
         /// <summary>The questions 提交 asks (确定提交吗, then on some forms 请再次确认...), answered yes.</summary>
-        static Dialogs Submitting() => new Dialogs().Answer("确定提交吗").Answer("请再次确认信息的准确性");
-
         /// <summary>Chemical, warehouse and quantity of the use-out / loss forms.</summary>
         static void Fill(Form f, decimal qty)
         {
@@ -73,7 +71,7 @@ namespace DrabeVia.Tests
             var main = AppState.Frame();
             try
             {
-                using (var d = Submitting())
+                using (var d = Dialogs.ForFiling())
                 {
                     var list = AppState.Menu(main, "出库备案", item);
                     d.When<TEdit>(e => { fill(e); Done(d, e, "btnSubmit"); });
@@ -97,7 +95,7 @@ namespace DrabeVia.Tests
             var main = AppState.Frame(upload: true);
             try
             {
-                using (var d = Submitting())
+                using (var d = Dialogs.ForFiling())
                 {
                     var list = AppState.Menu(main, "出库备案", "使用出库");
                     d.When<BaoBei_ChuKu_ShiYong>(e =>
@@ -131,7 +129,7 @@ namespace DrabeVia.Tests
             var main = AppState.Frame();
             try
             {
-                using (var d = Submitting())
+                using (var d = Dialogs.ForFiling())
                 {
                     var list = AppState.Menu(main, "出库备案", "报损出库");
                     d.When<BaoBei_Loss>(e =>
@@ -191,7 +189,7 @@ namespace DrabeVia.Tests
             try
             {
                 // the draft's 保存 asks the submit question too (BaoBei_ChuKu_Saled.Save asks ShowConfirmMsg(true) either way)
-                using (var d = Submitting())
+                using (var d = Dialogs.ForFiling())
                 {
                     var list = AppState.Menu(main, "出库备案", "销售出库");
                     var grid = Ui.Grid(list);
