@@ -188,14 +188,30 @@ namespace DrabeVia.Tests
             {
                 using (var d = new Dialogs())
                 {
+                    var list = AppState.Menu(main, "单位信息", "证件");
                     d.When<Identity_Edit>(e =>
                     {
                         Pick(d, Ui.Field<Control>(Ui.Field<picControl>(e, "picControlZheng"), "btnInput"), Png("front.png", System.Drawing.Color.Red));
                         Ui.SaveBar(e, "btnSubmit");
                         e.Close();
                     });
-                    Ui.Click(Ui.Grid(AppState.Menu(main, "单位信息", "证件")).Buttons["add"]);
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
                     Assert.Equal(new[] { "请选择[身份证背面]", "提交失败！" }, d.Messages);
+
+                    // both images, but a validity period that ends before it begins
+                    d.Messages.Clear();
+                    d.When<Identity_Edit>(e =>
+                    {
+                        Pick(d, Ui.Field<Control>(Ui.Field<picControl>(e, "picControlZheng"), "btnInput"), Png("front.png", System.Drawing.Color.Red));
+                        Pick(d, Ui.Field<Control>(Ui.Field<picControl>(e, "picControlFan"), "btnInput"), Png("back.png", System.Drawing.Color.Blue));
+                        var two = Ui.Field<TwoTime>(e, "twoTime1");
+                        two.BeginTime = new DateTime(2040, 1, 1);
+                        two.EndTime = new DateTime(2020, 1, 1);
+                        Ui.SaveBar(e, "btnSubmit");
+                        e.Close();
+                    });
+                    Ui.Click(Ui.Grid(list).Buttons["add"]);
+                    Assert.Equal(new[] { "有效期限的结束时间不能小于或等于开始时间！", "提交失败！" }, d.Messages);
                     Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM SYS_DOC_IDCARD"));
                 }
             }

@@ -174,8 +174,8 @@ namespace DrabeVia
             if (!twoTime1.IsNullValue)
             {
                 if (twoTime1.BeginTime >=
-                twoTime1.EndTime && twoTime1.BeginTime.Year==1 
-                && twoTime1.EndTime.Year==1)
+                twoTime1.EndTime && twoTime1.BeginTime.Year!=1 
+                && twoTime1.EndTime.Year!=1)
                 {
                     this.ShowMsg("有效期限的结束时间不能小于或等于开始时间！");
                     return false;
