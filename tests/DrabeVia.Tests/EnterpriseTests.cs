@@ -254,6 +254,8 @@ namespace DrabeVia.Tests
                     Ui.Click(Ui.Field<Control>(g, "bcSubmit"));
                     Assert.Equal("提交成功！", d.Messages.Last());
                     Assert.Equal("13900000003", Db.Scalar("SELECT EM_PHONE FROM BS_ENTERPRISE_MESSENGER WHERE MARK='" + id + "'"));
+                    // the change keeps the material's content, not only its name
+                    Assert.Equal("委托书.txt|010203", Db.Scalar("SELECT UPLOAD_NAME||'|'||hex(UPLOAD_CONTENT) FROM BS_ENTERPRISE_MESSENGER_UPLOAD WHERE PID=(SELECT ID FROM BS_ENTERPRISE_MESSENGER WHERE MARK='" + id + "')"));
                 }
             }
             finally { AppState.Close(main); }

@@ -203,6 +203,7 @@ namespace DrabeVia
                             w.OnAddNew += ucAddImgBtn_OnAddNew;
                         }
                         w.filePath = uploads.UPLOAD_NAME;
+                        w.fileByte = uploads.UPLOAD_CONTENT;
                         w.BringToFront();
                         w.Top = y;
                         w.Left = 0;
@@ -280,6 +281,7 @@ namespace DrabeVia
                             w.OnAddNew += ucAddImgBtn_OnAddNew;
                         }
                         w.filePath = uploads.UPLOAD_NAME;
+                        w.fileByte = uploads.UPLOAD_CONTENT;
                         w.BringToFront();
                         w.Top = y;
                         w.Left = 0;
@@ -558,6 +560,7 @@ namespace DrabeVia
                             w.OnAddNew += ucAddImgBtn_OnAddNew;
                         }
                         w.filePath = uploads.UPLOAD_NAME;
+                        w.fileByte = uploads.UPLOAD_CONTENT;
                         w.BringToFront();
                         w.Top = y;
                         w.Left = 0;
