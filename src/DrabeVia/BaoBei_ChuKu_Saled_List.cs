@@ -219,6 +219,7 @@ namespace DrabeVia
             AllPage = ucDataGridView1.GetAllPage(this.FindCount, PageCount);    //查询总共几页
             ucDataGridView1.lb2.Text = "共" + AllPage + "页";
             ucDataGridView1.lb1.Text = "当前是第1页";
+            IntFlag = 0;
             PageSkipCount = PageCount;
 
             br.Query(filter, 0, PageCount, "CREATEDATE");
