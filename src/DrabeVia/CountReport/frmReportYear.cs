@@ -420,7 +420,7 @@ namespace DrabeVia
                 builder.AppendLine(@"    <rows    > ");
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {
-                    builder.AppendLine(@"        <" + dt.Columns[j].ColumnName.ToString() + ">" + dt.Rows[i][j].ToString() + @"</" + dt.Columns[j].ColumnName + @"> ");
+                    builder.AppendLine(@"        <" + dt.Columns[j].ColumnName.ToString() + ">" + System.Security.SecurityElement.Escape(dt.Rows[i][j].ToString()) + @"</" + dt.Columns[j].ColumnName + @"> ");
                 }
                 builder.AppendLine(@"    </rows  > ");
             }
