@@ -205,6 +205,15 @@ namespace DrabeVia.Tests
                 {
                     Ui.Click(Ui.Grid(list).Buttons["add"]);
                     Assert.Equal(new[] { "已经进行了申请操作，不能再进行此操作！" }, d.Messages);
+                    // the entered record still opens for viewing (a double-click on its row)
+                    string shown = null;
+                    d.When<frmBeginChemicals_Edit>(e => { shown = e.Text; e.Close(); });
+                    var grid = Ui.Grid(list).GridView;
+                    grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                    Assert.EndsWith("查看", shown);
+                    Assert.Single(d.Messages);
                 }
                 Assert.Equal("1", Db.Scalar("SELECT COUNT(*) FROM BS_WAREHOUSE_INPUT"));
             }

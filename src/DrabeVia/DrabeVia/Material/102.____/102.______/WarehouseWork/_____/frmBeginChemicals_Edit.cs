@@ -37,7 +37,8 @@ namespace DrabeVia
         }
         void frmBeginChemicals_Edit_Shown(object sender, EventArgs e)
         {
-            BD();
+            if (ds == null)
+                BD();
         }
         void frmBeginChemicals_Edit_HandlerOne(object sender, PIS.Utils.EventArgs<CustChemicalCombox, string> e)
         {
