@@ -155,6 +155,7 @@ namespace DrabeVia
         }
         private void BindData(int skip, int top)
         {
+            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
 
             string filter = "";
@@ -188,6 +189,7 @@ namespace DrabeVia
 
         private void BindData()
         {
+            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
 
             string filter = "";

@@ -46,6 +46,7 @@ namespace DrabeVia
 
         private void BindData()
         {
+            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
 
             string filter = ucDateQueryControl1.GetQueryFilter("APPLYDATE");

@@ -63,6 +63,7 @@ namespace DrabeVia
 
         private void BindData()
         {
+            br.OnQueryEnd -= new KernelUtils.QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new KernelUtils.QueryEnd(br_OnQueryEnd);
             br.Query(" 1=1");
         }
@@ -102,6 +103,7 @@ namespace DrabeVia
 
         private void UnitBindData()
         {
+            brE.OnQueryEnd -= new KernelUtils.QueryEnd(brE_OnQueryEnd);
             brE.OnQueryEnd += new KernelUtils.QueryEnd(brE_OnQueryEnd);
             brE.Query(" 1=1");
         }

@@ -86,6 +86,7 @@ namespace DrabeVia
 
         private void BindData()
         {
+            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string QueryFilter = "";
             int width = Screen.PrimaryScreen.WorkingArea.Width;

@@ -29,6 +29,7 @@ namespace DrabeVia
         #region private event
         private void BindData()
         {
+            this.br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             this.br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string queryCondition = "";
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)

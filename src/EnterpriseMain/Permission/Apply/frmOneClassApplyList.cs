@@ -218,6 +218,7 @@ namespace DrabeVia
 
         private void BindDate(int skip, int top)
         {
+            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string filter = "";
 
@@ -246,6 +247,7 @@ namespace DrabeVia
         /// </summary>
         private void BindData()
         {
+            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string filter = "";
 
