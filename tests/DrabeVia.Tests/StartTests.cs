@@ -66,9 +66,16 @@ namespace DrabeVia.Tests
                     Ui.Field<MenuStrip>(main, "menuStrip1").Items.Cast<ToolStripItem>().Select(i => i.Text));
                 AppState.Close(main);
 
-                // a later logon reuses the local database (a local-only row survives)
+                // a later logon, with F12 in the password box, logs on the account typed and reuses the local database (a local-only row survives)
                 Db.Sql("INSERT INTO BS_WAREHOUSE_INFO (ID, EM_ID, WI_NAME) VALUES ('local', '" + Statics.EM_ID + "', '本地仓库')");
-                AppState.Close(AppState.LogOn());
+                AppState.Reset();
+                var f = Ui.Open(new frmLogon());
+                Ui.Field<BCTextBox>(f, "txtAccount").Text = "demo";
+                var pwd = Ui.Field<BCTextBox>(f, "txtPwd");
+                pwd.Text = "demo123";
+                Ui.WaitFor(() => Ui.Field<Control>(f, "lblLogon").Enabled);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pwd, new object[] { new KeyEventArgs(Keys.F12) });
+                AppState.Close(AppState.WaitForMain(f));
                 Assert.Empty(d.Messages);
                 Assert.Equal("本地仓库", SqliteOperateDataHelper.ExecuteScalar("SELECT WI_NAME FROM BS_WAREHOUSE_INFO WHERE ID='local'"));
             }

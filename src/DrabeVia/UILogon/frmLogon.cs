@@ -218,11 +218,9 @@ namespace ValidateId
             {
                 Logon();
             }
-            #region  测试用的登录帐号，登陆速度快
+            #region  快捷键登录
             if (e.KeyCode == Keys.F12)
             {
-              txtAccount.Text = "ad";
-              txtPwd.Text = "1";
               Logon();    
             }
             #endregion
@@ -242,8 +240,6 @@ namespace ValidateId
         {
             if (e.KeyCode == Keys.F12)
             {
-                txtAccount.Text = "ad";
-                txtPwd.Text = "1";
                 Logon();
             }
         }

@@ -418,8 +418,6 @@ namespace ValidateId
 
             if (e.KeyCode == Keys.F12)
             {
-                txtAccount.Text = "ad";
-                txtPwd.Text = "1";
                 Logon();
             }
         }
