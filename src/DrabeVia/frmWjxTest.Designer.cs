@@ -239,8 +239,8 @@ namespace DrabeVia
             this.bcDataTimePicker1.Properties.EditFormat.FormatString = "yyyy-MM-dd";
             this.bcDataTimePicker1.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.bcDataTimePicker1.Properties.Mask.EditMask = "yyyy-MM-dd";
-            this.bcDataTimePicker1.Properties.MaxValue = new System.DateTime(2021, 4, 7, 14, 6, 14, 58);
-            this.bcDataTimePicker1.Properties.MinValue = new System.DateTime(2001, 4, 7, 14, 6, 14, 58);
+            this.bcDataTimePicker1.Properties.MaxValue = System.DateTime.MinValue;
+            this.bcDataTimePicker1.Properties.MinValue = System.DateTime.MinValue;
             this.bcDataTimePicker1.Properties.ShowWeekNumbers = true;
             this.bcDataTimePicker1.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
