@@ -31,11 +31,13 @@ namespace DrabeVia
 
         CommonCtrls.USE_ChemicalsTypeList JINGYINGlist;
         CommonCtrls.USE_ChemicalsTypeList SHIYONGlist;
+        BS_ENTERPRISE_INFO viewRecord;
 
         public frmBaseInfo(object ob)
         {
             InitializeComponent();
             ds = ob as BS_ENTERPRISE_INFO;
+            viewRecord = ds;
             btnSubmit.Visible = btnApplyEdit.Visible = false;
             btnCancel.Visible = true;
             panelState.Visible = true;
@@ -61,7 +63,7 @@ namespace DrabeVia
             this.custDataDict2.SelectedIndexChanged -= new EventHandler(custDataDict2_SelectedIndexChanged);
 
 
-            ds = br.GetCurrentBaseInfo();
+            ds = viewRecord ?? br.GetCurrentBaseInfo();
             custDataDict1.CODE = "01";//企业
             ControlTemp.Top = 10;
             ControlTemp.Left = 4;
@@ -125,6 +127,8 @@ namespace DrabeVia
         {
             SYS_DATA_DICT item = (SYS_DATA_DICT)custDataDict1.SelectedItem;
             this.panelMiddle.Controls.Clear();
+            JINGYINGlist = null;
+            SHIYONGlist = null;
 
             if (item.DD_CODE.Contains("0106"))//生产经营企业
             {
@@ -214,7 +218,7 @@ namespace DrabeVia
 
         private void ShowForm(SYS_DATA_DICT Dict)
         {
-            ds = br.GetCurrentBaseInfo();
+            ds = viewRecord ?? br.GetCurrentBaseInfo();
 
             if (ds != null)
             {
