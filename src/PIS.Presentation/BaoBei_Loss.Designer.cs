@@ -246,7 +246,7 @@ namespace DrabeVia
             this.bcDataTimePicker1.Properties.EditFormat.FormatString = "yyyy-MM-dd";
             this.bcDataTimePicker1.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.bcDataTimePicker1.Properties.Mask.EditMask = "yyyy-MM-dd";
-            this.bcDataTimePicker1.Properties.MaxValue = new System.DateTime(2021, 3, 28, 15, 36, 33, 932);
+            this.bcDataTimePicker1.Properties.MaxValue = System.DateTime.MaxValue;
             this.bcDataTimePicker1.Properties.MinValue = new System.DateTime(2001, 3, 28, 15, 36, 33, 932);
             this.bcDataTimePicker1.Properties.ShowWeekNumbers = true;
             this.bcDataTimePicker1.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
