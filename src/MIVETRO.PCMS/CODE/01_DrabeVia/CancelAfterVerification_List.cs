@@ -121,7 +121,7 @@ namespace DrabeVia
                 {
                     lbSeniorQuery.Image = global::DrabeVia.Properties.Resources.down;
                     ucSeniorQueryCancel1.Height = 21;
-                    ucSeniorQueryCancelW1.Reset();
+                    ucSeniorQueryCancel1.Reset();
                     bcPanel1.Height = ucSeniorQueryCancel1.Height + 6;
                     showSenior = false;
                 }
