@@ -225,6 +225,12 @@ namespace DrabeVia.Tests
                     Assert.Contains("示范化工有限公司", pdf);
                     Assert.Contains("丙酮(千克) 70 40 60 20 12 128 25 50 0", pdf);
 
+                    // without the year's statistics file: asked to build it again, and no PDF is left behind
+                    File.Delete(Path.Combine(Application.StartupPath, Y + "ReportYear.xml"));
+                    Ui.Click(Button(Ui.Field<Control>(f, "userYearQuery1"), "打印"));
+                    Assert.Equal(new[] { "保存成功！", "文件不存在，请重新生成！" }, d.Messages);
+                    Assert.False(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MyTest.pdf")));
+
                     // last year: nothing before it, its 100 in and 30 sold
                     ((CommonCtrls.UserCtrls.BaseControl.UserYearQuery)Ui.Field<Control>(f, "userYearQuery1")).YearText = (Y - 1) + "年";
                     Ui.Click(Button(Ui.Field<Control>(f, "userYearQuery1"), "查询"));

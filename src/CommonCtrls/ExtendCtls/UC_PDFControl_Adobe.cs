@@ -39,11 +39,11 @@ namespace CommonCtrls.ExtendCtls
             }
         }
 
-        /// <summary>显示文件 path 中的 PDF</summary>
+        /// <summary>显示文件 path 中的 PDF；文件不存在时清空（如 Adobe 控件的 LoadFile）</summary>
         public void setPafPath(string path)
         {
             fileName = Path.GetFileName(path.Replace('\\', '/'));
-            Data = File.ReadAllBytes(path);
+            Data = File.Exists(path) ? File.ReadAllBytes(path) : null;
         }
 
         void ShowPdf()

@@ -110,7 +110,15 @@ namespace DrabeVia
                 pBlank.Alignment = 1;
                 doc.Add(pBlank);
 
-                doc.Add(CreateTable());
+                PdfPTable reportTable = CreateTable();
+                if (reportTable == null)
+                {
+                    string partialPath = pdfStream.Name;
+                    pdfStream.Close();
+                    File.Delete(partialPath);
+                    return;
+                }
+                doc.Add(reportTable);
                 doc.Close();
             }
             catch (Exception ex)
@@ -295,6 +303,7 @@ namespace DrabeVia
             if (!fio.Exists)
             {
                 MessageBox.Show("文件不存在，请重新生成！");
+                return null;
             }
             DataSet dsReportYear = new DataSet();
             XmlReaderSettings xmlSettings = new XmlReaderSettings();
