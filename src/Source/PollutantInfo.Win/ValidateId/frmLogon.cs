@@ -194,7 +194,7 @@ namespace ValidateId
 
                     //获取证书信息
                     CertInfoResult result = USBKeyHelper.GetCertInfo();
-                    string _certSubjectDN = result.CERTSUBJECTDN.Replace("E", "emailAddress");
+                    string _certSubjectDN = result.CERTSUBJECTDN.Replace("E=", "emailAddress=");
                     int _index = _certSubjectDN.Length - 1;
                     string _serialNumber = result.CERTSERIALNUMBER.Substring(0, 2);
                     string _serial = "";
@@ -702,8 +702,8 @@ namespace ValidateId
 
             p.StandardInput.WriteLine("exit");
             String str2 = p.StandardOutput.ReadToEnd();//获取返回值
-            int index = str2.IndexOf("(0%丢失)");
-            if (str2.IndexOf("(0%loss)") != -1 || index != -1)
+            int index = str2.IndexOf("(100%丢失)");
+            if (str2.IndexOf("(100%loss)") != -1 || index != -1)
             {
                 tips = "无法连接到服务器，请检查VPN网络。";
             }
@@ -802,8 +802,8 @@ namespace ValidateId
                 p.StandardInput.WriteLine("exit");
                 String str2 = p.StandardOutput.ReadToEnd();//获取返回值
                 string _tip = "";
-                int R = str2.IndexOf("(0%丢失)");
-                if (str2.IndexOf("(0%loss)") != -1 || R != -1)
+                int R = str2.IndexOf("(100%丢失)");
+                if (str2.IndexOf("(100%loss)") != -1 || R != -1)
                 {
                     _tip = "无法连接到服务器，请检查VPN!";
                 }
