@@ -61,6 +61,8 @@ namespace USBKey4Net
             }
 
             isRun = true;
+            try
+            {
             bool isFindUk = false;
             PTALib.Certificate cc = new PTALib.CertificateClass();
             USBKeyHelper.CertResult = USBKeyHelper.GetCertInfo(ref cc, ref isFindUk);
@@ -80,8 +82,11 @@ namespace USBKey4Net
             {
                 DoLostUsbKey();
             }
-
-            isRun = false;
+            }
+            finally
+            {
+                isRun = false;
+            }
         }
 
     }
