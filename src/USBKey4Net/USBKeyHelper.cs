@@ -244,14 +244,17 @@ namespace USBKey4Net
                         IntPtr.Zero,
                         IntPtr.Zero,
                         ref hSession);
+                    bool bOk = (nRet == 0);
 
                     byte[] oldPin_bytes = System.Text.Encoding.UTF8.GetBytes(oldPin);
 
                     nRet = USBKeyNative.C_Login(hSession, isAdmin ? USBKeyNative.CKU_SO : USBKeyNative.CKU_USER, oldPin_bytes, oldPin_bytes.Length);
+                    bOk = bOk && nRet == 0;
 
                     byte[] newPin_bytes = System.Text.Encoding.UTF8.GetBytes(newPin);
 
                     nRet = USBKeyNative.C_SetPIN(hSession, oldPin_bytes, oldPin_bytes.Length, newPin_bytes, newPin_bytes.Length);
+                    bOk = bOk && nRet == 0;
 
                     nRet = USBKeyNative.C_Logout(hSession);
 
@@ -260,7 +263,7 @@ namespace USBKey4Net
                         nRet = USBKeyNative.C_CloseSession(hSession);
                     }
 
-                    bRet = true;
+                    bRet = bOk;
                 }
             }
             catch (Exception ex)
