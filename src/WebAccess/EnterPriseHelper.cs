@@ -93,13 +93,19 @@ namespace WebAccess
             if (!base.Save1(bs, cft)) return false;
             if (bs.ISUSE == 1 && cft != null && cft.lst != null && cft.lst.Count > 0)
             {
+                List<object> old = GetChemicalType("EM_ID='" + (bs.EM_ID ?? "").Replace("'", "''") + "'");
                 SqliteHelper.ExecuteNonQuery("DELETE FROM BS_ENTERPRISE_CCATE WHERE EM_ID=@EM", new SQLiteParameter("@EM", bs.EM_ID));
                 foreach (BS_ENTERPRISE_CCATE c in cft.lst)
                 {
                     c.ID = null;
                     c.EM_ID = bs.EM_ID;
                     c.ISUSE = 1;
-                    if (!Save(c)) return false;
+                    if (!Save(c))
+                    {
+                        SqliteHelper.ExecuteNonQuery("DELETE FROM BS_ENTERPRISE_CCATE WHERE EM_ID=@EM", new SQLiteParameter("@EM", bs.EM_ID));
+                        foreach (BS_ENTERPRISE_CCATE o in old) { o.ID = null; Save(o); }
+                        return false;
+                    }
                 }
             }
             return true;
