@@ -375,7 +375,7 @@ namespace WebAccess
             return entity;
         }
 
-        /// <summary>子表先删后按现有内容重写（逐层）</summary>
+        /// <summary>子表按现有内容写入，再删去不在其中的旧行（逐层）</summary>
         static bool SaveChildren(object entity, bool existed)
         {
             object seen;
@@ -384,13 +384,15 @@ namespace WebAccess
             foreach (PropertyInfo p in ChildLists(entity.GetType()))
             {
                 Type t = p.PropertyType.GetGenericArguments()[0];
-                foreach (object old in Select(t, "PID='" + id.Replace("'", "''") + "'", null))
-                    DeleteTree(old);
+                List<string> keep = new List<string>();
                 foreach (object c in (System.Collections.IEnumerable)p.GetValue(entity, null))
                 {
                     SetValue(c, "PID", id);
                     if (!new WebAccessBase(null, t, t) { WithChildren = true }.Save1(c, null)) return false;
+                    keep.Add(GetValue(c, "ID") as string);
                 }
+                foreach (object old in Select(t, "PID='" + id.Replace("'", "''") + "'", null))
+                    if (!keep.Contains(GetValue(old, "ID") as string)) DeleteTree(old);
             }
             return true;
         }
