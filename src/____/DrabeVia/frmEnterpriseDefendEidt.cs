@@ -167,7 +167,11 @@ namespace DrabeVia
 
                 if (br.Dele1())
                 {
-                    Save(true);   //提交
+                    if (!Save(true))   //提交
+                    {
+                        MsgError("提交失败");
+                        return;
+                    }
                     Statics.IsConnect = true;
                     Statics.E_ID = null;
                     Statics.E_Update = false;
@@ -587,7 +591,10 @@ namespace DrabeVia
                     {
                         dsC.ChemiCals_Cate.Add(item);
                     }
-                    SHENGCHANlist.ShowForm1(dsC);
+                    if (SHENGCHANlist != null)
+                    {
+                        SHENGCHANlist.ShowForm1(dsC);
+                    }
 
                 }
 
@@ -598,7 +605,10 @@ namespace DrabeVia
                         dsJ.ChemiCals_Cate.Add(item);
                     }
 
-                    JINGYINGlist.ShowForm1(dsJ);
+                    if (JINGYINGlist != null)
+                    {
+                        JINGYINGlist.ShowForm1(dsJ);
+                    }
                 }
                 else if (bs.EI_TYPE == "0103")   //使用
                 {
@@ -607,7 +617,10 @@ namespace DrabeVia
                         dsX.ChemiCals_Cate.Add(item);
                     }
 
-                    SHIYONGlist.ShowForm1(dsX);
+                    if (SHIYONGlist != null)
+                    {
+                        SHIYONGlist.ShowForm1(dsX);
+                    }
                 }
             }
 
