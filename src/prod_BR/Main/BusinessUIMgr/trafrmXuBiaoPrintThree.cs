@@ -55,8 +55,8 @@ namespace DrabeVia
         /// </summary>
         private void MoveTheButton()
         {
-            this.btnSave.Left = this.Right - 150;
-            this.btnPrint.Left = this.Right - 260;
+            this.btnSave.Left = this.Width - 150;
+            this.btnPrint.Left = this.Width - 260;
         }
     }
 }
