@@ -8,7 +8,7 @@ using Xunit;
 
 namespace DrabeVia.Tests
 {
-    /// <summary>Issue 9: licence and certificate applications (许可申请) on the demo enterprise's database.</summary>
+    /// <summary>Licence and certificate applications (许可申请) on the demo enterprise's database.</summary>
     [Collection("app")]
     public class ApplyTests
     {

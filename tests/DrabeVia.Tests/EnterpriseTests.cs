@@ -10,7 +10,7 @@ using Xunit;
 
 namespace DrabeVia.Tests
 {
-    /// <summary>Issue 12: enterprise information, ID documents, reference data, notices, agreements, complaints, portal.</summary>
+    /// <summary>Enterprise information, ID documents, reference data, notices, agreements, complaints, portal.</summary>
     [Collection("app")]
     public class EnterpriseTests
     {

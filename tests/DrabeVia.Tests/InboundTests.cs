@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DrabeVia.Tests
 {
-    /// <summary>Issue 7: inbound filing (入库备案) on the demo enterprise's database.</summary>
+    /// <summary>Inbound filing (入库备案) on the demo enterprise's database.</summary>
     [Collection("app")]
     public class InboundTests
     {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace DrabeVia.Tests
 {
-    /// <summary>Issue 10: issued licences, brought down from the platform at logon, and the jobs done on them.</summary>
+    /// <summary>Issued licences, brought down from the platform at logon, and the jobs done on them.</summary>
     [Collection("app")]
     public class LicenseTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DrabeVia.Tests
 {
-    /// <summary>Issue 4: the list and edit forms on the demo enterprise's database.</summary>
+    /// <summary>The list and edit forms on the demo enterprise's database.</summary>
     [Collection("app")]
     public class ListTests
     {

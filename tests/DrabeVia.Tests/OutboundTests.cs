@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DrabeVia.Tests
 {
-    /// <summary>Issue 8: outbound filing (出库备案) on the demo enterprise's database, with stock filed in.</summary>
+    /// <summary>Outbound filing (出库备案) on the demo enterprise's database, with stock filed in.</summary>
     [Collection("app")]
     public class OutboundTests
     {

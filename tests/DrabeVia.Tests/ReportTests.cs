@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DrabeVia.Tests
 {
-    /// <summary>Issue 11: the reports, the annual statistics and their PDFs, opened from the main frame's 报表 menu.</summary>
+    /// <summary>The reports, the annual statistics and their PDFs, opened from the main frame's 报表 menu.</summary>
     [Collection("app")]
     public class ReportTests
     {

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace DrabeVia.Tests
 {
-    /// <summary>Issue 3: logon, first-logon download, main frame, registration; the logon window's links; the home page's 办理许可 tile.</summary>
+    /// <summary>Logon, first-logon download, main frame, registration; the logon window's links; the home page's 办理许可 tile.</summary>
     [Collection("app")]
     public class StartTests
     {
