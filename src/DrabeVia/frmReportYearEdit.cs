@@ -12,7 +12,7 @@ namespace DrabeVia
     public partial class frmReportYearEdit : frmBase
     {
         private XmlDocument xmlDoc;
-        public string strPath = Application.StartupPath.ToString() + "\\" + DateTime.Now.Year + "ReportYear.xml";
+        public string strPath = Application.StartupPath + "\\" + DateTime.Now.Year + "ReportYear.xml";
         public object[] str;
         public frmReportYearEdit(object o)
         {
@@ -54,8 +54,8 @@ namespace DrabeVia
             {
                 XmlElement xe = (XmlElement)item;
                 string s = item.InnerText;
-                string s1 = s.Split(')')[0].ToString() + ")";
-                if (s1.ToString() == btChemicalUnit.Text)
+                string s1 = s.Split(')')[0] + ")";
+                if (s1 == btChemicalUnit.Text)
                 {
                     XmlNodeList ll = xe.ChildNodes;
                     foreach (XmlNode li in ll)
@@ -101,7 +101,7 @@ namespace DrabeVia
                     break;
                 }
             }
-            string saveDir = Application.StartupPath.ToString() + "\\";
+            string saveDir = Application.StartupPath + "\\";
             if (Statics.ReportYear == 0)
             {
                 xmlDoc.Save(saveDir + DateTime.Now.Year + "ReportYear.xml");
@@ -125,7 +125,7 @@ namespace DrabeVia
         private void LoadXml()
         {
             string path;
-            path = Application.StartupPath.ToString() + "\\" + Statics.ReportYear + "ReportYear.xml";
+            path = Application.StartupPath + "\\" + Statics.ReportYear + "ReportYear.xml";
             xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             if (Statics.ReportYear != 0)

@@ -19,7 +19,7 @@ namespace DrabeVia
     public partial class frmReportYear : frmBase
     {
         static string strName = DateTime.Now.Year + "ReportYear.xml";
-        string strPath = Application.StartupPath.ToString() + "\\" + DateTime.Now.Year + "ReportYear.xml";
+        string strPath = Application.StartupPath + "\\" + DateTime.Now.Year + "ReportYear.xml";
         static int filter = DateTime.Now.Year;
         public frmReportYear()
         {
@@ -98,16 +98,16 @@ namespace DrabeVia
                     DataRow row = dt.NewRow();
                     string pc_cate_code = EscapeSql(drInfo[1].ToString());
                     string Unit = drInfo[2].ToString();
-                    row["化学品名称及单位"] = drInfo[0].ToString() + "(" + Unit.ToString() + ")";
+                    row["化学品名称及单位"] = drInfo[0].ToString() + "(" + Unit + ")";
                     Unit = EscapeSql(Unit);
 
                     string emId = EscapeSql(Statics.EM_ID);
 
                     //取上年初库存
                     #region 取上年初库存
-                    string sqlcurrinput = "select SUM(wii_qty) from BS_WAREHOUSE_INPUT WHERE  EM_ID='" + emId + "' AND  WII_PC_CATE_CODE='" + pc_cate_code + "' AND WII_UNIT='" + Unit.ToString() + "' AND  CREATEDATE < '" + (a - 1) + "-12-31 23:59:59'";
+                    string sqlcurrinput = "select SUM(wii_qty) from BS_WAREHOUSE_INPUT WHERE  EM_ID='" + emId + "' AND  WII_PC_CATE_CODE='" + pc_cate_code + "' AND WII_UNIT='" + Unit + "' AND  CREATEDATE < '" + (a - 1) + "-12-31 23:59:59'";
                     string drcurrinput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlcurrinput);
-                    string sqlcurroutput = "select SUM(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE  CREATEDATE < '" + (a - 1) + "-12-31 23:59:59' AND EM_ID='" + emId + "' AND WO_PC_CATE_CODE='" + pc_cate_code + "'AND  WO_UNIT='" + Unit.ToString() + "'";
+                    string sqlcurroutput = "select SUM(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE  CREATEDATE < '" + (a - 1) + "-12-31 23:59:59' AND EM_ID='" + emId + "' AND WO_PC_CATE_CODE='" + pc_cate_code + "'AND  WO_UNIT='" + Unit + "'";
                     string drcurroutput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlcurroutput);
                     if (drcurroutput == "")
                     {
@@ -123,7 +123,7 @@ namespace DrabeVia
 
                     //计算全年生产数量
                     #region 计算全年生产数量
-                    string sqlSc = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0701' AND  WII_DATE >'" + a + "-01-01 00:00:00'  AND  EM_ID='" + emId + "' AND WII_PC_CATE_CODE='" + pc_cate_code + "'  AND  WII_UNIT='" + Unit.ToString() + "' AND  WII_DATE <'" + a + "-12-31 23:59:59' ";
+                    string sqlSc = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0701' AND  WII_DATE >'" + a + "-01-01 00:00:00'  AND  EM_ID='" + emId + "' AND WII_PC_CATE_CODE='" + pc_cate_code + "'  AND  WII_UNIT='" + Unit + "' AND  WII_DATE <'" + a + "-12-31 23:59:59' ";
                     string drSc = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlSc);
                     if (drSc == "")
                     {
@@ -227,7 +227,7 @@ namespace DrabeVia
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             {
                 StringBuilder builder = new StringBuilder();
@@ -262,16 +262,16 @@ namespace DrabeVia
                     DataRow row = dt.NewRow();
                     string pc_cate_code = EscapeSql(drInfo[1].ToString());
                     string Unit = drInfo[2].ToString();
-                    row["化学品名称及单位"] = drInfo[0].ToString() + "(" + Unit.ToString() + ")";
+                    row["化学品名称及单位"] = drInfo[0].ToString() + "(" + Unit + ")";
                     Unit = EscapeSql(Unit);
 
                     string emId = EscapeSql(Statics.EM_ID);
 
                     //取上年初库存
                     #region 取上年初库存
-                    string sqlcurrinput = "select SUM(wii_qty) from BS_WAREHOUSE_INPUT WHERE  EM_ID='" + emId + "' AND  WII_PC_CATE_CODE='" + pc_cate_code + "' AND WII_UNIT='" + Unit.ToString() + "' AND  CREATEDATE < '" + (fiter - 1) + "-12-31 23:59:59'";
+                    string sqlcurrinput = "select SUM(wii_qty) from BS_WAREHOUSE_INPUT WHERE  EM_ID='" + emId + "' AND  WII_PC_CATE_CODE='" + pc_cate_code + "' AND WII_UNIT='" + Unit + "' AND  CREATEDATE < '" + (fiter - 1) + "-12-31 23:59:59'";
                     string drcurrinput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlcurrinput);
-                    string sqlcurroutput = "select SUM(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE  CREATEDATE < '" + (fiter - 1) + "-12-31 23:59:59' AND EM_ID='" + emId + "' AND WO_PC_CATE_CODE='" + pc_cate_code + "'AND  WO_UNIT='" + Unit.ToString() + "'";
+                    string sqlcurroutput = "select SUM(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE  CREATEDATE < '" + (fiter - 1) + "-12-31 23:59:59' AND EM_ID='" + emId + "' AND WO_PC_CATE_CODE='" + pc_cate_code + "'AND  WO_UNIT='" + Unit + "'";
                     string drcurroutput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlcurroutput);
                     if (drcurroutput == "")
                     {
@@ -287,7 +287,7 @@ namespace DrabeVia
 
                     //计算全年生产数量
                     #region 计算全年生产数量
-                    string sqlSc = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0701' AND  WII_DATE >'" + fiter + "-01-01 00:00:00'  AND  EM_ID='" + emId + "' AND WII_PC_CATE_CODE='" + pc_cate_code + "'  AND  WII_UNIT='" + Unit.ToString() + "' AND  WII_DATE <'" + fiter + "-12-31 23:59:59' ";
+                    string sqlSc = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0701' AND  WII_DATE >'" + fiter + "-01-01 00:00:00'  AND  EM_ID='" + emId + "' AND WII_PC_CATE_CODE='" + pc_cate_code + "'  AND  WII_UNIT='" + Unit + "' AND  WII_DATE <'" + fiter + "-12-31 23:59:59' ";
                     string drSc = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlSc);
                     if (drSc == "")
                     {
@@ -391,7 +391,7 @@ namespace DrabeVia
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             {
                 StringBuilder builder = new StringBuilder();
@@ -403,7 +403,7 @@ namespace DrabeVia
         public void CreateXml(string val, string filename)
         {
             UnicodeEncoding encoding = new UnicodeEncoding();
-            StreamWriter writer = new StreamWriter(Application.StartupPath.ToString() + "\\" + filename);
+            StreamWriter writer = new StreamWriter(Application.StartupPath + "\\" + filename);
             writer.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
             writer.WriteLine(val);
             writer.Close();
@@ -420,7 +420,7 @@ namespace DrabeVia
                 builder.AppendLine(@"    <rows    > ");
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {
-                    builder.AppendLine(@"        <" + dt.Columns[j].ColumnName.ToString() + ">" + System.Security.SecurityElement.Escape(dt.Rows[i][j].ToString()) + @"</" + dt.Columns[j].ColumnName + @"> ");
+                    builder.AppendLine(@"        <" + dt.Columns[j].ColumnName + ">" + System.Security.SecurityElement.Escape(dt.Rows[i][j].ToString()) + @"</" + dt.Columns[j].ColumnName + @"> ");
                 }
                 builder.AppendLine(@"    </rows  > ");
             }
@@ -457,7 +457,7 @@ namespace DrabeVia
             try
             {
                 //查询当前xml文件
-                string pathResult = Application.StartupPath.ToString() + "\\" + filter + "ReportYear.xml";
+                string pathResult = Application.StartupPath + "\\" + filter + "ReportYear.xml";
                 FileInfo fileResult = new FileInfo(pathResult);
 
                 //判断并返回
@@ -482,7 +482,7 @@ namespace DrabeVia
             try
             {
                 //查询当前xml文件
-                string pathResult = Application.StartupPath.ToString() + "\\" + filter + "ReportYear.xml";
+                string pathResult = Application.StartupPath + "\\" + filter + "ReportYear.xml";
                 FileInfo fileResult = new FileInfo(pathResult);
 
                 //判断并返回
@@ -510,7 +510,7 @@ namespace DrabeVia
             try
             {
                 //查询当前xml文件
-                string pathResult = Application.StartupPath.ToString() + "\\" + result + "ReportYear.xml";
+                string pathResult = Application.StartupPath + "\\" + result + "ReportYear.xml";
                 FileInfo fileResult = new FileInfo(pathResult);
 
                 //判断并返回
@@ -583,7 +583,7 @@ namespace DrabeVia
         private void userYearQuery1_OnSearch(object sender, EventArgs e)
         {
             string Text = userYearQuery1.YearText;
-            Statics.ReportYear = Convert.ToInt32(Text.ToString().Split('年')[0].ToString());
+            Statics.ReportYear = Convert.ToInt32(Text.Split('年')[0]);
             CreateXMLForDataBase(Statics.ReportYear);
         }
     }
