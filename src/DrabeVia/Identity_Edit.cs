@@ -216,10 +216,10 @@ namespace DrabeVia
             if (this.bs == null)
                 this.bs = new PIS.Entities.SYS_DOC_IDCARD();
 
-            bs.IDNO = certificateInfoCertial1.CertNumber.ToString();
+            bs.IDNO = certificateInfoCertial1.CertNumber;
             bs.NO = bs.IDNO;
-            bs.IDTYPE = certificateInfoCertial1.CertType.ToString();
-            bs.IDNAME = certificateInfoCertial1.CertOtherName.ToString();
+            bs.IDTYPE = certificateInfoCertial1.CertType;
+            bs.IDNAME = certificateInfoCertial1.CertOtherName;
 
             bs.LR_NAME = tbLR_NAME.Text.Trim();
             bs.SEX = tbSEX.Text.Trim();

@@ -398,9 +398,9 @@ namespace DrabeVia
 
             bs.EM_NAME = txtName.Text;
             bs.EM_ADDRESS = txtAddress.Text;
-            bs.EM_IDTYPE = certificateInfoCertial1.CertType.ToString();
-            bs.EM_IDNAME = certificateInfoCertial1.CertOtherName.ToString();
-            bs.EM_IDNO = certificateInfoCertial1.CertNumber.ToString();
+            bs.EM_IDTYPE = certificateInfoCertial1.CertType;
+            bs.EM_IDNAME = certificateInfoCertial1.CertOtherName;
+            bs.EM_IDNO = certificateInfoCertial1.CertNumber;
             bs.EM_PHONE = txtPhone.Text;
             if (type == "change")
             {
