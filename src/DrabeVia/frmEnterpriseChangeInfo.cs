@@ -68,7 +68,7 @@ namespace DrabeVia
             tbCause.IsMustInput = false;
             ucDataGridView1.ListForm = this;
             EnterPriseHelper helper = new EnterPriseHelper();
-            bs = helper.GetOneByID((ds as BS_ENTERPRISE_INFO).ID);
+            bs = helper.GetOneByID(ds.ID);
             
             ShowForm();
             foreach (BS_ENTERPRISE_CHANGE ee in bs.Details_Change)
@@ -87,16 +87,16 @@ namespace DrabeVia
         {
             if (ds != null)
             {
-                txtType.Text = DictHelper.GetNameByCode((ds as BS_ENTERPRISE_INFO).EI_TYPE);
-                if (!string.IsNullOrEmpty((ds as BS_ENTERPRISE_INFO).EI_SUB_TYPE))
+                txtType.Text = DictHelper.GetNameByCode(ds.EI_TYPE);
+                if (!string.IsNullOrEmpty(ds.EI_SUB_TYPE))
                 { 
-                    txtType.Text += "/" + DictHelper.GetNameByCode((ds as BS_ENTERPRISE_INFO).EI_SUB_TYPE); 
+                    txtType.Text += "/" + DictHelper.GetNameByCode(ds.EI_SUB_TYPE); 
                 }
                 
                 if (ds != null)
                 {
-                    txtCompanyName.Text = (ds as BS_ENTERPRISE_INFO).EI_NAME;
-                    txtDept.Text = (ds as BS_ENTERPRISE_INFO).DEPT_NAME;
+                    txtCompanyName.Text = ds.EI_NAME;
+                    txtDept.Text = ds.DEPT_NAME;
                     foreach (BS_LICENSE_APPROVAL ss in bs.Details_Approval)
                     {
                         if (ss.RESULT != -1)
