@@ -238,8 +238,7 @@ namespace DrabeVia
                 this.BeginInvoke(new BindData(BindData));
                 return;
             }
-            this.ucDataGridView1.DataSource = br.Query1(filter, skip, top, "APPLYDATE")
-                as List<object>;
+            this.ucDataGridView1.DataSource = br.Query1(filter, skip, top, "APPLYDATE");
         }
 
         /// <summary>
@@ -275,8 +274,7 @@ namespace DrabeVia
                 this.BeginInvoke(new BindData(BindData));
                 return;
             }
-            ucDataGridView1.DataSource = br.Query1(filter, 0, PageCount, "APPLYDATE")
-                as List<object>;
+            ucDataGridView1.DataSource = br.Query1(filter, 0, PageCount, "APPLYDATE");
         }
 
         private void br_OnQueryEnd(List<object> result)
