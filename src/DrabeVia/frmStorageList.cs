@@ -62,7 +62,7 @@ namespace DrabeVia
 
 
             strWhere = this.ucSenQueryStorage1.GetQueryFilter("CREATEDATE", "WI_TYPE");
-            strWhere = strWhere + " AND EM_ID = '" + (Convert.ToString(Statics.EM_ID) ?? "").Replace("'", "''") + "'";
+            strWhere = strWhere + " AND EM_ID = '" + (Statics.EM_ID ?? "").Replace("'", "''") + "'";
             this.br.Query(strWhere);//调用查询方法
 
         }
