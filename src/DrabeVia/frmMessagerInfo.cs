@@ -185,25 +185,23 @@ namespace DrabeVia
                     bcPanel1.Controls.Clear();
                     bcPanel1.Height = 0;
                     result1.Clear();
-                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD t in bs1.Uploads)
+                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in bs1.Uploads)
                     {
-                        var uploads = t;
                         var bs4 = new BS_ENTERPRISE_MESSENGER_UPLOAD();
-                        bs4.UPLOAD_CONTENT = uploads.UPLOAD_CONTENT;
-                        bs4.UPLOAD_NAME = uploads.UPLOAD_NAME;
+                        bs4.UPLOAD_CONTENT = upload.UPLOAD_CONTENT;
+                        bs4.UPLOAD_NAME = upload.UPLOAD_NAME;
                         result1.Add(bs4);
                     }
-                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD t in result1)
+                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in result1)
                     {
-                        var uploads = t;
                         var w = new UCAddImageButton();
-                        if (result1[0] == uploads)
+                        if (result1[0] == upload)
                         {
                             w.SetFirst();
                             w.OnAddNew += ucAddImgBtn_OnAddNew;
                         }
-                        w.filePath = uploads.UPLOAD_NAME;
-                        w.fileByte = uploads.UPLOAD_CONTENT;
+                        w.filePath = upload.UPLOAD_NAME;
+                        w.fileByte = upload.UPLOAD_CONTENT;
                         w.BringToFront();
                         w.Top = y;
                         w.Left = 0;
@@ -212,7 +210,7 @@ namespace DrabeVia
                         bcGroupBox1.Height = 177 + y+ 1;
                         bcPanel1.Height += 23;
                         y += 23;
-                        if (result1[0] == uploads && bs.STATUS == "9106" && bs.ISUSE == 1 && apply == "")
+                        if (result1[0] == upload && bs.STATUS == "9106" && bs.ISUSE == 1 && apply == "")
                         {
                             bcApply.Top += 3;
                             bcSubmit.Top += 3;
@@ -263,25 +261,23 @@ namespace DrabeVia
                     bcPanel1.Controls.Clear();
                     bcPanel1.Height = 0;
                     result1.Clear();
-                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD t1 in item.Uploads)
+                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in item.Uploads)
                     {
-                        var uploads = t1;
                         var bs4 = new BS_ENTERPRISE_MESSENGER_UPLOAD();
-                        bs4.UPLOAD_CONTENT = uploads.UPLOAD_CONTENT;
-                        bs4.UPLOAD_NAME = uploads.UPLOAD_NAME;
+                        bs4.UPLOAD_CONTENT = upload.UPLOAD_CONTENT;
+                        bs4.UPLOAD_NAME = upload.UPLOAD_NAME;
                         result1.Add(bs4);
                     }
-                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD t2 in result1)
+                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in result1)
                     {
-                        var uploads = t2;
                         var w = new UCAddImageButton();
-                        if (result1[0] == uploads)
+                        if (result1[0] == upload)
                         {
                             w.SetFirst();
                             w.OnAddNew += ucAddImgBtn_OnAddNew;
                         }
-                        w.filePath = uploads.UPLOAD_NAME;
-                        w.fileByte = uploads.UPLOAD_CONTENT;
+                        w.filePath = upload.UPLOAD_NAME;
+                        w.fileByte = upload.UPLOAD_CONTENT;
                         w.BringToFront();
                         w.Top = y;
                         w.Left = 0;
@@ -290,7 +286,7 @@ namespace DrabeVia
                         bcGroupBox1.Height = 177 + y+1;
                         bcPanel1.Height += 23;
                         y += 23;
-                        if (result1[0] == uploads && bs.STATUS == "9106" && bs.ISUSE == 1 && apply == "")
+                        if (result1[0] == upload && bs.STATUS == "9106" && bs.ISUSE == 1 && apply == "")
                         {
                             bcApply.Top += 3;
                             bcSubmit.Top += 3;
@@ -539,28 +535,26 @@ namespace DrabeVia
                 bcPanel1.Controls.Clear();
                 bcPanel1.Height = 0;
                 result1.Clear();
-                foreach (BS_ENTERPRISE_MESSENGER_UPLOAD t in bs1.Uploads)
+                foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in bs1.Uploads)
                 {
-                    var uploads = t;
                     var bs4 = new BS_ENTERPRISE_MESSENGER_UPLOAD();
-                    bs4.UPLOAD_CONTENT = uploads.UPLOAD_CONTENT;
-                    bs4.UPLOAD_NAME = uploads.UPLOAD_NAME;
+                    bs4.UPLOAD_CONTENT = upload.UPLOAD_CONTENT;
+                    bs4.UPLOAD_NAME = upload.UPLOAD_NAME;
                     result1.Add(bs4);
                 }
                 if (result1.Count > 0)
                 {
                     top = 0;
-                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD t in result1)
+                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in result1)
                     {
-                        var uploads = t;
                         var w = new UCAddImageButton();
-                        if (result1[0] == uploads)
+                        if (result1[0] == upload)
                         {
                             w.SetFirst();
                             w.OnAddNew += ucAddImgBtn_OnAddNew;
                         }
-                        w.filePath = uploads.UPLOAD_NAME;
-                        w.fileByte = uploads.UPLOAD_CONTENT;
+                        w.filePath = upload.UPLOAD_NAME;
+                        w.fileByte = upload.UPLOAD_CONTENT;
                         w.BringToFront();
                         w.Top = y;
                         w.Left = 0;
