@@ -14,7 +14,7 @@ namespace DrabeVia
         private EnterPriseMessagerHelper em;
         private BS_ENTERPRISE_MESSENGER bs;
         private int top;//显示附件控件y轴位置坐标
-        private int topp;//apply位置Top属性值
+        private int applyTop;//apply位置Top属性值
 
         public frmMessagerInfo(object o)
         {
@@ -75,7 +75,7 @@ namespace DrabeVia
 
             txtPhone.Text = bs.EM_PHONE;
 
-            ShowMair();
+            ShowSavedUploads();
         }
 
         private void frmMessagerInfo_HandlerOne(object sender, EventArgs<WebAccessBase, BS_WAREHOUSE_OUTPUT, int> e)
@@ -88,21 +88,21 @@ namespace DrabeVia
             txtName.Enabled = true;
             txtPhone.Enabled = true;
             certificateInfoCertial1.SetEnabled(bcGroupBox1, true);
-             applySH();
+             EnableUploads();
         }
 
         private void frmMessagerInfo_Handler(object sender, EventArgs<BS_SALED_UPLOADE> e)
         {
             if (bcPanel1.Height > 25)
             {
-                ftheight();
+                ShrinkForRemovedUpload();
             }
             else
             {
                 bcPanel1.Height = 25;
             }
         }
-         private void ftheight()
+         private void ShrinkForRemovedUpload()
          {
              Height -= 23;
              bcGroupBox1.Height -= 23;
@@ -175,27 +175,27 @@ namespace DrabeVia
                 ucSaveControl1.IsShowCloseOnly = true;
             }
 
-         BS_ENTERPRISE_MESSENGER bs1 = new BS_ENTERPRISE_MESSENGER();
-                var bs2 = new EnterPriseMessagerHelper();
+         BS_ENTERPRISE_MESSENGER messenger = new BS_ENTERPRISE_MESSENGER();
+                var helper = new EnterPriseMessagerHelper();
                 string where = "ID='" + (bs.ID ?? "").Replace("'", "''") + "'";
-                bs1 = bs2.GetApply(where);
-                if (bs1.Uploads.Count > 0)
+                messenger = helper.GetApply(where);
+                if (messenger.Uploads.Count > 0)
                 {
                     int y = 2;
                     bcPanel1.Controls.Clear();
                     bcPanel1.Height = 0;
-                    result1.Clear();
-                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in bs1.Uploads)
+                    savedUploads.Clear();
+                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in messenger.Uploads)
                     {
-                        var bs4 = new BS_ENTERPRISE_MESSENGER_UPLOAD();
-                        bs4.UPLOAD_CONTENT = upload.UPLOAD_CONTENT;
-                        bs4.UPLOAD_NAME = upload.UPLOAD_NAME;
-                        result1.Add(bs4);
+                        var copy = new BS_ENTERPRISE_MESSENGER_UPLOAD();
+                        copy.UPLOAD_CONTENT = upload.UPLOAD_CONTENT;
+                        copy.UPLOAD_NAME = upload.UPLOAD_NAME;
+                        savedUploads.Add(copy);
                     }
-                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in result1)
+                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in savedUploads)
                     {
                         var w = new UCAddImageButton();
-                        if (result1[0] == upload)
+                        if (savedUploads[0] == upload)
                         {
                             w.SetFirst();
                             w.OnAddNew += ucAddImgBtn_OnAddNew;
@@ -210,7 +210,7 @@ namespace DrabeVia
                         bcGroupBox1.Height = 177 + y+ 1;
                         bcPanel1.Height += 23;
                         y += 23;
-                        if (result1[0] == upload && bs.STATUS == "9106" && bs.ISUSE == 1 && apply == "")
+                        if (savedUploads[0] == upload && bs.STATUS == "9106" && bs.ISUSE == 1 && apply == "")
                         {
                             bcApply.Top += 3;
                             bcSubmit.Top += 3;
@@ -240,7 +240,7 @@ namespace DrabeVia
                         }
                         top += 24;
                     }
-                    topp = bcApply.Top;
+                    applyTop = bcApply.Top;
                 }
             
         }
@@ -260,18 +260,18 @@ namespace DrabeVia
                     int y = 2;
                     bcPanel1.Controls.Clear();
                     bcPanel1.Height = 0;
-                    result1.Clear();
+                    savedUploads.Clear();
                     foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in item.Uploads)
                     {
-                        var bs4 = new BS_ENTERPRISE_MESSENGER_UPLOAD();
-                        bs4.UPLOAD_CONTENT = upload.UPLOAD_CONTENT;
-                        bs4.UPLOAD_NAME = upload.UPLOAD_NAME;
-                        result1.Add(bs4);
+                        var copy = new BS_ENTERPRISE_MESSENGER_UPLOAD();
+                        copy.UPLOAD_CONTENT = upload.UPLOAD_CONTENT;
+                        copy.UPLOAD_NAME = upload.UPLOAD_NAME;
+                        savedUploads.Add(copy);
                     }
-                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in result1)
+                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in savedUploads)
                     {
                         var w = new UCAddImageButton();
-                        if (result1[0] == upload)
+                        if (savedUploads[0] == upload)
                         {
                             w.SetFirst();
                             w.OnAddNew += ucAddImgBtn_OnAddNew;
@@ -286,7 +286,7 @@ namespace DrabeVia
                         bcGroupBox1.Height = 177 + y+1;
                         bcPanel1.Height += 23;
                         y += 23;
-                        if (result1[0] == upload && bs.STATUS == "9106" && bs.ISUSE == 1 && apply == "")
+                        if (savedUploads[0] == upload && bs.STATUS == "9106" && bs.ISUSE == 1 && apply == "")
                         {
                             bcApply.Top += 3;
                             bcSubmit.Top += 3;
@@ -317,7 +317,7 @@ namespace DrabeVia
                         }
                         top += 24;
                     }
-                    topp = bcApply.Top;
+                    applyTop = bcApply.Top;
                 }
             }
         }
@@ -329,20 +329,20 @@ namespace DrabeVia
         /// <param name="e"></param>
         private void ucSaveControl1_OnSubmit(object sender, EventArgs e)
         {
-           bool isSubmit = Save(true);
+           bool result = Save(true);
            if (!ucSaveControl1.IsShowUnUse)
            {
-               ShowSubmitMsg(isSubmit);
-               ((UCSaveControl)sender).SetBtnEnabled(!isSubmit);
-               Close(isSubmit);               
+               ShowSubmitMsg(result);
+               ((UCSaveControl)sender).SetBtnEnabled(!result);
+               Close(result);               
            }
            else
            {
-               if (isSubmit)
+               if (result)
                {
                    ShowMsg("申请作废成功！");
-                   ((UCSaveControl)sender).SetBtnEnabled(!isSubmit);
-                   Close(isSubmit);
+                   ((UCSaveControl)sender).SetBtnEnabled(!result);
+                   Close(result);
                }
            }
         }
@@ -368,11 +368,11 @@ namespace DrabeVia
                 }
               
             }
-            string empty = "";
-            empty += certificateInfoCertial1.CheckInputMsg(bcGroupBox1);
-            if (empty.Trim() != "")
+            string msg = "";
+            msg += certificateInfoCertial1.CheckInputMsg(bcGroupBox1);
+            if (msg.Trim() != "")
             {
-                MsgError(empty);
+                MsgError(msg);
                 return false;
             }
             if (!ShowConfirmMsg(isSubmit))
@@ -405,15 +405,15 @@ namespace DrabeVia
             }
             foreach (Control item in bcPanel1.Controls)
             {
-                UCAddImageButton cc = item as UCAddImageButton;
+                UCAddImageButton imgBtn = item as UCAddImageButton;
 
-                if (cc.fileRead || type == "change")
+                if (imgBtn.fileRead || type == "change")
 
                     {
                         var b = new BS_ENTERPRISE_MESSENGER_UPLOAD();
                         b.ID = Guid.NewGuid().ToString();
-                        b.UPLOAD_CONTENT = cc.fileByte;
-                        b.UPLOAD_NAME = cc.filePath;
+                        b.UPLOAD_CONTENT = imgBtn.fileByte;
+                        b.UPLOAD_NAME = imgBtn.filePath;
                         bs.Uploads.Add(b);
                     }
             }
@@ -442,7 +442,7 @@ namespace DrabeVia
             bcGroupBox1.Height += 23;
             bcPanel1.Height += 23;
             topvalue += 23;
-            if (result1.Count == 0)
+            if (savedUploads.Count == 0)
             {
                 bcApply.Top += 23;
                 bcSubmit.Top += 23;
@@ -478,7 +478,7 @@ namespace DrabeVia
             txtName.Enabled = true;
             txtPhone.Enabled =true;
             certificateInfoCertial1.SetEnabled(bcGroupBox1,true);
-            applySH();
+            EnableUploads();
         }
         /// <summary>
         /// 提交变更
@@ -519,36 +519,36 @@ namespace DrabeVia
 
             txtPhone.Text = bs.EM_PHONE;
          
-            ShowMair();
+            ShowSavedUploads();
            
         }
 
-        private void ShowMair()
+        private void ShowSavedUploads()
         {
-            BS_ENTERPRISE_MESSENGER bs1 = new BS_ENTERPRISE_MESSENGER();
-            var bs2 = new EnterPriseMessagerHelper();
+            BS_ENTERPRISE_MESSENGER messenger = new BS_ENTERPRISE_MESSENGER();
+            var helper = new EnterPriseMessagerHelper();
             string where = "ID='" + (bs.ID ?? "").Replace("'", "''") + "'";
-            bs1 = bs2.GetApply(where);
-            if (bs1.Uploads.Count > 0)
+            messenger = helper.GetApply(where);
+            if (messenger.Uploads.Count > 0)
             {
                 int y = 2;
                 bcPanel1.Controls.Clear();
                 bcPanel1.Height = 0;
-                result1.Clear();
-                foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in bs1.Uploads)
+                savedUploads.Clear();
+                foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in messenger.Uploads)
                 {
-                    var bs4 = new BS_ENTERPRISE_MESSENGER_UPLOAD();
-                    bs4.UPLOAD_CONTENT = upload.UPLOAD_CONTENT;
-                    bs4.UPLOAD_NAME = upload.UPLOAD_NAME;
-                    result1.Add(bs4);
+                    var copy = new BS_ENTERPRISE_MESSENGER_UPLOAD();
+                    copy.UPLOAD_CONTENT = upload.UPLOAD_CONTENT;
+                    copy.UPLOAD_NAME = upload.UPLOAD_NAME;
+                    savedUploads.Add(copy);
                 }
-                if (result1.Count > 0)
+                if (savedUploads.Count > 0)
                 {
                     top = 0;
-                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in result1)
+                    foreach (BS_ENTERPRISE_MESSENGER_UPLOAD upload in savedUploads)
                     {
                         var w = new UCAddImageButton();
-                        if (result1[0] == upload)
+                        if (savedUploads[0] == upload)
                         {
                             w.SetFirst();
                             w.OnAddNew += ucAddImgBtn_OnAddNew;
@@ -566,20 +566,20 @@ namespace DrabeVia
                         w.Enabled = false;
                         top += 24;                    
                     }
-                    bcApply.Top = topp;
-                    bcSubmit.Top = topp;
-                    bcCancle.Top = topp;
+                    bcApply.Top = applyTop;
+                    bcSubmit.Top = applyTop;
+                    bcCancle.Top = applyTop;
                 }
                
             }
             else
             {
                ucAddImageButton2.Enabled = false;             
-                result1.Clear();
+                savedUploads.Clear();
             }
         }
 
-        private void applySH()
+        private void EnableUploads()
         {
             foreach (Control item in bcPanel1.Controls)
             {
@@ -885,7 +885,7 @@ namespace DrabeVia
         private BCLabel bcLabel1;
         private UCSaveControl ucSaveControl1;
         private BCGroupBox bcGroupBox1;
-        private List<object> result1 = new List<Object>();
+        private List<object> savedUploads = new List<Object>();
         private CertificateInfoCertial certificateInfoCertial1;
         private List<UCAddImageButton> AttachList = new List<UCAddImageButton>();
         private BCPanel bcPanel1;
