@@ -20,7 +20,7 @@ namespace DrabeVia
     {
         static string strName = DateTime.Now.Year + "ReportYear.xml";
         string strPath = Application.StartupPath + "\\" + DateTime.Now.Year + "ReportYear.xml";
-        static int filter = DateTime.Now.Year;
+        static int currentYear = DateTime.Now.Year;
         public frmReportYear()
         {
             InitializeComponent();
@@ -77,7 +77,7 @@ namespace DrabeVia
         /// </summary>
         public void CreateXMLForDataBase()
         {
-            int a = DateTime.Now.Year;
+            int year = DateTime.Now.Year;
             DataTable dt = new DataTable();
             dt.Columns.Add("化学品名称及单位");
             dt.Columns.Add("年初库存数量");
@@ -105,9 +105,9 @@ namespace DrabeVia
 
                     //取上年初库存
                     #region 取上年初库存
-                    string sqlcurrinput = "select SUM(wii_qty) from BS_WAREHOUSE_INPUT WHERE  EM_ID='" + emId + "' AND  WII_PC_CATE_CODE='" + pc_cate_code + "' AND WII_UNIT='" + Unit + "' AND  CREATEDATE < '" + (a - 1) + "-12-31 23:59:59'";
+                    string sqlcurrinput = "select SUM(wii_qty) from BS_WAREHOUSE_INPUT WHERE  EM_ID='" + emId + "' AND  WII_PC_CATE_CODE='" + pc_cate_code + "' AND WII_UNIT='" + Unit + "' AND  CREATEDATE < '" + (year - 1) + "-12-31 23:59:59'";
                     string drcurrinput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlcurrinput);
-                    string sqlcurroutput = "select SUM(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE  CREATEDATE < '" + (a - 1) + "-12-31 23:59:59' AND EM_ID='" + emId + "' AND WO_PC_CATE_CODE='" + pc_cate_code + "'AND  WO_UNIT='" + Unit + "'";
+                    string sqlcurroutput = "select SUM(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE  CREATEDATE < '" + (year - 1) + "-12-31 23:59:59' AND EM_ID='" + emId + "' AND WO_PC_CATE_CODE='" + pc_cate_code + "'AND  WO_UNIT='" + Unit + "'";
                     string drcurroutput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlcurroutput);
                     if (drcurroutput == "")
                     {
@@ -123,7 +123,7 @@ namespace DrabeVia
 
                     //计算全年生产数量
                     #region 计算全年生产数量
-                    string sqlSc = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0701' AND  WII_DATE >'" + a + "-01-01 00:00:00'  AND  EM_ID='" + emId + "' AND WII_PC_CATE_CODE='" + pc_cate_code + "'  AND  WII_UNIT='" + Unit + "' AND  WII_DATE <'" + a + "-12-31 23:59:59' ";
+                    string sqlSc = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0701' AND  WII_DATE >'" + year + "-01-01 00:00:00'  AND  EM_ID='" + emId + "' AND WII_PC_CATE_CODE='" + pc_cate_code + "'  AND  WII_UNIT='" + Unit + "' AND  WII_DATE <'" + year + "-12-31 23:59:59' ";
                     string drSc = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlSc);
                     if (drSc == "")
                     {
@@ -134,7 +134,7 @@ namespace DrabeVia
 
                     //计算全年购买数量
                     #region 计算全年购买数量
-                    string sqlGM = "select  SUM(PC_QTY)  from bs_license  WHERE EM_ID='" + emId + "' AND  type_code='8001'  AND pc_cate_code='" + pc_cate_code + "' AND pc_unit='" + Unit + "'  AND ADATE <'" + a + "-12-31 23:59:59' AND ADATE >'" + a + "-01-01 00:00:00'";
+                    string sqlGM = "select  SUM(PC_QTY)  from bs_license  WHERE EM_ID='" + emId + "' AND  type_code='8001'  AND pc_cate_code='" + pc_cate_code + "' AND pc_unit='" + Unit + "'  AND ADATE <'" + year + "-12-31 23:59:59' AND ADATE >'" + year + "-01-01 00:00:00'";
                     string drGM = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlGM);
                     if (drGM == "")
                     {
@@ -145,7 +145,7 @@ namespace DrabeVia
 
                     //计算全年使用数量
                     #region 计算全年使用数量
-                    string sqlSy = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0801' AND WO_OUTPUT_DATE > '" + a + "-01-01 00:00:00 ' AND  WO_OUTPUT_DATE < '" + a + "-12-31 23:59:59' AND EM_ID='" + emId + "'  AND  WO_PC_CATE_CODE='" + pc_cate_code + "' AND  wo_unit='"+Unit+"'";
+                    string sqlSy = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0801' AND WO_OUTPUT_DATE > '" + year + "-01-01 00:00:00 ' AND  WO_OUTPUT_DATE < '" + year + "-12-31 23:59:59' AND EM_ID='" + emId + "'  AND  WO_PC_CATE_CODE='" + pc_cate_code + "' AND  wo_unit='"+Unit+"'";
                     string drSy = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlSy);
                     if (drSy == "")
                     {
@@ -156,7 +156,7 @@ namespace DrabeVia
 
                     //计算全年销售数量
                     #region 计算全年销售数量
-                    string sqlXS = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND (WO_OUTPUT_DATE > '" + a + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + a + "-12-31 23:59:59') AND EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' AND wo_unit='"+ Unit+"'";
+                    string sqlXS = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND (WO_OUTPUT_DATE > '" + year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + year + "-12-31 23:59:59') AND EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' AND wo_unit='"+ Unit+"'";
                     string drXs = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlXS);
                     if (drXs == "")
                     {
@@ -167,13 +167,13 @@ namespace DrabeVia
 
                     //计算全年年末数量
                     #region 计算全年年末数量
-                    string sqlCworkinput = "select  sum(WII_QTY)  from BS_WAREHOUSE_INPUT  where em_id='" + emId + "'  and WII_PC_CATE_CODE='" + pc_cate_code + "'  and WII_UNIT='" + Unit + "'  and  WII_INPUT_DATE >'" + a + "-01-01 00:00:00' AND  WII_INPUT_DATE < '" + a + "-12-31 23:59:59' ";
+                    string sqlCworkinput = "select  sum(WII_QTY)  from BS_WAREHOUSE_INPUT  where em_id='" + emId + "'  and WII_PC_CATE_CODE='" + pc_cate_code + "'  and WII_UNIT='" + Unit + "'  and  WII_INPUT_DATE >'" + year + "-01-01 00:00:00' AND  WII_INPUT_DATE < '" + year + "-12-31 23:59:59' ";
                     string drCworkinput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlCworkinput);
                     if (drCworkinput == "")
                     {
                         drCworkinput = "0";
                     }
-                    string sqlCworkoutput = "select sum(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE   WO_OUTPUT_DATE > '" + a + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + a + "-12-31 23:59:59' AND  EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' AND wo_unit='" + Unit + "'";
+                    string sqlCworkoutput = "select sum(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE   WO_OUTPUT_DATE > '" + year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + year + "-12-31 23:59:59' AND  EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' AND wo_unit='" + Unit + "'";
                     string drCworkoutput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlCworkoutput);
                     if (drCworkoutput == "")
                     {
@@ -189,7 +189,7 @@ namespace DrabeVia
 
                     //计算全年运输数量
                     #region 计算全年运输数量
-                    string sqlYS = "select sum(pc_qty)  from bs_license  where em_id ='" + emId + "' and  type_code='8002'  and pc_cate_code ='" + pc_cate_code + "' and  pc_unit ='" + Unit + "' and   ADATE >'" + a + "-01-01 00:00:00' AND  ADATE < '" + a + "-12-31 23:59:59' ";
+                    string sqlYS = "select sum(pc_qty)  from bs_license  where em_id ='" + emId + "' and  type_code='8002'  and pc_cate_code ='" + pc_cate_code + "' and  pc_unit ='" + Unit + "' and   ADATE >'" + year + "-01-01 00:00:00' AND  ADATE < '" + year + "-12-31 23:59:59' ";
                     string drYs = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlYS);
                     if (drYs == "")
                     {
@@ -200,26 +200,26 @@ namespace DrabeVia
 
                     //计算全年进口数量
                     #region 计算全年进口数量
-                    string sqlJK = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0702' AND WII_INPUT_DATE >'" + a + "-01-01 00:00:00' AND  WII_INPUT_DATE < '" + a + "-12-31 23:59:59' AND IMPORT_NO IS NOT NULL AND EM_ID='" + emId + "' and  WII_PC_CATE_CODE='" + pc_cate_code + "'  and  WII_UNIT='" + Unit + "'";
+                    string sqlJK = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0702' AND WII_INPUT_DATE >'" + year + "-01-01 00:00:00' AND  WII_INPUT_DATE < '" + year + "-12-31 23:59:59' AND IMPORT_NO IS NOT NULL AND EM_ID='" + emId + "' and  WII_PC_CATE_CODE='" + pc_cate_code + "'  and  WII_UNIT='" + Unit + "'";
                     string drJK = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlJK);
                     if (drJK == "")
                     {
                         drJK = "0";
                     }
-                    decimal drjkJGG = decimal.Parse(drJK);
-                    row["进口数量"] = drjkJGG;
+                    decimal importQty = decimal.Parse(drJK);
+                    row["进口数量"] = importQty;
                     #endregion
 
                     //计算全年出口数量
                     #region 计算全年出口数量
-                    string sqlCK = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND WO_OUTPUT_DATE > '" + a + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + a + "-12-31 23:59:59' AND OUTPORT_NO IS NOT NULL AND EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' and  wo_unit='" + Unit + "'";
+                    string sqlCK = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND WO_OUTPUT_DATE > '" + year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + year + "-12-31 23:59:59' AND OUTPORT_NO IS NOT NULL AND EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' and  wo_unit='" + Unit + "'";
                     string drCK = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlCK);
                     if (drCK == "")
                     {
                         drCK = "0";
                     }
-                    decimal drckGGG = decimal.Parse(drCK);
-                    row["出口数量"] = drckGGG;
+                    decimal exportQty = decimal.Parse(drCK);
+                    row["出口数量"] = exportQty;
                     #endregion
 
                     dt.Rows.Add(row);
@@ -238,7 +238,7 @@ namespace DrabeVia
         }
         #endregion
 
-        public void CreateXMLForDataBase(int fiter)
+        public void CreateXMLForDataBase(int year)
         {
 
 
@@ -269,9 +269,9 @@ namespace DrabeVia
 
                     //取上年初库存
                     #region 取上年初库存
-                    string sqlcurrinput = "select SUM(wii_qty) from BS_WAREHOUSE_INPUT WHERE  EM_ID='" + emId + "' AND  WII_PC_CATE_CODE='" + pc_cate_code + "' AND WII_UNIT='" + Unit + "' AND  CREATEDATE < '" + (fiter - 1) + "-12-31 23:59:59'";
+                    string sqlcurrinput = "select SUM(wii_qty) from BS_WAREHOUSE_INPUT WHERE  EM_ID='" + emId + "' AND  WII_PC_CATE_CODE='" + pc_cate_code + "' AND WII_UNIT='" + Unit + "' AND  CREATEDATE < '" + (year - 1) + "-12-31 23:59:59'";
                     string drcurrinput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlcurrinput);
-                    string sqlcurroutput = "select SUM(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE  CREATEDATE < '" + (fiter - 1) + "-12-31 23:59:59' AND EM_ID='" + emId + "' AND WO_PC_CATE_CODE='" + pc_cate_code + "'AND  WO_UNIT='" + Unit + "'";
+                    string sqlcurroutput = "select SUM(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE  CREATEDATE < '" + (year - 1) + "-12-31 23:59:59' AND EM_ID='" + emId + "' AND WO_PC_CATE_CODE='" + pc_cate_code + "'AND  WO_UNIT='" + Unit + "'";
                     string drcurroutput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlcurroutput);
                     if (drcurroutput == "")
                     {
@@ -287,7 +287,7 @@ namespace DrabeVia
 
                     //计算全年生产数量
                     #region 计算全年生产数量
-                    string sqlSc = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0701' AND  WII_DATE >'" + fiter + "-01-01 00:00:00'  AND  EM_ID='" + emId + "' AND WII_PC_CATE_CODE='" + pc_cate_code + "'  AND  WII_UNIT='" + Unit + "' AND  WII_DATE <'" + fiter + "-12-31 23:59:59' ";
+                    string sqlSc = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0701' AND  WII_DATE >'" + year + "-01-01 00:00:00'  AND  EM_ID='" + emId + "' AND WII_PC_CATE_CODE='" + pc_cate_code + "'  AND  WII_UNIT='" + Unit + "' AND  WII_DATE <'" + year + "-12-31 23:59:59' ";
                     string drSc = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlSc);
                     if (drSc == "")
                     {
@@ -298,7 +298,7 @@ namespace DrabeVia
 
                     //计算全年购买数量
                     #region 计算全年购买数量
-                    string sqlGM = "select  SUM(PC_QTY)  from bs_license  WHERE EM_ID='" + emId + "' AND  type_code='8001'  AND pc_cate_code='" + pc_cate_code + "' AND pc_unit='" + Unit + "'  AND ADATE <'" + fiter + "-12-31 23:59:59' AND ADATE >'" + fiter + "-01-01 00:00:00'";
+                    string sqlGM = "select  SUM(PC_QTY)  from bs_license  WHERE EM_ID='" + emId + "' AND  type_code='8001'  AND pc_cate_code='" + pc_cate_code + "' AND pc_unit='" + Unit + "'  AND ADATE <'" + year + "-12-31 23:59:59' AND ADATE >'" + year + "-01-01 00:00:00'";
                     string drGM = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlGM);
                     if (drGM == "")
                     {
@@ -309,7 +309,7 @@ namespace DrabeVia
 
                     //计算全年使用数量
                     #region 计算全年使用数量
-                    string sqlSy = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0801' AND WO_OUTPUT_DATE > '" + fiter + "-01-01 00:00:00 ' AND  WO_OUTPUT_DATE < '" + fiter + "-12-31 23:59:59' AND EM_ID='" + emId + "'  AND  WO_PC_CATE_CODE='" + pc_cate_code + "' AND  wo_unit='" + Unit + "'";
+                    string sqlSy = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0801' AND WO_OUTPUT_DATE > '" + year + "-01-01 00:00:00 ' AND  WO_OUTPUT_DATE < '" + year + "-12-31 23:59:59' AND EM_ID='" + emId + "'  AND  WO_PC_CATE_CODE='" + pc_cate_code + "' AND  wo_unit='" + Unit + "'";
                     string drSy = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlSy);
                     if (drSy == "")
                     {
@@ -320,7 +320,7 @@ namespace DrabeVia
 
                     //计算全年销售数量
                     #region 计算全年销售数量
-                    string sqlXS = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND (WO_OUTPUT_DATE > '" + fiter + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + fiter + "-12-31 23:59:59') AND EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' AND wo_unit='" + Unit + "'";
+                    string sqlXS = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND (WO_OUTPUT_DATE > '" + year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + year + "-12-31 23:59:59') AND EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' AND wo_unit='" + Unit + "'";
                     string drXs = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlXS);
                     if (drXs == "")
                     {
@@ -331,13 +331,13 @@ namespace DrabeVia
 
                     //计算全年年末数量
                     #region 计算全年年末数量
-                    string sqlCworkinput = "select  sum(WII_QTY)  from BS_WAREHOUSE_INPUT  where em_id='" + emId + "'  and WII_PC_CATE_CODE='" + pc_cate_code + "'  and WII_UNIT='" + Unit + "'  and  WII_INPUT_DATE >'" + fiter + "-01-01 00:00:00' AND  WII_INPUT_DATE < '" + fiter + "-12-31 23:59:59' ";
+                    string sqlCworkinput = "select  sum(WII_QTY)  from BS_WAREHOUSE_INPUT  where em_id='" + emId + "'  and WII_PC_CATE_CODE='" + pc_cate_code + "'  and WII_UNIT='" + Unit + "'  and  WII_INPUT_DATE >'" + year + "-01-01 00:00:00' AND  WII_INPUT_DATE < '" + year + "-12-31 23:59:59' ";
                     string drCworkinput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlCworkinput);
                     if (drCworkinput == "")
                     {
                         drCworkinput = "0";
                     }
-                    string sqlCworkoutput = "select sum(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE   WO_OUTPUT_DATE > '" + fiter + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + fiter + "-12-31 23:59:59' AND  EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' AND wo_unit='" + Unit + "'";
+                    string sqlCworkoutput = "select sum(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE   WO_OUTPUT_DATE > '" + year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + year + "-12-31 23:59:59' AND  EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' AND wo_unit='" + Unit + "'";
                     string drCworkoutput = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlCworkoutput);
                     if (drCworkoutput == "")
                     {
@@ -353,7 +353,7 @@ namespace DrabeVia
 
                     //计算全年运输数量
                     #region 计算全年运输数量
-                    string sqlYS = "select sum(pc_qty)  from bs_license  where em_id ='" + emId + "' and  type_code='8002'  and pc_cate_code ='" + pc_cate_code + "' and  pc_unit ='" + Unit + "' and   ADATE >'" + fiter + "-01-01 00:00:00' AND  ADATE < '" + fiter + "-12-31 23:59:59' ";
+                    string sqlYS = "select sum(pc_qty)  from bs_license  where em_id ='" + emId + "' and  type_code='8002'  and pc_cate_code ='" + pc_cate_code + "' and  pc_unit ='" + Unit + "' and   ADATE >'" + year + "-01-01 00:00:00' AND  ADATE < '" + year + "-12-31 23:59:59' ";
                     string drYs = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlYS);
                     if (drYs == "")
                     {
@@ -364,26 +364,26 @@ namespace DrabeVia
 
                     //计算全年进口数量
                     #region 计算全年进口数量
-                    string sqlJK = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0702' AND WII_INPUT_DATE >'" + fiter + "-01-01 00:00:00' AND  WII_INPUT_DATE < '" + fiter + "-12-31 23:59:59' AND IMPORT_NO IS NOT NULL AND EM_ID='" + emId + "' and  WII_PC_CATE_CODE='" + pc_cate_code + "'  and  WII_UNIT='" + Unit + "'";
+                    string sqlJK = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0702' AND WII_INPUT_DATE >'" + year + "-01-01 00:00:00' AND  WII_INPUT_DATE < '" + year + "-12-31 23:59:59' AND IMPORT_NO IS NOT NULL AND EM_ID='" + emId + "' and  WII_PC_CATE_CODE='" + pc_cate_code + "'  and  WII_UNIT='" + Unit + "'";
                     string drJK = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlJK);
                     if (drJK == "")
                     {
                         drJK = "0";
                     }
-                    decimal drjkJGG = decimal.Parse(drJK);
-                    row["进口数量"] = drjkJGG;
+                    decimal importQty = decimal.Parse(drJK);
+                    row["进口数量"] = importQty;
                     #endregion
 
                     //计算全年出口数量
                     #region 计算全年出口数量
-                    string sqlCK = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND WO_OUTPUT_DATE > '" + fiter + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + fiter + "-12-31 23:59:59' AND OUTPORT_NO IS NOT NULL AND EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' and  wo_unit='" + Unit + "'";
+                    string sqlCK = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND WO_OUTPUT_DATE > '" + year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + year + "-12-31 23:59:59' AND OUTPORT_NO IS NOT NULL AND EM_ID='" + emId + "' and WO_PC_CATE_CODE='" + pc_cate_code + "' and  wo_unit='" + Unit + "'";
                     string drCK = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar(sqlCK);
                     if (drCK == "")
                     {
                         drCK = "0";
                     }
-                    decimal drckGGG = decimal.Parse(drCK);
-                    row["出口数量"] = drckGGG;
+                    decimal exportQty = decimal.Parse(drCK);
+                    row["出口数量"] = exportQty;
                     #endregion
 
                     dt.Rows.Add(row);
@@ -396,8 +396,8 @@ namespace DrabeVia
             {
                 StringBuilder builder = new StringBuilder();
                 builder.Append(DataTableToXml(dt));
-                CreateXml(builder.ToString(), fiter + "ReportYear.xml");
-                GetXmlInfo(fiter);
+                CreateXml(builder.ToString(), year + "ReportYear.xml");
+                GetXmlInfo(year);
             }
         }
         public void CreateXml(string val, string filename)
@@ -450,14 +450,14 @@ namespace DrabeVia
         /// <summary>
         /// 堆存文件年份变化
         /// </summary>
-        /// <param name="filter">年份</param>
-        private void GetXmlInfo(int filter)
+        /// <param name="year">年份</param>
+        private void GetXmlInfo(int year)
         {
             this.gridControl1.DataSource = null;
             try
             {
                 //查询当前xml文件
-                string pathResult = Application.StartupPath + "\\" + filter + "ReportYear.xml";
+                string pathResult = Application.StartupPath + "\\" + year + "ReportYear.xml";
                 FileInfo fileResult = new FileInfo(pathResult);
 
                 //判断并返回
@@ -482,7 +482,7 @@ namespace DrabeVia
             try
             {
                 //查询当前xml文件
-                string pathResult = Application.StartupPath + "\\" + filter + "ReportYear.xml";
+                string pathResult = Application.StartupPath + "\\" + currentYear + "ReportYear.xml";
                 FileInfo fileResult = new FileInfo(pathResult);
 
                 //判断并返回
@@ -503,14 +503,14 @@ namespace DrabeVia
         /// <summary>
         /// 堆存文件年份变化
         /// </summary>
-        /// <param name="result">年份</param>
-        private void GetXmlInfoForRefresh(int result)
+        /// <param name="year">年份</param>
+        private void GetXmlInfoForRefresh(int year)
         {
             this.gridControl1.DataSource = null;
             try
             {
                 //查询当前xml文件
-                string pathResult = Application.StartupPath + "\\" + result + "ReportYear.xml";
+                string pathResult = Application.StartupPath + "\\" + year + "ReportYear.xml";
                 FileInfo fileResult = new FileInfo(pathResult);
 
                 //判断并返回
@@ -582,8 +582,8 @@ namespace DrabeVia
 
         private void userYearQuery1_OnSearch(object sender, EventArgs e)
         {
-            string Text = userYearQuery1.YearText;
-            Statics.ReportYear = Convert.ToInt32(Text.Split('年')[0]);
+            string yearText = userYearQuery1.YearText;
+            Statics.ReportYear = Convert.ToInt32(yearText.Split('年')[0]);
             CreateXMLForDataBase(Statics.ReportYear);
         }
     }
