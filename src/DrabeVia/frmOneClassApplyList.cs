@@ -195,7 +195,7 @@ namespace DrabeVia
                 {
                     IntFlag--;
                 }
-                BindDate(IntFlag * PageSkipCount, PageCount);
+                BindPage(IntFlag * PageSkipCount, PageCount);
                 ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(IntFlag * PageSkipCount, PageCount) + "页";
             }
         }
@@ -211,12 +211,12 @@ namespace DrabeVia
                 {
                     IntFlag--;
                 }
-                BindDate(IntFlag * PageSkipCount, PageCount);
+                BindPage(IntFlag * PageSkipCount, PageCount);
                 ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(IntFlag * PageSkipCount, PageCount) + "页";
             }
         }
 
-        private void BindDate(int skip, int top)
+        private void BindPage(int skip, int top)
         {
             br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
