@@ -135,16 +135,16 @@ namespace DrabeVia
 
         #endregion
 
-        private void select_Storage1_OnWarehouseChanged(PIS.Entities.BS_WAREHOUSE_INFO ds)
+        private void select_Storage1_OnWarehouseChanged(PIS.Entities.BS_WAREHOUSE_INFO warehouse)
         {
-            if (ds != null)
+            if (warehouse != null)
             {
-                if (ds.WI_STATUS == 1)
+                if (warehouse.WI_STATUS == 1)
                 {
-                    tbBaoGuanYuan.Text = ds.WI_CUSTODIAN_NAME;
+                    tbBaoGuanYuan.Text = warehouse.WI_CUSTODIAN_NAME;
                     DoChanged();
                 }
-                else if (ds.WI_STATUS == 0)
+                else if (warehouse.WI_STATUS == 0)
                 {
                     MsgInfo("该仓库已经被锁定！");
                     this.select_Storage1.ShEmpty();
@@ -155,11 +155,11 @@ namespace DrabeVia
 
         private void DoChanged()
         {
-            PIS.Entities.StoreInfo ss = WebAccess.WarehouseHelper.Default.GetCurStore(Convert.ToString(custChemicalCombox1.Tag),select_Storage1.GetSelectStorageID());
-            lblQty.Text = ss.strQty;
-            if (ss.Unit != "")
+            PIS.Entities.StoreInfo store = WebAccess.WarehouseHelper.Default.GetCurStore(Convert.ToString(custChemicalCombox1.Tag),select_Storage1.GetSelectStorageID());
+            lblQty.Text = store.strQty;
+            if (store.Unit != "")
             {
-                ucQty1.Unit = ss.Unit;
+                ucQty1.Unit = store.Unit;
             }
             else { ucQty1.SetDefault(); }
            
