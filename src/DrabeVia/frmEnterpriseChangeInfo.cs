@@ -71,12 +71,12 @@ namespace DrabeVia
             bs = helper.GetOneByID(ds.ID);
             
             ShowForm();
-            foreach (BS_ENTERPRISE_CHANGE ee in bs.Details_Change)
+            foreach (BS_ENTERPRISE_CHANGE change in bs.Details_Change)
             {
-                if (ee.NAME_EN == "EI_LR_IDTYPE")
+                if (change.NAME_EN == "EI_LR_IDTYPE")
                 {
-                    ee.NEW_VALUE = GetNameFormCode(ee.NEW_VALUE);
-                    ee.OLD_VALUE = GetNameFormCode(ee.OLD_VALUE);
+                    change.NEW_VALUE = GetNameFormCode(change.NEW_VALUE);
+                    change.OLD_VALUE = GetNameFormCode(change.OLD_VALUE);
                 }
             }
             ucDataGridView1.DataSource = bs.Details_Change;
@@ -97,11 +97,11 @@ namespace DrabeVia
                 {
                     txtCompanyName.Text = ds.EI_NAME;
                     txtDept.Text = ds.DEPT_NAME;
-                    foreach (BS_LICENSE_APPROVAL ss in bs.Details_Approval)
+                    foreach (BS_LICENSE_APPROVAL approval in bs.Details_Approval)
                     {
-                        if (ss.RESULT != -1)
+                        if (approval.RESULT != -1)
                         {
-                            tbCause.Text = ss.COMMENTS;
+                            tbCause.Text = approval.COMMENTS;
                         }
                     }
 
