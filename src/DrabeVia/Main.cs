@@ -33,8 +33,8 @@ namespace DrabeVia
         /// <param name="e"></param>
         private void Main_Load(object sender, EventArgs e)
         {
-            string sss = Elvonex.Data.ConfigHelper.GetServerAddress("006");
-            string yyy = PIS.Utils.Statics.EM_ID;
+            string serverAddress = Elvonex.Data.ConfigHelper.GetServerAddress("006");
+            string emId = PIS.Utils.Statics.EM_ID;
 
 
             ChangeSize();
@@ -55,15 +55,15 @@ namespace DrabeVia
             ucFristTip_Main1.Width = this.Width * 3 / 10;
             ucStorageInfo_Main1.Width = this.Width * 3 / 10;
 
-            int fltSize = this.Width;
-            double dblItem = (fltSize - ucNotice1.Width - ucStorageInfo_Main1.Width - ucFristTip_Main1.Width) / 4;
+            int formWidth = this.Width;
+            double dblItem = (formWidth - ucNotice1.Width - ucStorageInfo_Main1.Width - ucFristTip_Main1.Width) / 4;
             ucNotice1.Left = Convert.ToInt32(dblItem);
             ucFristTip_Main1.Left = ucNotice1.Width + Convert.ToInt32(dblItem) * 2;
             ucStorageInfo_Main1.Left = ucFristTip_Main1.Left + ucFristTip_Main1.Width + Convert.ToInt32(dblItem);
          
-            int fltagain = panel1.Width;
-            bcLabel1.Width = bcLabel2.Width = bcLabel3.Width = bcLabel4.Width = fltSize / 7;
-            double fltitem = (fltSize - bcLabel1.Width - bcLabel2.Width - bcLabel3.Width - bcLabel4.Width) / 10;
+            int panelWidth = panel1.Width;
+            bcLabel1.Width = bcLabel2.Width = bcLabel3.Width = bcLabel4.Width = formWidth / 7;
+            double fltitem = (formWidth - bcLabel1.Width - bcLabel2.Width - bcLabel3.Width - bcLabel4.Width) / 10;
             double dblovitem = fltitem / 4;
             bcLabel1.Left = Convert.ToInt32(fltitem) + Convert.ToInt32(dblovitem) * 9;
             bcLabel2.Left = bcLabel1.Left + bcLabel1.Width + Convert.ToInt32(fltitem);
