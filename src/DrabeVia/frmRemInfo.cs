@@ -57,11 +57,11 @@ namespace DrabeVia
 
         private void ucSaveControl1_OnSave(object sender, EventArgs e)
         {
-            bool isSubmit = this.Save(true);
-            this.ShowSubmitMsg(isSubmit);
-            this.ucSaveControl1.SetBtnEnabled(!isSubmit);
+            bool result = this.Save(true);
+            this.ShowSubmitMsg(result);
+            this.ucSaveControl1.SetBtnEnabled(!result);
 
-            this.Close(isSubmit);
+            this.Close(result);
         }
 
         private bool Save(bool isSubmit)

@@ -54,8 +54,8 @@ namespace DrabeVia
             {
                 XmlElement xe = (XmlElement)item;
                 string s = item.InnerText;
-                string s1 = s.Split(')')[0] + ")";
-                if (s1 == btChemicalUnit.Text)
+                string chemicalUnit = s.Split(')')[0] + ")";
+                if (chemicalUnit == btChemicalUnit.Text)
                 {
                     XmlNodeList ll = xe.ChildNodes;
                     foreach (XmlNode li in ll)
