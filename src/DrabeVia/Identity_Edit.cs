@@ -124,7 +124,7 @@ namespace DrabeVia
 
                 if (PIS.Utils.Statics.E_ID == "" || PIS.Utils.Statics.E_ID == null)
                 {
-                    if (bs.STATUS != "9101")
+                    if (bs.STATUS != Helper.GetEnumStr(SysEnums.ApplyStatus.保存))
                     {
                         ucSaveControl1.IsShowCloseOnly = true;
                     }
