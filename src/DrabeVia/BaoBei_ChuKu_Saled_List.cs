@@ -22,7 +22,7 @@ namespace DrabeVia
         private int PageNow;        //现在第几页
         private int PageSkipCount;  //跳过的条数
         private int FindCount;      //总共的条数
-        private int IntFlag;        //记录翻页次数
+        private int PageIndex;      //记录翻页次数
 
         public BaoBei_ChuKu_Saled_List()
         {
@@ -129,18 +129,18 @@ namespace DrabeVia
                     break;
             }
             PageSkipCount = PageCount;
-            IntFlag = 0;
+            PageIndex = 0;
             BindData();
         }
         private void lnpagedown_Click(object sender, EventArgs e)
         {
             if (PageSkipCount < FindCount)
             {
-                if (IntFlag * PageSkipCount < FindCount) IntFlag++;
-                if (IntFlag * PageCount >= FindCount) IntFlag--;
-                BindData(IntFlag * PageSkipCount, PageCount);
+                if (PageIndex * PageSkipCount < FindCount) PageIndex++;
+                if (PageIndex * PageCount >= FindCount) PageIndex--;
+                BindData(PageIndex * PageSkipCount, PageCount);
 
-                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(IntFlag * PageSkipCount, PageCount) + "页";
+                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(PageIndex * PageSkipCount, PageCount) + "页";
             }
         }
 
@@ -148,9 +148,9 @@ namespace DrabeVia
         {
             if (PageSkipCount < FindCount)
             {
-                if (IntFlag != 0) IntFlag--;
-                BindData(IntFlag * PageSkipCount, PageCount);
-                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(IntFlag * PageSkipCount, PageCount) + "页";
+                if (PageIndex != 0) PageIndex--;
+                BindData(PageIndex * PageSkipCount, PageCount);
+                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(PageIndex * PageSkipCount, PageCount) + "页";
             }
         }
         private void BindData(int skip, int top)
@@ -221,7 +221,7 @@ namespace DrabeVia
             AllPage = ucDataGridView1.GetAllPage(this.FindCount, PageCount);    //查询总共几页
             ucDataGridView1.lb2.Text = "共" + AllPage + "页";
             ucDataGridView1.lb1.Text = "当前是第1页";
-            IntFlag = 0;
+            PageIndex = 0;
             PageSkipCount = PageCount;
 
             br.Query(filter, 0, PageCount, "CREATEDATE");

@@ -54,9 +54,9 @@ namespace DrabeVia
             webBrowser1.Dock = DockStyle.Top;
             webBrowser1.Height = ucFirstForm_SystemMsg1.Top-10;
             string IP = Elvonex.Data.ConfigHelper.GetServerAddress("006");
-            string USERID = Statics.EM_ID;
+            string emId = Statics.EM_ID;
 
-            webBrowser1.Url = new Uri("http://" + IP + "/Default.aspx?Date=" + DateTime.Now + "&EM_ID=" + USERID);
+            webBrowser1.Url = new Uri("http://" + IP + "/Default.aspx?Date=" + DateTime.Now + "&EM_ID=" + emId);
 
         
             webBrowser1.ObjectForScripting = this;
@@ -162,8 +162,8 @@ namespace DrabeVia
             {
                 string ID = strID.Split('|')[1].ToString();
                 this.Text = "法律法规";
-                var aa = new WebAccess.InfoPolicyHelper(this);
-                List<object> lstEntity = aa.Query1(" ID='" + ID.Replace("'", "''") + "'");
+                var policyHelper = new WebAccess.InfoPolicyHelper(this);
+                List<object> lstEntity = policyHelper.Query1(" ID='" + ID.Replace("'", "''") + "'");
                 if (lstEntity.Count > 0)
                 { 
                     PIS.Entities.INFO_POLICY ic = (PIS.Entities.INFO_POLICY)lstEntity[0];
@@ -178,8 +178,8 @@ namespace DrabeVia
             {
                 string ID = strID.Split('|')[1].ToString();
                 this.Text = "通知通告";
-                var aa = new WebAccess.InfoNoticeHelper(this);
-                List<object> lstEntity = aa.Query1(" ID='" + ID.Replace("'", "''") + "'");
+                var noticeHelper = new WebAccess.InfoNoticeHelper(this);
+                List<object> lstEntity = noticeHelper.Query1(" ID='" + ID.Replace("'", "''") + "'");
                 if (lstEntity.Count > 0)
                 {
                     PIS.Entities.INFO_NOTICE ic = (PIS.Entities.INFO_NOTICE)lstEntity[0];

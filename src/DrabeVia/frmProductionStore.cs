@@ -205,12 +205,12 @@ namespace DrabeVia
             string strendtime = ucSenQueryStoreRep1.GetEndTime();
             info = new WebAccess.WarehouseHelper(this);
             List<object> list = info.DoQueryInfo1("1=1");
-            foreach (PIS.Entities.BS_WAREHOUSE_INFO ss in list)
+            foreach (PIS.Entities.BS_WAREHOUSE_INFO warehouse in list)
             {
-                GetStores(strbegintime, strendtime, "千克",ss.WI_NAME);  //获取单位 千克
-                GetStores(strbegintime, strendtime, "吨", ss.WI_NAME);  //获取单位 吨
-                GetStores(strbegintime, strendtime, "毫升",ss.WI_NAME);  //获取单位 毫升
-                GetStores(strbegintime, strendtime, "升", ss.WI_NAME);  //获取单位 升
+                GetStores(strbegintime, strendtime, "千克",warehouse.WI_NAME);  //获取单位 千克
+                GetStores(strbegintime, strendtime, "吨", warehouse.WI_NAME);  //获取单位 吨
+                GetStores(strbegintime, strendtime, "毫升",warehouse.WI_NAME);  //获取单位 毫升
+                GetStores(strbegintime, strendtime, "升", warehouse.WI_NAME);  //获取单位 升
 
             }
 

@@ -174,7 +174,7 @@ namespace DrabeVia
 
         private void BindDataByMY()
         {
-            string _filter = this.ucDateTypeSelect1.GetDateTime();
+            string period = this.ucDateTypeSelect1.GetDateTime();
             string filter = this.ucDateTypeSelect1.GetDateTimeFilter("WO_OUTPUT_DATE");
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)
             {
@@ -194,7 +194,7 @@ namespace DrabeVia
             dt.Columns.Add("CHEMICAL", Type.GetType("System.String"));
             foreach (DataRow row in dt.Rows)
             {
-                row["WO_OUTPUT_DATE"] = _filter;
+                row["WO_OUTPUT_DATE"] = period;
                 if (row["WO_PC_CATE_CODE"].ToString().Substring(0, 2) == "01")
                 {
                     row["WO_PC_CATE_CODE"] = "第一类";
