@@ -38,7 +38,7 @@ namespace DrabeVia
         void frmBeginChemicals_Edit_Shown(object sender, EventArgs e)
         {
             if (ds == null)
-                BD();
+                CheckAlreadyApplied();
         }
         void frmBeginChemicals_Edit_HandlerOne(object sender, PIS.Utils.EventArgs<CustChemicalCombox, string> e)
         {
@@ -59,7 +59,7 @@ namespace DrabeVia
         }
 
         //对是否申请进行判断
-        void BD()
+        void CheckAlreadyApplied()
         {
             string where = "EM_ID='"+Statics.EM_ID+"' and  INTYPE='0'";
             List<Object> ds = new List<object>();
@@ -84,11 +84,11 @@ namespace DrabeVia
 
         private bool Save(Boolean isSubmit)
         {
-            string smg = "";
-            smg += select_Storage1.CheckInputMsg(bcGroupBox1);
-            if (smg.Trim() != "")
+            string msg = "";
+            msg += select_Storage1.CheckInputMsg(bcGroupBox1);
+            if (msg.Trim() != "")
             {
-                MsgError(smg);
+                MsgError(msg);
                 return false;
             }
 

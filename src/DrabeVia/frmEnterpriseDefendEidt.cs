@@ -209,7 +209,7 @@ namespace DrabeVia
             }
         }
 
-        private bool Save(bool ISSUMBIT)
+        private bool Save(bool isSubmit)
         {
             
             string strErr = "";
@@ -234,7 +234,7 @@ namespace DrabeVia
                 
             }
             bs.EI_NAME = bcEterName.Text .Trim();
-            string DEPTCODE = Convert.ToString(custOrgComboxDef1.Tag);
+            string deptTag = Convert.ToString(custOrgComboxDef1.Tag);
             bs.EI_TYPE = custDataDict1.SelectCode();
             bs.DOC_TYPE = bcComboBox1.Text;
             bs.EI_BR_NO = bcencert.Text;
@@ -247,11 +247,11 @@ namespace DrabeVia
             bs.INPUT_TYPE = 3;
             bs.ISUSE = 1;
             ClassForSaveToDB ctf = new ClassForSaveToDB();
-            if (!string.IsNullOrEmpty(DEPTCODE))
+            if (!string.IsNullOrEmpty(deptTag))
             {
-                ctf.DEPT_NAME = DEPTCODE.Split('|')[0];
-                ctf.DEPT_CODE = DEPTCODE.Split('|')[1];
-                ctf.DEPT_SYS_CODE = DEPTCODE.Split('|')[2];
+                ctf.DEPT_NAME = deptTag.Split('|')[0];
+                ctf.DEPT_CODE = deptTag.Split('|')[1];
+                ctf.DEPT_SYS_CODE = deptTag.Split('|')[2];
             }
             else
             {
@@ -259,7 +259,7 @@ namespace DrabeVia
                 ctf.DEPT_CODE = bs.DEPT_CODE;
                 ctf.DEPT_SYS_CODE = bs.DEPT_SYS_CODE;
             }
-            ctf.IsSubmit = ISSUMBIT;
+            ctf.IsSubmit = isSubmit;
             if (Conform == "udpate")
             {
                 ctf.Oper = PIS.Utils.SysEnums.Oper.Update;

@@ -16,7 +16,7 @@ namespace DrabeVia
         private BS_LICENSE view;//查看对象
         private EnterPriseHelper brr;  //部门和联系人联动
         private int topvalue = 25;    //用于控制化学品的位置
-        private int pp = 0;
+        private int relatedDocOffset = 0;
         private bool IsEnabled = true;//是否可用
         private List<CommonCtrls.UcAddChemical> AttachList = new List<CommonCtrls.UcAddChemical>();
 
@@ -67,8 +67,8 @@ namespace DrabeVia
             this.bcGroupBox1.Height -= 25;
             this.bcPanel1.Height -= 25;
             topvalue -= 25;//-
-            pp -= 25;
-            ucRelatedDoc1.Location = new Point(2, pp + 198);
+            relatedDocOffset -= 25;
+            ucRelatedDoc1.Location = new Point(2, relatedDocOffset + 198);
         }
 
         /// <summary>
@@ -314,18 +314,18 @@ namespace DrabeVia
                     }
                     else
                     {
-                        string aa = this.custDeptCombox1.Text;
-                        ds.BUY_ADDRESS = aa.Split('(')[0];
+                        string deptText = this.custDeptCombox1.Text;
+                        ds.BUY_ADDRESS = deptText.Split('(')[0];
                         ds.DEPT_CODE = "";
                         ds.DEPT_SYS_CODE = "";
                     }
                 }
                 else if (!string.IsNullOrEmpty(Tag))
                 {
-                    string dd = Tag.Split('|')[0];
-                    string de = Tag.Split('|')[1];
-                    string aa = dd + de;
-                    if (this.custDeptCombox1.Text == aa)
+                    string deptName = Tag.Split('|')[0];
+                    string deptCode = Tag.Split('|')[1];
+                    string nameAndCode = deptName + deptCode;
+                    if (this.custDeptCombox1.Text == nameAndCode)
                     {
                         ds.DEPT_CODE = Tag.Split('|')[1];
                         ds.DEPT_SYS_CODE = Tag.Split('|')[2];
@@ -335,14 +335,14 @@ namespace DrabeVia
                     {
                         ds.DEPT_CODE = "";
                         ds.DEPT_SYS_CODE = "";
-                        string bb = this.custDeptCombox1.Text;
-                        ds.BUY_ADDRESS = bb.Split('(')[0];
+                        string deptText = this.custDeptCombox1.Text;
+                        ds.BUY_ADDRESS = deptText.Split('(')[0];
                     }
                 }
                 else
                 {
-                    string aa = this.custDeptCombox1.Text;
-                    ds.BUY_ADDRESS = aa.Split('(')[0];
+                    string deptText = this.custDeptCombox1.Text;
+                    ds.BUY_ADDRESS = deptText.Split('(')[0];
                 }
                 #region 化学品数量和化学品名称绑定
                 if (chemical.Chemical == null && ds != null)   //判断化学品为空时取新增时的初始值
@@ -383,9 +383,9 @@ namespace DrabeVia
 
                 #endregion
                 ucRelatedDoc1.Save(SysEnums.BR_Type.外地购买证相关资料, ds);//列表附件
-                ClassForSaveToDB FLAG = new ClassForSaveToDB();
-                FLAG.IsSubmit = isSubmit;
-                brcert.Save1(ds,FLAG);
+                ClassForSaveToDB csdb = new ClassForSaveToDB();
+                csdb.IsSubmit = isSubmit;
+                brcert.Save1(ds,csdb);
             }
             return true;
         }
@@ -441,7 +441,7 @@ namespace DrabeVia
             this.ucRelatedDoc1.ShowSize();
             this.ucRelatedDoc1.Width = 663;
             this.ucRelatedDoc1.AutoScroll = false;
-            Message();
+            ShowEntryPerson();
             this.ucSaveControl1.IsShowSave = false;
             this.cddValidTimes.CODE = "09";//有效次数
             ShowForm();
@@ -464,9 +464,9 @@ namespace DrabeVia
             this.Height += 25;
             this.bcGroupBox1.Height += 25;
             this.bcPanel1.Height += 25;
-            pp += 25;
-            int id = 198 + pp;
-            ucRelatedDoc1.Location = new Point(2, id);//初始值198
+            relatedDocOffset += 25;
+            int relatedDocTop = 198 + relatedDocOffset;
+            ucRelatedDoc1.Location = new Point(2, relatedDocTop);//初始值198
             topvalue += 25;//+
         }
 
@@ -491,7 +491,7 @@ namespace DrabeVia
         /// <summary>
         /// 录入人联动
         /// </summary>
-        private void Message()
+        private void ShowEntryPerson()
         {
             bcLuruRen.Text = Statics.UserName;    //当前登录人
             this.bcLuruRen.Enabled = false;
