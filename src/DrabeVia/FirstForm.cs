@@ -160,7 +160,7 @@ namespace DrabeVia
             bcLabel1.Text = strID;
             if (strID.IndexOf("POLICY") != -1)
             {
-                string ID = strID.Split('|')[1].ToString();
+                string ID = strID.Split('|')[1];
                 this.Text = "法律法规";
                 var policyHelper = new WebAccess.InfoPolicyHelper(this);
                 List<object> lstEntity = policyHelper.Query1(" ID='" + ID.Replace("'", "''") + "'");
@@ -176,7 +176,7 @@ namespace DrabeVia
             }
             else if (strID.IndexOf("NOTICE") != -1)
             {
-                string ID = strID.Split('|')[1].ToString();
+                string ID = strID.Split('|')[1];
                 this.Text = "通知通告";
                 var noticeHelper = new WebAccess.InfoNoticeHelper(this);
                 List<object> lstEntity = noticeHelper.Query1(" ID='" + ID.Replace("'", "''") + "'");

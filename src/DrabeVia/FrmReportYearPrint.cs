@@ -26,7 +26,7 @@ namespace DrabeVia
         {
             PrintReportYear _print = new PrintReportYear();
             _print.MakePDF(AppDomain.CurrentDomain.BaseDirectory + "MyTest.pdf");
-            string URL = Application.StartupPath.ToString() + "\\" + "MyTest.pdf";
+            string URL = Application.StartupPath + "\\" + "MyTest.pdf";
             this.uC_PDFControl_Adobe1.setPafPath(URL);
         }
 

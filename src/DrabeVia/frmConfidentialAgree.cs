@@ -68,11 +68,10 @@ namespace DrabeVia
                 ucSaveControl1.Visible = false;
                 chkAgree.Enabled = txtLRName.Enabled = false;
 
-                INFO_RESCON_ENTERPRISE f = dsr;
                 chkAgree.CheckedChanged -= chkAgree_CheckedChanged;
                 chkAgree.Checked = true;
-                lbAgreeTime.Text = f.SIGN_DATE.ToString("yyyy-MM-dd HH:mm:ss");
-                txtLRName.Text = f.RC_ENTERPRISE_LR_NAME;
+                lbAgreeTime.Text = dsr.SIGN_DATE.ToString("yyyy-MM-dd HH:mm:ss");
+                txtLRName.Text = dsr.RC_ENTERPRISE_LR_NAME;
             }
         }
 

@@ -27,8 +27,7 @@ namespace DrabeVia
         {
             get
             {
-                int z = bcType.SelectedIndex;
-                return z;
+                return bcType.SelectedIndex;
             }
         }
 
@@ -255,13 +254,7 @@ namespace DrabeVia
             {
                 ds = new BS_LICENSE();
             }
-            if (ds.STATUS != null)
-            {
-                String BSTATUS = ds.STATUS;
-
-                ds.STATUS = BSTATUS;
-            }
-            else
+            if (ds.STATUS == null)
             {
                 ds.STATUS = "9201";
             }
@@ -303,16 +296,7 @@ namespace DrabeVia
                 string Tag = Convert.ToString(this.custDeptCombox1.Tag);                                       
                 if (ds != null && Tag == "")//新增时的默认值
                 {
-                    if (this.custDeptCombox1.Text == ds.BUY_ADDRESS)
-                    {
-                        string code = ds.DEPT_CODE;
-                        string sys = ds.DEPT_SYS_CODE;
-                        string address = ds.BUY_ADDRESS;
-                        ds.DEPT_CODE = code;
-                        ds.DEPT_SYS_CODE = sys;
-                        ds.BUY_ADDRESS = address;
-                    }
-                    else
+                    if (this.custDeptCombox1.Text != ds.BUY_ADDRESS)
                     {
                         string deptText = this.custDeptCombox1.Text;
                         ds.BUY_ADDRESS = deptText.Split('(')[0];
@@ -366,12 +350,8 @@ namespace DrabeVia
                         HQty = chemical.Qty;
                     }
 
-                    string CATE_CODE = ds.PC_CATE_CODE;
-                    string CATE = ds.PC_CATE_NAME;
                     ds.PC_QTY = HQty;
                     ds.PC_UNIT = HUnit;
-                    ds.PC_CATE_CODE = CATE_CODE;
-                    ds.PC_CATE_NAME = CATE;
                 }
                 else                              //反正不为空则获取当前数量和化学品
                 {

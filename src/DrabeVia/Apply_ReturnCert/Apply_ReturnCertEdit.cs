@@ -36,7 +36,7 @@ namespace DrabeVia
             else
             {
                 this.Text = view.SEQ_NO;
-                if (view.STATUS == Helper.GetEnumStr((Enum)SysEnums.ApplyStatus.APPLY))
+                if (view.STATUS == Helper.GetEnumStr(SysEnums.ApplyStatus.APPLY))
                 {
                     this.Text += " - 编辑";
                 }
