@@ -171,7 +171,7 @@ namespace DrabeVia
                     {
                         ucSaveControl1.IsShowLicense = WebAccess.BRLicenseHelper.Default.IsHaveLicense(view.ID);
                     }
-                    if (view.STATUS == "9106" && this.ds.RelateDoc.Count == 0)
+                    if (view.STATUS == PIS.Utils.Helper.GetEnumStr(PIS.Utils.SysEnums.ApplyStatus._9106) && this.ds.RelateDoc.Count == 0)
                     {
                         ucRelatedDoc1.ShowDownSteuff = true;
                     }
@@ -254,7 +254,7 @@ namespace DrabeVia
             transferEnterpriseInfo1.ShowForm(this.ds, IsCopyAdd);
             transferChemicalInfo1.ShowForm(this.ds, IsCopyAdd);
             applyCert_SaleBusinessInfo1.ShowForm(this.ds);
-            if (this.ds.STATUS != "9101")
+            if (this.ds.STATUS != WebAccess.WebAccessBase.StatusDraft)
             {
                 transferChemicalInfo1.YeWu(this.ds);
                 this.Height += 23;
@@ -271,7 +271,7 @@ namespace DrabeVia
             this.Height = 700;
             this.AutoScroll = true;
             this.VerticalScroll.Value = 0;
-            if (!IsCopyAdd && this.ds.STATUS != "9101")
+            if (!IsCopyAdd && this.ds.STATUS != WebAccess.WebAccessBase.StatusDraft)
             {
                 ucSaveControl1.IsShowCloseOnly = true;
                 ucSaveControl1.IsShowLicense = WebAccess.BRLicenseHelper.Default.IsHaveLicense(view.ID);
