@@ -94,11 +94,11 @@ namespace DrabeVia
             baoBei_DiaoBoLicence1.Save(bs);
             baoBei_TransferEnterpriseInfo1.Save(bs);
             baoBei_Output_Saled_SaleInfo1.Save(bs);
-            WarehouseOutputHelper g = new WarehouseOutputHelper(this);
+            WarehouseOutputHelper br = new WarehouseOutputHelper(this);
             bs.WO_TYPE = TYPE_LIST.OUTPUT_DIAOBO;
             ClassForSaveToDB para = new PIS.Entities.ClassForSaveToDB();
             para.IsSubmit = true; //因为调拨出库不需要再上报
-            return g.Save1(this.bs, para);
+            return br.Save1(this.bs, para);
         }
     }
 }

@@ -113,10 +113,10 @@ namespace DrabeVia
             }
             ds.WI_ID = select_Storage1.GetSelectStorageID();
             ds.WI_NAME = select_Storage1.SelectText;
-            string strInputId = Convert.ToString(custChemicalCombox1.Tag);
+            string strChemical = Convert.ToString(custChemicalCombox1.Tag);
             string[] listCodeName;
-            char[] Char1 = new Char[] { '|' };
-            listCodeName = strInputId.Split(Char1);
+            char[] separator = new Char[] { '|' };
+            listCodeName = strChemical.Split(separator);
             if (listCodeName.Length > 1)
             {
                 ds.WII_PC_CATE_CODE = listCodeName[1];

@@ -16,7 +16,7 @@ namespace DrabeVia
         {
             InitializeComponent();
             PIS.Utils.NotifyAndSubscribe.Subscribe<PIS.Utils.EventArgs<CustTransLicenseCombox, PIS.Entities.VL_X_LICENSE>>()
-                .HandlerOne += new EventHandler<PIS.Utils.EventArgs<CustTransLicenseCombox, PIS.Entities.VL_X_LICENSE>>(BaoBei_RuKu_GouMai_HandlerOne);
+                .HandlerOne += new EventHandler<PIS.Utils.EventArgs<CustTransLicenseCombox, PIS.Entities.VL_X_LICENSE>>(BaoBei_RuKu_DiaoBo_edit_HandlerOne);
             if (o != null)
             {
                 ds = o as PIS.Entities.BS_WAREHOUSE_INPUT;
@@ -33,7 +33,7 @@ namespace DrabeVia
         }
         #endregion
 
-        private void BaoBei_RuKu_GouMai_HandlerOne(object sender, PIS.Utils.EventArgs<CustTransLicenseCombox, PIS.Entities.VL_X_LICENSE> e)
+        private void BaoBei_RuKu_DiaoBo_edit_HandlerOne(object sender, PIS.Utils.EventArgs<CustTransLicenseCombox, PIS.Entities.VL_X_LICENSE> e)
         {
             baoBei_TransferEnterpriseInfo1.ShowFormFromLicense(e.Arg1);
             baoBei_BuyInputInfo1.ShowFormFromTraLicense(e.Arg1);
@@ -96,11 +96,11 @@ namespace DrabeVia
             baoBei_TransferEnterpriseInfo1.Save(ds);
             baoBei_BuyInputInfo1.Save(ds);
 
-            WarehouseInputHelper BCHelper = new WarehouseInputHelper(this);
+            WarehouseInputHelper br = new WarehouseInputHelper(this);
             ds.WII_TYPE = TYPE_LIST.INPUT_DIAOBO;
             PIS.Entities.ClassForSaveToDB cs = new PIS.Entities.ClassForSaveToDB();
             cs.IsSubmit = true;
-            return BCHelper.Save1(ds, cs);
+            return br.Save1(ds, cs);
         }
         #endregion
     }

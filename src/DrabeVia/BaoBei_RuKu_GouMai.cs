@@ -231,17 +231,17 @@ namespace DrabeVia
         bool Save(bool issubmit)
         {
             #region 判断必要数据
-            string sv = string.Empty;
+            string errMsg = string.Empty;
 
-            sv += baoBei_BuyLicence1.CheckInputMsg();
-            sv += baoBei_BuyInputInfo1.CheckInputMsg();
-            sv += baoBei_SaleBusinessInfo1.CheckInputMsg();
-            sv += baoBei_JinChuKouXuKe1.CheckInputMsg();
-            sv += CheckInputMsg(bcGroupBox1);
+            errMsg += baoBei_BuyLicence1.CheckInputMsg();
+            errMsg += baoBei_BuyInputInfo1.CheckInputMsg();
+            errMsg += baoBei_SaleBusinessInfo1.CheckInputMsg();
+            errMsg += baoBei_JinChuKouXuKe1.CheckInputMsg();
+            errMsg += CheckInputMsg(bcGroupBox1);
             
-            if (sv.Trim() != "")
+            if (errMsg.Trim() != "")
             {
-                MsgError(sv);
+                MsgError(errMsg);
                 return false;
             }
             #endregion

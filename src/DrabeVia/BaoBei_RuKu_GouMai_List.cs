@@ -32,9 +32,9 @@ namespace DrabeVia
         private void BaoBei_RuKu_GouMai_List_HandlerOne(object sender, PIS.Utils.EventArgs<WebAccess.WebAccessBase, object> e)
         {
             string id = sender.ToString();
-            string fqc = "BS_WAREHOUSE_INPUT ,ID='" + id + "'";
+            string filter = "BS_WAREHOUSE_INPUT ,ID='" + id + "'";
             WebAccess.WarehouseHelper wh = new WarehouseHelper(this);
-            wh.GetWareHouseOut(fqc);
+            wh.GetWareHouseOut(filter);
         }
 
         /// <summary>
@@ -106,20 +106,20 @@ namespace DrabeVia
         {
             br.OnQueryEnd -= new KernelUtils.QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new KernelUtils.QueryEnd(br_OnQueryEnd);
-            string fqc = "";
+            string filter = "";
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)
             {
-                fqc = ucSenQuery1.GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME",
+                filter = ucSenQuery1.GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME",
                   "WII_FROM_NAME", "WII_PC_CATE_CODE", "SECURITYNUMBER", "STATUS");
             }
             else 
             {
-                fqc = ucSenQueryW1.GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME",
+                filter = ucSenQueryW1.GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME",
                   "WII_FROM_NAME", "WII_PC_CATE_CODE", "SECURITYNUMBER", "STATUS");
              
             }
-            fqc += " AND WII_TYPE='" + Helper.GetEnumStr(SysEnums.WarehouseInputType.Buy) + "' AND (ISDELETE<>1 OR ISDELETE IS NULL)";
-            br.Query(fqc);
+            filter += " AND WII_TYPE='" + Helper.GetEnumStr(SysEnums.WarehouseInputType.Buy) + "' AND (ISDELETE<>1 OR ISDELETE IS NULL)";
+            br.Query(filter);
         }
 
         /// <summary>

@@ -22,8 +22,8 @@ namespace DrabeVia
         }
         void BaoBei_ShengChanRuKu_List_HandlerOne(object sender, EventArgs<WebAccessBase, object> e)
         {
-            string sb = sender.ToString().Replace("'", "''");
-            string filter = "BS_WAREHOUSE_INPUT ,ID='" + sb + "'";
+            string id = sender.ToString().Replace("'", "''");
+            string filter = "BS_WAREHOUSE_INPUT ,ID='" + id + "'";
             new WarehouseHelper(this).GetWareHouseOut(filter);//获得一条入库信息
         }  
         public override void RefreshData()
