@@ -155,8 +155,8 @@ namespace DrabeVia
             BS_LICENSE ds = brLicenseHelper.GetApply(" BRID='" + Convert.ToString(this.ds.ID).Replace("'", "''") + "'");
             if (ds != null)
             {
-                Check_MyCertEdit z = new Check_MyCertEdit(ds);
-                z.ShowDialog();
+                Check_MyCertEdit form = new Check_MyCertEdit(ds);
+                form.ShowDialog();
             }
         }
 

@@ -337,8 +337,8 @@ namespace DrabeVia
             //先判断一下是否可以购买企业的化学品
             if (biaoji != "save")
             {
-                string EM_ID = ds.EM_ID_SELL + "|" + ((BS_BUYLICENSE_CCATE)ds.Cates[0]).ECC_PC_CATE_CODE;
-                string str = brr.GetChemical(EM_ID);
+                string sellAndCate = ds.EM_ID_SELL + "|" + ((BS_BUYLICENSE_CCATE)ds.Cates[0]).ECC_PC_CATE_CODE;
+                string str = brr.GetChemical(sellAndCate);
                 string str1 = "";
                 if (str == "该销售企业已经被锁定或加入黑名单！")
                 {

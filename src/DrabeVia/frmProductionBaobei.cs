@@ -127,7 +127,7 @@ namespace DrabeVia
 
         private void BindDataByMY()
         {
-            string userName = ucDateTypeSelect1.GetDateTime();
+            string period = ucDateTypeSelect1.GetDateTime();
             string sqlWhere = ucDateTypeSelect1.GetDateTimeFilter(Fields.WII_DATE);
             sqlWhere += ucSenQueryProRep1.GetQueryFilter(Fields.WII_PC_CATE_CODE, Fields.WI_NAME);
             sqlWhere += "AND (STATUS <> '9109' OR STATUS IS NULL)";
@@ -141,7 +141,7 @@ namespace DrabeVia
             dt.Columns.Add(Fields.CHEMICAL, Type.GetType("System.String"));
             foreach (DataRow dr in dt.Rows)
             {
-                dr[Fields.WII_DATE] = userName;
+                dr[Fields.WII_DATE] = period;
                 if (dr[Fields.CHEMICAL_TYPE].ToString().Substring(0, 2) == "01")
                 {
                     dr[Fields.CHEMICAL_TYPE] = "第一类";

@@ -21,7 +21,7 @@ namespace DrabeVia
         }
         WarehouseInputHelper br;
         WarehouseOutputHelper brr;
-        TraLicenseHelper bs;
+        TraLicenseHelper traHelper;
         DataTable dtTemp = new DataTable();
         bool showSenior;
 
@@ -83,7 +83,7 @@ namespace DrabeVia
                 BS_WAREHOUSE_OUTPUT b = bs as BS_WAREHOUSE_OUTPUT;
                 string st1 = "LICENSE_NO='" + EscapeSql(b.WO_TUNIT_LICENSE_NO) + "'" + "AND EM_ID='" + EscapeSql(b.EM_ID) + "'";
                 List<object> result2 = new List<object>();
-                result2 = this.bs.QueryLicense(st1);
+                result2 = this.traHelper.QueryLicense(st1);
                 if (result2.Count > 0)
                 {
                     result1.Add(bs);
@@ -112,7 +112,7 @@ namespace DrabeVia
                 BS_WAREHOUSE_INPUT b = bs as BS_WAREHOUSE_INPUT;
                 string st = "LICENSE_NO = '" + EscapeSql(b.WII_TUNIT_LICENSE_NO) + "' AND EM_ID = '" + EscapeSql(b.EM_ID) + "'";
                 List<object> result2 = new List<object>();
-                result2 = this.bs.QueryLicense(st);
+                result2 = this.traHelper.QueryLicense(st);
                 if (result2.Count > 0)
                 {
                     result1.Add(bs);
@@ -175,7 +175,7 @@ namespace DrabeVia
             }
             br = new WarehouseInputHelper(this);
             brr = new WarehouseOutputHelper(this);
-            bs = new TraLicenseHelper(this);
+            traHelper = new TraLicenseHelper(this);
             ucDataGridView1.ListForm = this;
             ucDataGridView1.IsEnabledDoubleClick = false;
             ucDataGridView1.ButtonList = "export";

@@ -65,7 +65,7 @@ namespace DrabeVia
         {
             if (bcPanel1.Height > 25)
             {
-                ftheight();
+                ShrinkOneRow();
             }
             else
             {
@@ -120,10 +120,10 @@ namespace DrabeVia
                 int oldvalue = 2;
                 this.bcPanel1.Controls.Clear();
                 this.bcPanel1.Height = 0;
-                foreach (PIS.Web.REPORT_UPLOAD client in cl)
+                foreach (PIS.Web.REPORT_UPLOAD upload in cl)
                 {
                     UCAddImageButton ImgBtn = new UCAddImageButton();
-                    ImgBtn.filePath = client.UPLOAD_NAME;
+                    ImgBtn.filePath = upload.UPLOAD_NAME;
                     ImgBtn.BringToFront();
                     ImgBtn.Top = oldvalue;
                     ImgBtn.Left = 0;
@@ -188,7 +188,7 @@ namespace DrabeVia
             }
         }
 
-        private void ftheight()
+        private void ShrinkOneRow()
         {
             this.Height -= 23;
             this.bcGroupBox1.Height -= 23;
