@@ -564,7 +564,7 @@ namespace ValidateId
 
         private void btnRegister_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {
-            string tips = NewMethod();
+            string tips = CheckServerConnection();
             if (tips != "")
             {
                 MessageBox.Show(tips, "提示");
@@ -669,7 +669,7 @@ namespace ValidateId
 
         private void bcHyperLinkEdit1_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
         {
-            string tips = NewMethod();
+            string tips = CheckServerConnection();
             if (tips != "")
             {
                 MessageBox.Show(tips, "提示");
@@ -680,14 +680,14 @@ namespace ValidateId
 
         }
 
-        private static string NewMethod()
+        private static string CheckServerConnection()
         {
             string tips = "";
 
             string setup = Application.StartupPath + "\\setup.dat";
-            System.IO.StreamReader ite = new System.IO.StreamReader(setup);
-            string setupince = ite.ReadToEnd();
-            string[] str = setupince.Split(new char[] { ',' });
+            System.IO.StreamReader reader = new System.IO.StreamReader(setup);
+            string setupText = reader.ReadToEnd();
+            string[] str = setupText.Split(new char[] { ',' });
             string[] ss = str[1].Split(new char[] { ':' });
             System.Diagnostics.Process p = new System.Diagnostics.Process();
             p.StartInfo.FileName = "cmd.exe";
@@ -724,10 +724,10 @@ namespace ValidateId
                 p.Close();
             }
 
-            var facy = WebAccess.WCFHelper.GetChannelFactory<PISWebService.IBaseInfoAccess>("002", "BaseInfoAccess");
+            var factory = WebAccess.WCFHelper.GetChannelFactory<PISWebService.IBaseInfoAccess>("002", "BaseInfoAccess");
             try
             {
-                if (!facy.TryToConn())
+                if (!factory.TryToConn())
                 {
                     tips = "数据库连接异常，请联系客服！";
                     return tips;
@@ -785,9 +785,9 @@ namespace ValidateId
             try
             {
                 string setup = Application.StartupPath + "\\setup.dat";
-                System.IO.StreamReader ite = new System.IO.StreamReader(setup);
-                string setupince = ite.ReadToEnd();
-                string[] str = setupince.Split(new char[] { ',' });
+                System.IO.StreamReader reader = new System.IO.StreamReader(setup);
+                string setupText = reader.ReadToEnd();
+                string[] str = setupText.Split(new char[] { ',' });
                 string[] ss = str[1].Split(new char[] { ':' });
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
                 p.StartInfo.FileName = "cmd.exe";
