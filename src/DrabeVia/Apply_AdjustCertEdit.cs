@@ -152,7 +152,7 @@ namespace DrabeVia
         private void ucSaveControl1_OnShowLicense(object sender, EventArgs e)
         {
             BRLicenseHelper brLicenseHelper = new BRLicenseHelper(this);
-            BS_LICENSE ds = brLicenseHelper.GetApply(" BRID='" + Convert.ToString(this.ds.ID).Replace("'", "''") + "'");
+            BS_LICENSE ds = brLicenseHelper.GetApply(" BRID='" + this.ds.ID.Replace("'", "''") + "'");
             if (ds != null)
             {
                 Check_MyCertEdit form = new Check_MyCertEdit(ds);

@@ -61,7 +61,7 @@ namespace DrabeVia
                 this.BeginInvoke(new BindData(BindData));
                 return;
             }
-            this.ucDataGridView1.DataSource = (List<object>)br.Query1(filter);
+            this.ucDataGridView1.DataSource = br.Query1(filter);
         }
 
         void br_OnQueryEnd(List<object> result)

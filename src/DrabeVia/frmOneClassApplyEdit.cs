@@ -124,20 +124,18 @@ namespace DrabeVia
             {
                 applyBuyChemicalInfo1.SetDefaultFocus();
                 CustList<BS_LICENSE_RELATEDOC> docs = new CustList<BS_LICENSE_RELATEDOC>();
-                foreach (BS_LICENSE_RELATEDOC o in this.ds.RelateDoc)
+                foreach (BS_LICENSE_RELATEDOC oldDoc in this.ds.RelateDoc)
                 {
                     BS_LICENSE_RELATEDOC doc = new BS_LICENSE_RELATEDOC();
-                    BS_LICENSE_RELATEDOC oldDoc = o as BS_LICENSE_RELATEDOC;
                     doc.NAME = oldDoc.NAME;
                     doc.REMARKS = oldDoc.REMARKS;
                     doc.QTY = oldDoc.QTY;
                     doc.THUMBNAIL = oldDoc.THUMBNAIL;
 
                     CustList<BS_LICENSE_ATTACH> att = new CustList<BS_LICENSE_ATTACH>();
-                    foreach (BS_LICENSE_ATTACH a in oldDoc.Details)
+                    foreach (BS_LICENSE_ATTACH old_att in oldDoc.Details)
                     {
                         BS_LICENSE_ATTACH an_att = new BS_LICENSE_ATTACH();
-                        BS_LICENSE_ATTACH old_att = a as BS_LICENSE_ATTACH;
 
                         an_att.FILE_NAME = old_att.FILE_NAME;
                         an_att.FILE_MD5 = old_att.FILE_MD5;
@@ -228,20 +226,18 @@ namespace DrabeVia
                 {
                     applyBuyChemicalInfo1.SetDefaultFocus();
                     CustList<BS_LICENSE_RELATEDOC> docs = new CustList<BS_LICENSE_RELATEDOC>();
-                    foreach (BS_LICENSE_RELATEDOC o in apply.RelateDoc)
+                    foreach (BS_LICENSE_RELATEDOC oldDoc in apply.RelateDoc)
                     {
                         BS_LICENSE_RELATEDOC doc = new BS_LICENSE_RELATEDOC();
-                        BS_LICENSE_RELATEDOC oldDoc = o as BS_LICENSE_RELATEDOC;
                         doc.NAME = oldDoc.NAME;
                         doc.REMARKS = oldDoc.REMARKS;
                         doc.QTY = oldDoc.QTY;
                         doc.THUMBNAIL = oldDoc.THUMBNAIL;
 
                         CustList<BS_LICENSE_ATTACH> att = new CustList<BS_LICENSE_ATTACH>();
-                        foreach (BS_LICENSE_ATTACH a in oldDoc.Details)
+                        foreach (BS_LICENSE_ATTACH old_att in oldDoc.Details)
                         {
                             BS_LICENSE_ATTACH an_att = new BS_LICENSE_ATTACH();
-                            BS_LICENSE_ATTACH old_att = a as BS_LICENSE_ATTACH;
 
                             an_att.FILE_NAME = old_att.FILE_NAME;
                             an_att.FILE_MD5 = old_att.FILE_MD5;
@@ -468,20 +464,18 @@ namespace DrabeVia
                 return;
             }
 
-            foreach (BS_LICENSE_RELATEDOC o in this.ds.RelateDoc)
+            foreach (BS_LICENSE_RELATEDOC oldDoc in this.ds.RelateDoc)
             {
                 BS_LICENSE_RELATEDOC doc = new BS_LICENSE_RELATEDOC();
-                BS_LICENSE_RELATEDOC oldDoc = o as BS_LICENSE_RELATEDOC;
                 doc.NAME = oldDoc.NAME;
                 doc.REMARKS = oldDoc.REMARKS;
                 doc.QTY = oldDoc.QTY;
                 doc.THUMBNAIL = oldDoc.THUMBNAIL;                
 
                 CustList<BS_LICENSE_ATTACH> att = new CustList<BS_LICENSE_ATTACH>();
-                foreach (BS_LICENSE_ATTACH a in oldDoc.Details)
+                foreach (BS_LICENSE_ATTACH old_att in oldDoc.Details)
                 {
                     BS_LICENSE_ATTACH an_att = new BS_LICENSE_ATTACH();
-                    BS_LICENSE_ATTACH old_att = a as BS_LICENSE_ATTACH;                    
 
                     an_att.FILE_NAME = old_att.FILE_NAME;
                     an_att.FILE_MD5 = old_att.FILE_MD5;

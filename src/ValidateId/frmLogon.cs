@@ -698,7 +698,7 @@ namespace ValidateId
             p.StartInfo.CreateNoWindow = true;//设置不显示窗口  
             p.Start();
             //向cmd窗口发送输入信息  
-            p.StandardInput.WriteLine("ping -n 1 " + ss[0].ToString());
+            p.StandardInput.WriteLine("ping -n 1 " + ss[0]);
 
             p.StandardInput.WriteLine("exit");
             String str2 = p.StandardOutput.ReadToEnd();//获取返回值
@@ -798,7 +798,7 @@ namespace ValidateId
                 p.StartInfo.CreateNoWindow = true;//设置不显示窗口  
                 p.Start();
                 //向cmd窗口发送输入信息  
-                p.StandardInput.WriteLine("ping -n 1 " + ss[0].ToString() + " -l 1024");
+                p.StandardInput.WriteLine("ping -n 1 " + ss[0] + " -l 1024");
                 p.StandardInput.WriteLine("exit");
                 String str2 = p.StandardOutput.ReadToEnd();//获取返回值
                 string _tip = "";
