@@ -141,7 +141,7 @@ namespace DrabeVia
                     this.Height = 495;
                     this.bcGroupBox1.Visible = false;
                 }
-                else if (ds.UPLOAD_STATUS == Helper.GetEnumStr(SysEnums.UploadStatus.OPPORTUNITY) || ds.STATUS == "9101")//商机数据、草稿
+                else if (ds.UPLOAD_STATUS == Helper.GetEnumStr(SysEnums.UploadStatus.OPPORTUNITY) || ds.STATUS == WebAccessBase.StatusDraft)//商机数据、草稿
                 {
                     this.Text = ds.CHEMICAL + " 申请 - 编辑";
                     this.Height = 495;

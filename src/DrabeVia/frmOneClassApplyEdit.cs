@@ -190,7 +190,7 @@ namespace DrabeVia
             }
             
 
-            if (ds.STATUS != "9101" && this.Text!="购买申请 - 新增")
+            if (ds.STATUS != WebAccessBase.StatusDraft && this.Text!="购买申请 - 新增")
             {
                 applyBuyChemicalInfo1.YeWu(ds);
                 buyUnitPeopleInfo1.Location = new System.Drawing.Point(26,243);
@@ -205,7 +205,7 @@ namespace DrabeVia
                 this.AutoScroll = true;
             }
 
-            if (this.IsCopyAdd == false && ds.STATUS != "9101")
+            if (this.IsCopyAdd == false && ds.STATUS != WebAccessBase.StatusDraft)
             {
                 this.ucSaveControl1.IsShowCloseOnly = true;
                 this.ucSaveControl1.IsShowLicense = BRLicenseHelper.Default.IsHaveLicense(view.ID);
