@@ -250,8 +250,8 @@ namespace DrabeVia
             Font txtFontRed = new Font(basefont, 10, Font.BOLD, BaseColor.RED);
 
 
-            float fshengh = 11;
-            BaseColor bshen = new BaseColor(255, 255, 255);
+            float padding = 11;
+            BaseColor bgColor = new BaseColor(255, 255, 255);
 
             string supid = EscapeSql(PIS.Utils.Statics.EM_ID);
 
@@ -260,68 +260,68 @@ namespace DrabeVia
             string qiyemingcheng = SqliteOperateDataHelper.ExecuteScalar(
                 " select (ei_name) from bs_enterprise_info " +
                 " WHERE Em_ID ='" + supid + "' ");
-            table.AddCell(CreateCell("企业名称: " + qiyemingcheng, txtFontCell3, Element.ALIGN_LEFT, 5, fshengh, fshengh));
+            table.AddCell(CreateCell("企业名称: " + qiyemingcheng, txtFontCell3, Element.ALIGN_LEFT, 5, padding, padding));
 
 
             string zhuceno = SqliteOperateDataHelper.ExecuteScalar(
               "select (EI_BR_NO) from bs_enterprise_info " +
               " WHERE Em_ID ='" + supid + "'");
-            table.AddCell(CreateCell("工商注册号:" + zhuceno, txtFontCell3, Element.ALIGN_LEFT, 5, fshengh, fshengh));
+            table.AddCell(CreateCell("工商注册号:" + zhuceno, txtFontCell3, Element.ALIGN_LEFT, 5, padding, padding));
 
             string addzc = SqliteOperateDataHelper.ExecuteScalar(
               "select (EI_ADDRESS) from bs_enterprise_info " +
               " WHERE Em_ID ='" + supid + "'");
-            table.AddCell(CreateCell("注册地址:" + addzc, txtFontCell3, Element.ALIGN_LEFT, 5, fshengh, fshengh));
-            table.AddCell(CreateCell("经营地址:", txtFontCell3, Element.ALIGN_LEFT, 5, fshengh, fshengh));
+            table.AddCell(CreateCell("注册地址:" + addzc, txtFontCell3, Element.ALIGN_LEFT, 5, padding, padding));
+            table.AddCell(CreateCell("经营地址:", txtFontCell3, Element.ALIGN_LEFT, 5, padding, padding));
 
             string qiyefaren = SqliteOperateDataHelper.ExecuteScalar("select (EI_LR_NAME) from bs_enterprise_info " +
                  " WHERE Em_ID ='" + supid + "'");
-            table.AddCell(CreateCell("企业法人:" + qiyefaren, txtFontCell3, Element.ALIGN_LEFT, 5, fshengh, fshengh));
+            table.AddCell(CreateCell("企业法人:" + qiyefaren, txtFontCell3, Element.ALIGN_LEFT, 5, padding, padding));
 
             string telphone = SqliteOperateDataHelper.ExecuteScalar(
                "select (EI_PHONE) from bs_enterprise_info " +
                " WHERE Em_ID ='" + supid + "'");
-            table.AddCell(CreateCell("联系电话:" + telphone, txtFontCell3, Element.ALIGN_LEFT, 5, fshengh, fshengh));
-            table.AddCell(CreateCellHeader("易制毒化学品名称", txtFontCell3, 0, fshengh, fshengh, bshen));
-            table.AddCell(CreateCellHeader("年初库存数量", txtFontCell3, 0, fshengh, fshengh, bshen));
-            table.AddCell(CreateCellHeader("生产数量", txtFontCell3, 0, fshengh, fshengh, bshen));
-            table.AddCell(CreateCellHeader("购买数量", txtFontCell3, 0, fshengh, fshengh, bshen));
-            table.AddCell(CreateCellHeader("使用数量", txtFontCell3, 0, fshengh, fshengh, bshen));
-            table.AddCell(CreateCellHeader("销售数量", txtFontCell3, 0, fshengh, fshengh, bshen));
-            table.AddCell(CreateCellHeader("年末库存数量", txtFontCell3, 0, fshengh, fshengh, bshen));
-            table.AddCell(CreateCellHeader("运输数量", txtFontCell3, 0, fshengh, fshengh, bshen));
-            table.AddCell(CreateCellHeader("进口数量", txtFontCell3, 0, fshengh, fshengh, bshen));
-            table.AddCell(CreateCellHeader("出口数量", txtFontCell3, 0, fshengh, fshengh, bshen));
+            table.AddCell(CreateCell("联系电话:" + telphone, txtFontCell3, Element.ALIGN_LEFT, 5, padding, padding));
+            table.AddCell(CreateCellHeader("易制毒化学品名称", txtFontCell3, 0, padding, padding, bgColor));
+            table.AddCell(CreateCellHeader("年初库存数量", txtFontCell3, 0, padding, padding, bgColor));
+            table.AddCell(CreateCellHeader("生产数量", txtFontCell3, 0, padding, padding, bgColor));
+            table.AddCell(CreateCellHeader("购买数量", txtFontCell3, 0, padding, padding, bgColor));
+            table.AddCell(CreateCellHeader("使用数量", txtFontCell3, 0, padding, padding, bgColor));
+            table.AddCell(CreateCellHeader("销售数量", txtFontCell3, 0, padding, padding, bgColor));
+            table.AddCell(CreateCellHeader("年末库存数量", txtFontCell3, 0, padding, padding, bgColor));
+            table.AddCell(CreateCellHeader("运输数量", txtFontCell3, 0, padding, padding, bgColor));
+            table.AddCell(CreateCellHeader("进口数量", txtFontCell3, 0, padding, padding, bgColor));
+            table.AddCell(CreateCellHeader("出口数量", txtFontCell3, 0, padding, padding, bgColor));
 
 
-            DataTable tablesss = new DataTable();
+            DataTable dataTable = new DataTable();
 
-            tablesss.Columns.Add("HXP");
-            tablesss.Columns.Add("NIANCHU");
-            tablesss.Columns.Add("SHENGCHAN");
-            tablesss.Columns.Add("GOUMAI");
-            tablesss.Columns.Add("SHIYONG");
-            tablesss.Columns.Add("XIAOSHOU");
-            tablesss.Columns.Add("NIANMO");
-            tablesss.Columns.Add("YUNSHU");
-            tablesss.Columns.Add("JINKOU");
-            tablesss.Columns.Add("CHUKOU");
+            dataTable.Columns.Add("HXP");
+            dataTable.Columns.Add("NIANCHU");
+            dataTable.Columns.Add("SHENGCHAN");
+            dataTable.Columns.Add("GOUMAI");
+            dataTable.Columns.Add("SHIYONG");
+            dataTable.Columns.Add("XIAOSHOU");
+            dataTable.Columns.Add("NIANMO");
+            dataTable.Columns.Add("YUNSHU");
+            dataTable.Columns.Add("JINKOU");
+            dataTable.Columns.Add("CHUKOU");
 
-            string aaa = "select   distinct  pc_cate_name,pc_cate_code,unit from bs_warehouse_store WHERE " +
+            string sqlChemicals = "select   distinct  pc_cate_name,pc_cate_code,unit from bs_warehouse_store WHERE " +
                 " EM_ID='" + supid + "'";
-            DataTable dtt = SqliteOperateDataHelper.ExecuteDataTable(aaa);
+            DataTable dtt = SqliteOperateDataHelper.ExecuteDataTable(sqlChemicals);
             try
             {
                 foreach (DataRow item in dtt.Rows)
                 {
 
-                    DataRow NewRows = tablesss.NewRow();
+                    DataRow NewRows = dataTable.NewRow();
 
                     string pcno = EscapeSql(item[1].ToString());
                     string unitt = EscapeSql(item[2].ToString());
                     NewRows["HXP"] = item[0].ToString() + "(" + item[2].ToString() + ")";
 
-                    string syss = EscapeSql(PIS.Utils.Statics.EM_ID);
+                    string emId = EscapeSql(PIS.Utils.Statics.EM_ID);
 
                     //--1、年初库存 = select sum (qty) from  BS_WAREHOUSE_INPUT  
                     //--where EM_ID = '*监管企业*'  and PC_CODE = '*警示品代码*'
@@ -332,38 +332,38 @@ namespace DrabeVia
                         " AND WII_UNIT='" + unitt.ToString() +
                         "' AND  CREATEDATE < '" + (DateTime.Now.Year - 1) + "-12-31 23:59:59'";
 
-                    string sqlus = SqliteOperateDataHelper.ExecuteScalar(sqlstore1);
+                    string inputBefore = SqliteOperateDataHelper.ExecuteScalar(sqlstore1);
 
 
 
-                    string sqlu = "select SUM(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE  " +
+                    string sqlOutputBefore = "select SUM(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE  " +
                         "CREATEDATE < '" + (DateTime.Now.Year - 1) + "-12-31 23:59:59' AND EM_ID='" + supid + "'" +
                         " AND WO_PC_CATE_CODE='" + pcno + "'" +
                         "AND  WO_UNIT='" + unitt.ToString() + "'";
 
-                    string sqluss = SqliteOperateDataHelper.ExecuteScalar(sqlu);
-                    if (sqluss == "")
+                    string outputBefore = SqliteOperateDataHelper.ExecuteScalar(sqlOutputBefore);
+                    if (outputBefore == "")
                     {
-                        sqluss = "0";
+                        outputBefore = "0";
                     }
 
 
-                    if (sqlus == "")
+                    if (inputBefore == "")
                     {
-                        sqlus = "0";
+                        inputBefore = "0";
                     }
-                    decimal shuu = decimal.Parse(sqlus) - decimal.Parse(sqluss);
+                    decimal nianchu = decimal.Parse(inputBefore) - decimal.Parse(outputBefore);
 
 
-                    NewRows["NIANCHU"] = shuu.ToString();
+                    NewRows["NIANCHU"] = nianchu.ToString();
 
 
                     //生产数量 
-                    string sqlnCn1 = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0701' AND " +
-                        " WII_DATE >'" + DateTime.Now.Year + "-01-01 00:00:00'  AND  EM_ID='" + syss + "'" +
+                    string sqlShengchan = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0701' AND " +
+                        " WII_DATE >'" + DateTime.Now.Year + "-01-01 00:00:00'  AND  EM_ID='" + emId + "'" +
                         " AND WII_PC_CATE_CODE='" + pcno + "'" +
                         "  AND  WII_UNIT='" + unitt.ToString() + "' AND  WII_DATE <'" + DateTime.Now.Year + "-12-31 23:59:59' ";
-                    string shengcs = SqliteOperateDataHelper.ExecuteScalar(sqlnCn1);
+                    string shengcs = SqliteOperateDataHelper.ExecuteScalar(sqlShengchan);
                     if (shengcs == "")
                     {
                         shengcs = "0";
@@ -373,12 +373,12 @@ namespace DrabeVia
 
                     //购买数量 
 
-                    string sqlnCn11 = "select  SUM(PC_QTY)  from bs_license  WHERE EM_ID='" + syss + "' AND " +
+                    string sqlGoumai = "select  SUM(PC_QTY)  from bs_license  WHERE EM_ID='" + emId + "' AND " +
                         " type_code='8001'  AND pc_cate_code='" + pcno + "'" +
                         " AND pc_unit='" + unitt + "'  AND ADATE <'" + DateTime.Now.Year + "-12-31 23:59:59' AND ADATE >'" + DateTime.Now.Year + "-01-01 00:00:00'";
 
 
-                    string goumai = SqliteOperateDataHelper.ExecuteScalar(sqlnCn11);
+                    string goumai = SqliteOperateDataHelper.ExecuteScalar(sqlGoumai);
                     if (goumai == "")
                     {
                         goumai = "0";
@@ -389,11 +389,11 @@ namespace DrabeVia
 
                     //使用数量  
 
-                    string sqlnCn111 = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0801' AND WO_OUTPUT_DATE > '" + DateTime.Now.Year + "-01-01 00:00:00 '" +
-                        " AND  WO_OUTPUT_DATE < '" + DateTime.Now.Year + "-12-31 23:59:59' AND EM_ID='" + syss + "'" +
+                    string sqlShiyong = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0801' AND WO_OUTPUT_DATE > '" + DateTime.Now.Year + "-01-01 00:00:00 '" +
+                        " AND  WO_OUTPUT_DATE < '" + DateTime.Now.Year + "-12-31 23:59:59' AND EM_ID='" + emId + "'" +
                         "  AND  WO_PC_CATE_CODE='" + pcno + "' AND  wo_unit='" + unitt + "'";
 
-                    string shiyogn = SqliteOperateDataHelper.ExecuteScalar(sqlnCn111);
+                    string shiyogn = SqliteOperateDataHelper.ExecuteScalar(sqlShiyong);
                     if (shiyogn == "")
                     {
                         shiyogn = "0";
@@ -406,10 +406,10 @@ namespace DrabeVia
 
 
 
-                    string sqlnCn1111 = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND (WO_OUTPUT_DATE > '" + DateTime.Now.Year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + DateTime.Now.Year + "-12-31 23:59:59') AND EM_ID='" + syss + "'" +
+                    string sqlXiaoshou = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND (WO_OUTPUT_DATE > '" + DateTime.Now.Year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + DateTime.Now.Year + "-12-31 23:59:59') AND EM_ID='" + emId + "'" +
                         " and WO_PC_CATE_CODE='" + pcno + "' AND wo_unit='" + unitt + "'";
 
-                    string xiaoshou = SqliteOperateDataHelper.ExecuteScalar(sqlnCn1111);
+                    string xiaoshou = SqliteOperateDataHelper.ExecuteScalar(sqlXiaoshou);
                     if (xiaoshou == "")
                     {
                         xiaoshou = "0";
@@ -419,35 +419,35 @@ namespace DrabeVia
 
 
 
-                    string sqlnCn11111 = "select  sum(WII_QTY)  from BS_WAREHOUSE_INPUT  where em_id='" + syss + "'  and WII_PC_CATE_CODE='" + pcno + "'  and WII_UNIT='" + unitt + "'  and  WII_INPUT_DATE >'" + DateTime.Now.Year + "-01-01 00:00:00' " +
+                    string sqlInput = "select  sum(WII_QTY)  from BS_WAREHOUSE_INPUT  where em_id='" + emId + "'  and WII_PC_CATE_CODE='" + pcno + "'  and WII_UNIT='" + unitt + "'  and  WII_INPUT_DATE >'" + DateTime.Now.Year + "-01-01 00:00:00' " +
                         "AND  WII_INPUT_DATE < '" + DateTime.Now.Year + "-12-31 23:59:59' ";
 
-                    string yunum = SqliteOperateDataHelper.ExecuteScalar(sqlnCn11111);
-                    if (yunum == "")
+                    string inputQty = SqliteOperateDataHelper.ExecuteScalar(sqlInput);
+                    if (inputQty == "")
                     {
-                        yunum = "0";
+                        inputQty = "0";
                     }
 
 
-                    string nmo1 = "select sum(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE   WO_OUTPUT_DATE > '" + DateTime.Now.Year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + DateTime.Now.Year + "-12-31 23:59:59' AND  EM_ID='" + syss + "'" +
+                    string sqlOutput = "select sum(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE   WO_OUTPUT_DATE > '" + DateTime.Now.Year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + DateTime.Now.Year + "-12-31 23:59:59' AND  EM_ID='" + emId + "'" +
                          " and WO_PC_CATE_CODE='" + pcno + "' AND wo_unit='" + unitt + "'";
 
-                    string sqlnCn1111199 = SqliteOperateDataHelper.ExecuteScalar(nmo1);
-                    if (sqlnCn1111199 == "")
+                    string outputQty = SqliteOperateDataHelper.ExecuteScalar(sqlOutput);
+                    if (outputQty == "")
                     {
-                        sqlnCn1111199 = "0";
+                        outputQty = "0";
                     }
 
-                    decimal sqlnCn111119 = shuu + decimal.Parse(yunum) - decimal.Parse(sqlnCn1111199);
-                    if (sqlnCn111119 == 0)
+                    decimal nianmo = nianchu + decimal.Parse(inputQty) - decimal.Parse(outputQty);
+                    if (nianmo == 0)
                     {
-                        sqlnCn111119 = 0;
+                        nianmo = 0;
                     }
 
-                    NewRows["NIANMO"] = sqlnCn111119;
+                    NewRows["NIANMO"] = nianmo;
                     //--运输 
 
-                    string sqlYunshu = "select sum(pc_qty)  from bs_license  where em_id ='" + syss + "' and  type_code='8002'  and pc_cate_code ='" + pcno + "'" +
+                    string sqlYunshu = "select sum(pc_qty)  from bs_license  where em_id ='" + emId + "' and  type_code='8002'  and pc_cate_code ='" + pcno + "'" +
                         " and  pc_unit ='" + unitt + "' and   ADATE >'" + DateTime.Now.Year + "-01-01 00:00:00' AND  ADATE < '" + DateTime.Now.Year + "-12-31 23:59:59' ";
 
                     string judainyunshu = SqliteOperateDataHelper.ExecuteScalar(sqlYunshu);
@@ -459,7 +459,7 @@ namespace DrabeVia
                     NewRows["YUNSHU"] = judainyunshu;
                     //---进口数量
 
-                    string jinkons = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0702' AND WII_INPUT_DATE >'" + DateTime.Now.Year + "-01-01 00:00:00' AND  WII_INPUT_DATE < '" + DateTime.Now.Year + "-12-31 23:59:59' AND IMPORT_NO IS NOT NULL AND EM_ID='" + syss + "'" +
+                    string jinkons = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0702' AND WII_INPUT_DATE >'" + DateTime.Now.Year + "-01-01 00:00:00' AND  WII_INPUT_DATE < '" + DateTime.Now.Year + "-12-31 23:59:59' AND IMPORT_NO IS NOT NULL AND EM_ID='" + emId + "'" +
                         " and  WII_PC_CATE_CODE='" + pcno + "'  and  WII_UNIT='" + unitt + "'";
 
                     string jinkous = SqliteOperateDataHelper.ExecuteScalar(jinkons);
@@ -474,20 +474,20 @@ namespace DrabeVia
 
                     //--出口数量 
 
-                    string jinqous = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND WO_OUTPUT_DATE > '" + DateTime.Now.Year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + DateTime.Now.Year + "-12-31 23:59:59' AND OUTPORT_NO IS NOT NULL AND EM_ID='" + syss + "'" +
+                    string sqlChukou = "select SUM(WO_QTY) from bs_warehouse_output WHERE WO_TYPE='0802' AND WO_OUTPUT_DATE > '" + DateTime.Now.Year + "-01-01 00:00:00' and WO_OUTPUT_DATE < '" + DateTime.Now.Year + "-12-31 23:59:59' AND OUTPORT_NO IS NOT NULL AND EM_ID='" + emId + "'" +
                         " and WO_PC_CATE_CODE='" + pcno + "' and  wo_unit='" + unitt + "'";
 
-                    string jinqou = SqliteOperateDataHelper.ExecuteScalar(jinqous);
-                    if (jinqou == "")
+                    string chukous = SqliteOperateDataHelper.ExecuteScalar(sqlChukou);
+                    if (chukous == "")
                     {
-                        jinqou = "0";
+                        chukous = "0";
                     }
 
-                    decimal chukou = decimal.Parse(jinqou);
+                    decimal chukou = decimal.Parse(chukous);
 
                     NewRows["CHUKOU"] = chukou;
 
-                    tablesss.Rows.Add(NewRows);
+                    dataTable.Rows.Add(NewRows);
 
                 }
 
@@ -499,19 +499,19 @@ namespace DrabeVia
                 MessageBox.Show(ex.Message.ToString());
             }
 
-            foreach (DataRow item in tablesss.Rows)
+            foreach (DataRow item in dataTable.Rows)
             {
-                table.AddCell(CreateCellHeader((item["HXP"].ToString()), txtFontCell3, 1, fshengh, fshengh, bshen));
-                table.AddCell(CreateCellHeader((item["NIANCHU"].ToString()), txtFontCell3, 1, fshengh, fshengh, bshen));
-                table.AddCell(CreateCellHeader((item["SHENGCHAN"].ToString()), txtFontCell3, 1, fshengh, fshengh, bshen));
-                table.AddCell(CreateCellHeader((item["GOUMAI"].ToString()), txtFontCell3, 1, fshengh, fshengh, bshen));
+                table.AddCell(CreateCellHeader((item["HXP"].ToString()), txtFontCell3, 1, padding, padding, bgColor));
+                table.AddCell(CreateCellHeader((item["NIANCHU"].ToString()), txtFontCell3, 1, padding, padding, bgColor));
+                table.AddCell(CreateCellHeader((item["SHENGCHAN"].ToString()), txtFontCell3, 1, padding, padding, bgColor));
+                table.AddCell(CreateCellHeader((item["GOUMAI"].ToString()), txtFontCell3, 1, padding, padding, bgColor));
 
-                table.AddCell(CreateCellHeader((item["SHIYONG"].ToString()), txtFontCell3, 1, fshengh, fshengh, bshen));
-                table.AddCell(CreateCellHeader((item["XIAOSHOU"].ToString()), txtFontCell3, 1, fshengh, fshengh, bshen));
-                table.AddCell(CreateCellHeader((item["NIANMO"].ToString()), txtFontCell3, 1, fshengh, fshengh, bshen));
-                table.AddCell(CreateCellHeader((item["YUNSHU"].ToString()), txtFontCell3, 1, fshengh, fshengh, bshen));
-                table.AddCell(CreateCellHeader((item["JINKOU"].ToString()), txtFontCell3, 1, fshengh, fshengh, bshen));
-                table.AddCell(CreateCellHeader((item["CHUKOU"].ToString()), txtFontCell3, 1, fshengh, fshengh, bshen));
+                table.AddCell(CreateCellHeader((item["SHIYONG"].ToString()), txtFontCell3, 1, padding, padding, bgColor));
+                table.AddCell(CreateCellHeader((item["XIAOSHOU"].ToString()), txtFontCell3, 1, padding, padding, bgColor));
+                table.AddCell(CreateCellHeader((item["NIANMO"].ToString()), txtFontCell3, 1, padding, padding, bgColor));
+                table.AddCell(CreateCellHeader((item["YUNSHU"].ToString()), txtFontCell3, 1, padding, padding, bgColor));
+                table.AddCell(CreateCellHeader((item["JINKOU"].ToString()), txtFontCell3, 1, padding, padding, bgColor));
+                table.AddCell(CreateCellHeader((item["CHUKOU"].ToString()), txtFontCell3, 1, padding, padding, bgColor));
 
 
 

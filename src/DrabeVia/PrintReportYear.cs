@@ -249,33 +249,33 @@ namespace DrabeVia
             
             float padBottom = 11;
             //设置单元格的背景颜色
-            BaseColor bcGray = new BaseColor(255,255,255);
-            string equipKey = (PIS.Utils.Statics.EM_ID ?? string.Empty).Replace("'", "''");
-            string  id = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar("select(id) from bs_enterprise_info where em_id='" + equipKey + "'");
+            BaseColor bgColor = new BaseColor(255,255,255);
+            string emId = (PIS.Utils.Statics.EM_ID ?? string.Empty).Replace("'", "''");
+            string  id = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar("select(id) from bs_enterprise_info where em_id='" + emId + "'");
             string eiName = SqliteOperateDataHelper.ExecuteScalar
-                           (" select (ei_name) from bs_enterprise_info  WHERE Em_ID ='" + equipKey + "' ");
+                           (" select (ei_name) from bs_enterprise_info  WHERE Em_ID ='" + emId + "' ");
             table.AddCell(CreateCell("企业名称: " +eiName, font3, 0, 5, padBottom, padBottom));
-            string eiBrNo =SqliteOperateDataHelper.ExecuteScalar("select (EI_BR_NO) from bs_enterprise_info  WHERE Em_ID ='" + equipKey + "'");
+            string eiBrNo =SqliteOperateDataHelper.ExecuteScalar("select (EI_BR_NO) from bs_enterprise_info  WHERE Em_ID ='" + emId + "'");
             table.AddCell(CreateCell("工商注册号:" + eiBrNo, font3, 0, 5, padBottom, padBottom));
-            string eiAddress =SqliteOperateDataHelper.ExecuteScalar("select (EI_ADDRESS) from bs_enterprise_info  WHERE Em_ID ='" + equipKey + "'");
+            string eiAddress =SqliteOperateDataHelper.ExecuteScalar("select (EI_ADDRESS) from bs_enterprise_info  WHERE Em_ID ='" + emId + "'");
             table.AddCell(CreateCell("注册地址:" + eiAddress, font3, 0, 5, padBottom, padBottom));
             table.AddCell(CreateCell("经营地址:", font3, 0, 5, padBottom, padBottom));
 
-            string eiLrName = SqliteOperateDataHelper.ExecuteScalar("select (EI_LR_NAME) from bs_enterprise_info  WHERE Em_ID ='" + equipKey + "'");
+            string eiLrName = SqliteOperateDataHelper.ExecuteScalar("select (EI_LR_NAME) from bs_enterprise_info  WHERE Em_ID ='" + emId + "'");
             table.AddCell(CreateCell("企业法人:" + eiLrName, font3, 0, 5, padBottom, padBottom));
-            string eiPhone = SqliteOperateDataHelper.ExecuteScalar("select (EI_PHONE) from bs_enterprise_info  WHERE Em_ID ='" + equipKey + "'");
+            string eiPhone = SqliteOperateDataHelper.ExecuteScalar("select (EI_PHONE) from bs_enterprise_info  WHERE Em_ID ='" + emId + "'");
             table.AddCell(CreateCell("联系电话:" + eiPhone, font3, 0, 5, padBottom, padBottom));
 
-            table.AddCell(CreateCellHeader("易制毒化学品名称", font3, 0, padBottom, padBottom, bcGray));
-            table.AddCell(CreateCellHeader("年初库存数量", font3, 0, padBottom, padBottom, bcGray));
-            table.AddCell(CreateCellHeader("生产数量", font3, 0, padBottom, padBottom, bcGray));
-            table.AddCell(CreateCellHeader("购买数量", font3, 0, padBottom, padBottom, bcGray));
-            table.AddCell(CreateCellHeader("使用数量", font3, 0, padBottom, padBottom, bcGray));
-            table.AddCell(CreateCellHeader("销售数量", font3, 0, padBottom, padBottom, bcGray));
-            table.AddCell(CreateCellHeader("年末库存数量", font3, 0, padBottom, padBottom, bcGray));
-            table.AddCell(CreateCellHeader("运输数量", font3, 0, padBottom, padBottom, bcGray));
-            table.AddCell(CreateCellHeader("进口数量", font3, 0, padBottom, padBottom, bcGray));
-            table.AddCell(CreateCellHeader("出口数量", font3, 0, padBottom, padBottom, bcGray));
+            table.AddCell(CreateCellHeader("易制毒化学品名称", font3, 0, padBottom, padBottom, bgColor));
+            table.AddCell(CreateCellHeader("年初库存数量", font3, 0, padBottom, padBottom, bgColor));
+            table.AddCell(CreateCellHeader("生产数量", font3, 0, padBottom, padBottom, bgColor));
+            table.AddCell(CreateCellHeader("购买数量", font3, 0, padBottom, padBottom, bgColor));
+            table.AddCell(CreateCellHeader("使用数量", font3, 0, padBottom, padBottom, bgColor));
+            table.AddCell(CreateCellHeader("销售数量", font3, 0, padBottom, padBottom, bgColor));
+            table.AddCell(CreateCellHeader("年末库存数量", font3, 0, padBottom, padBottom, bgColor));
+            table.AddCell(CreateCellHeader("运输数量", font3, 0, padBottom, padBottom, bgColor));
+            table.AddCell(CreateCellHeader("进口数量", font3, 0, padBottom, padBottom, bgColor));
+            table.AddCell(CreateCellHeader("出口数量", font3, 0, padBottom, padBottom, bgColor));
 
             DataTable dtReportYear = new DataTable();
             dtReportYear.Columns.Add("HXP");//化学品
@@ -339,18 +339,18 @@ namespace DrabeVia
             }
 
             
-            foreach (DataRow tm in dtReportYear.Rows)
+            foreach (DataRow row in dtReportYear.Rows)
             {
-                table.AddCell(CreateCellHeader(tm["HXP"].ToString(), font3, 1, padBottom, padBottom, bcGray));
-                table.AddCell(CreateCellHeader(tm["NIANCHU"].ToString(), font3, 1, padBottom, padBottom, bcGray));
-                table.AddCell(CreateCellHeader(tm["SHENGCHAN"].ToString(), font3, 1, padBottom, padBottom, bcGray));
-                table.AddCell(CreateCellHeader(tm["GOUMAI"].ToString(), font3, 1, padBottom, padBottom, bcGray));
-                table.AddCell(CreateCellHeader(tm["SHIYONG"].ToString(), font3, 1, padBottom, padBottom, bcGray));
-                table.AddCell(CreateCellHeader(tm["XIAOSHOU"].ToString(), font3, 1, padBottom, padBottom, bcGray));
-                table.AddCell(CreateCellHeader(tm["NIANMO"].ToString(), font3, 1, padBottom, padBottom, bcGray));
-                table.AddCell(CreateCellHeader(tm["YUNSHU"].ToString(), font3, 1, padBottom, padBottom, bcGray));
-                table.AddCell(CreateCellHeader(tm["JINKOU"].ToString(), font3, 1, padBottom, padBottom, bcGray));
-                table.AddCell(CreateCellHeader(tm["CHUKOU"].ToString(), font3, 1, padBottom, padBottom, bcGray));
+                table.AddCell(CreateCellHeader(row["HXP"].ToString(), font3, 1, padBottom, padBottom, bgColor));
+                table.AddCell(CreateCellHeader(row["NIANCHU"].ToString(), font3, 1, padBottom, padBottom, bgColor));
+                table.AddCell(CreateCellHeader(row["SHENGCHAN"].ToString(), font3, 1, padBottom, padBottom, bgColor));
+                table.AddCell(CreateCellHeader(row["GOUMAI"].ToString(), font3, 1, padBottom, padBottom, bgColor));
+                table.AddCell(CreateCellHeader(row["SHIYONG"].ToString(), font3, 1, padBottom, padBottom, bgColor));
+                table.AddCell(CreateCellHeader(row["XIAOSHOU"].ToString(), font3, 1, padBottom, padBottom, bgColor));
+                table.AddCell(CreateCellHeader(row["NIANMO"].ToString(), font3, 1, padBottom, padBottom, bgColor));
+                table.AddCell(CreateCellHeader(row["YUNSHU"].ToString(), font3, 1, padBottom, padBottom, bgColor));
+                table.AddCell(CreateCellHeader(row["JINKOU"].ToString(), font3, 1, padBottom, padBottom, bgColor));
+                table.AddCell(CreateCellHeader(row["CHUKOU"].ToString(), font3, 1, padBottom, padBottom, bgColor));
             }
             {
                 PdfPCell cell = new PdfPCell();
