@@ -133,7 +133,7 @@ namespace DrabeVia
             baoBei_SaleBusinessInfo1.SetEnabled(false);
             baoBei_JinChuKouXuKe1.SetEnabled(false);
             baoBei_Output_Saled_SaleInfo1.SetEnabled(true);
-            apply1();
+            MakeRoomForReason();
             baoBei_Output_Saled_SaleInfo1.beizhu();
             ucSaveControl1.SW();
         }
@@ -385,9 +385,9 @@ namespace DrabeVia
                     this.ucSaled1.Save(ds);
                 }
             }
-            ClassForSaveToDB v1 = new ClassForSaveToDB();
-            v1.IsSubmit = issubmit;
-           return helper.Save1(ds, v1);
+            ClassForSaveToDB classForSaveToDB = new ClassForSaveToDB();
+            classForSaveToDB.IsSubmit = issubmit;
+           return helper.Save1(ds, classForSaveToDB);
         }
         private void ucSaveControl1_OnSave(object sender, EventArgs e)
         {
@@ -404,7 +404,7 @@ namespace DrabeVia
                 this.bcGroupBox2.Location = new System.Drawing.Point(360, 405);
             this.Height -= topvalue;
         }
-        private void apply1()
+        private void MakeRoomForReason()
         {
             this.Height += 23;
             this.baoBei_SaleBusinessInfo1.Location = new System.Drawing.Point(18, 250 + 24);
@@ -426,17 +426,17 @@ namespace DrabeVia
             if (result.Count > 0)
             {
                 br = new WarehouseOutputHelper(this);
-                PIS.Entities.BS_WAREHOUSE_OUTPUT apply = (PIS.Entities.BS_WAREHOUSE_OUTPUT)result[0];
+                PIS.Entities.BS_WAREHOUSE_OUTPUT output = (PIS.Entities.BS_WAREHOUSE_OUTPUT)result[0];
                 br.SaveDownLoadStuff(result[0]);
-                if (apply.Uploads.Count > 0)
+                if (output.Uploads.Count > 0)
                 {
-                    this.ucSaled1.ShowForm(apply.Uploads, false);
+                    this.ucSaled1.ShowForm(output.Uploads, false);
                     ucSaled1.SetEnabled(false);
                 }
                 else
                 {
                     this.MsgInfo("该条记录没有相关材料！");
-                    if (apply.STATUS != "9107")
+                    if (output.STATUS != "9107")
                         this.ucSaled1.ShowForm(null, true);
                 }
                 ucSaled1.isEnableDownload(false);

@@ -28,11 +28,11 @@ namespace DrabeVia
             {
                 string strRet = "";
 
-                string s_1 = ucQty1.Unit;
+                string unit = ucQty1.Unit;
 
-                if (!string.IsNullOrEmpty(s_1))
+                if (!string.IsNullOrEmpty(unit))
                 {
-                    strRet = s_1;                    
+                    strRet = unit;                    
                 }
 
                 return strRet;
@@ -226,10 +226,10 @@ namespace DrabeVia
             bs.WO_TO_DEPT_NAME = PIS.Utils.Statics.OrgName;
             bs.WO_TO_DEPT_SYS_CODE = PIS.Utils.Statics.OrgSysCode;
             bs.WO_OUTPUT_DATE = DateTime.Now;
-            WarehouseOutputHelper u2 = new WarehouseOutputHelper(this);
-            PIS.Entities.ClassForSaveToDB p_cls_sD = new PIS.Entities.ClassForSaveToDB();
-            p_cls_sD.IsSubmit = true;
-            bool doResult = u2.Save1(bs, p_cls_sD);
+            WarehouseOutputHelper helper = new WarehouseOutputHelper(this);
+            PIS.Entities.ClassForSaveToDB classForSaveToDB = new PIS.Entities.ClassForSaveToDB();
+            classForSaveToDB.IsSubmit = true;
+            bool doResult = helper.Save1(bs, classForSaveToDB);
             return doResult;
         }
 

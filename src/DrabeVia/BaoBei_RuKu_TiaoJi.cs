@@ -160,11 +160,11 @@ namespace DrabeVia
             this.baoBei_SaleBusinessInfo1.Save(ds);
            
            //保存数据
-            WarehouseInputHelper wirh = new WarehouseInputHelper(this);
+            WarehouseInputHelper helper = new WarehouseInputHelper(this);
             ds.WII_TYPE = TYPE_LIST.INPUT_ADJUST;
-            ClassForSaveToDB ehspDb = new ClassForSaveToDB();
-            ehspDb.IsSubmit = true;
-            return wirh.Save1(ds, ehspDb);
+            ClassForSaveToDB classForSaveToDB = new ClassForSaveToDB();
+            classForSaveToDB.IsSubmit = true;
+            return helper.Save1(ds, classForSaveToDB);
         }
     }
 }

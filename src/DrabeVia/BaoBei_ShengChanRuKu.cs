@@ -212,10 +212,10 @@ namespace DrabeVia
                 ds.WII_PC_CATE_CODE = arrTag[1];
                 ds.WII_PC_CATE_NAME = arrTag[0];
             }
-            WarehouseInputHelper testHelper = new WarehouseInputHelper(this);
+            WarehouseInputHelper helper = new WarehouseInputHelper(this);
             ClassForSaveToDB cs= new ClassForSaveToDB();
             cs.IsSubmit = true;
-            return testHelper.Save1(ds,cs);
+            return helper.Save1(ds,cs);
         }
         /// <summary>
         /// 召回后的处理

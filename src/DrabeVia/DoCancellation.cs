@@ -68,8 +68,8 @@ namespace DrabeVia
             }
 
             msg = "编号为[" + cert + "]的" + "许可证/备案证明";
-            BRLicenseHelper hh = new BRLicenseHelper(this);
-            List<object> olist = hh.Query1(" LICENSE_NO='" + cert.Replace("'", "''") + "'");
+            BRLicenseHelper helper = new BRLicenseHelper(this);
+            List<object> olist = helper.Query1(" LICENSE_NO='" + cert.Replace("'", "''") + "'");
             if (olist.Count > 0)
             {
                 CheckResult = 1;
@@ -111,16 +111,16 @@ namespace DrabeVia
                 return;
             }
 
-            string powderNo = bcCode.Text.Trim();
-            if (string.IsNullOrEmpty(powderNo))
+            string securityNumber = bcCode.Text.Trim();
+            if (string.IsNullOrEmpty(securityNumber))
             {
                 MsgError("请输入彩虹号!");
                 return;
             }
 
-            msg = "编号为[" + powderNo + "]的" + "彩虹号";
-            BRLicenseHelper hh = new BRLicenseHelper(this);
-            List<object> olist = hh.Query1(" SECURITYNUMBER='" + powderNo.Replace("'", "''") + "' AND OTHER_PLACE IS NULL");
+            msg = "编号为[" + securityNumber + "]的" + "彩虹号";
+            BRLicenseHelper helper = new BRLicenseHelper(this);
+            List<object> olist = helper.Query1(" SECURITYNUMBER='" + securityNumber.Replace("'", "''") + "' AND OTHER_PLACE IS NULL");
             if (olist.Count > 0)
             {
                 CheckResult = 1;
@@ -133,13 +133,13 @@ namespace DrabeVia
                     ucCertInfoForConfirm1.ShowForm();
                     return;
                 }
-                if (BRLicenseHelper.Default.CheckIsIOput(powderNo))
+                if (BRLicenseHelper.Default.CheckIsIOput(securityNumber))
                 {
                     this.ShowMsg(msg + "已经使用，无法注销，请进行核销！");
                     ucCertInfoForConfirm1.ShowForm();
                     return;
                 }
-                if (BRLicenseHelper.Default.CheckIsApplyCal(powderNo))
+                if (BRLicenseHelper.Default.CheckIsApplyCal(securityNumber))
                 {
                     this.ShowMsg(msg + "已经在申请注销中，请等待审批！");
                     ucCertInfoForConfirm1.ShowForm();

@@ -86,7 +86,7 @@ namespace DrabeVia
         private void ucDataGridView1_CustomRowCellEdit(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
             UCDataGridView ucGrid = sender as UCDataGridView;
-            int irowcount = e.RowHandle;
+            int rowHandle = e.RowHandle;
             PIS.Entities.BS_ENTERPRISE_EMPLOYEE row = ucGrid.GridView.GetRow(e.RowHandle) as PIS.Entities.BS_ENTERPRISE_EMPLOYEE;
             if (e.Column.FieldName.ToUpper() == "E_END_DATE")
             {

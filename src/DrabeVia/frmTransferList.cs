@@ -34,7 +34,7 @@ namespace DrabeVia
         int PageNow;//当前页
         int PageSkipCount;
         int FindCount;//查询结果总数量
-        int IntFlag = 0;
+        int PageIndex = 0;
 
         public override void RefreshData()
         {
@@ -132,16 +132,16 @@ namespace DrabeVia
         {
             if (PageSkipCount < FindCount)
             {
-                if (IntFlag * PageSkipCount < FindCount)
+                if (PageIndex * PageSkipCount < FindCount)
                 {
-                    IntFlag++;
+                    PageIndex++;
                 }
-                if (IntFlag * PageCount >= FindCount)
+                if (PageIndex * PageCount >= FindCount)
                 {
-                    IntFlag--;
+                    PageIndex--;
                 }
-                BindData(IntFlag * PageSkipCount, PageCount);
-                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(IntFlag * PageSkipCount, PageCount) + "页";
+                BindData(PageIndex * PageSkipCount, PageCount);
+                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(PageIndex * PageSkipCount, PageCount) + "页";
             }
 
         }
@@ -151,12 +151,12 @@ namespace DrabeVia
             if (PageSkipCount < FindCount)
             {
 
-                if (IntFlag != 0)
+                if (PageIndex != 0)
                 {
-                    IntFlag--;
+                    PageIndex--;
                 }
-                BindData(IntFlag * PageSkipCount, PageCount);
-                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(IntFlag * PageSkipCount, PageCount) + "页";
+                BindData(PageIndex * PageSkipCount, PageCount);
+                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(PageIndex * PageSkipCount, PageCount) + "页";
             }
 
         }
@@ -212,7 +212,7 @@ namespace DrabeVia
             ucDataGridView1.lb2.Text = "共" + AllPage + "页";
             ucDataGridView1.lb1.Text = "当前是第1页";
             PageSkipCount = PageCount;
-            IntFlag = 0;
+            PageIndex = 0;
             if (this.InvokeRequired)
             {
                 this.BeginInvoke(new KernelUtils.BindData(BindData));

@@ -175,7 +175,7 @@ namespace DrabeVia
         }
         private void BindDataByMY()
         {
-            string strWhere = ucDateTypeSelect1.GetDateTime();
+            string strPeriod = ucDateTypeSelect1.GetDateTime();
             string strWhereT = ucDateTypeSelect1.GetDateTimeFilter("WII_INPUT_DATE");
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)
             {
@@ -195,7 +195,7 @@ namespace DrabeVia
             dtT.Columns.Add("CHEMICAL", Type.GetType("System.String"));
             foreach (DataRow item in dtT.Rows)
             {
-                item["WII_INPUT_DATE"] = strWhere;
+                item["WII_INPUT_DATE"] = strPeriod;
                 if (item["WII_PC_CATE_CODE"].ToString().Substring(0, 2) == "01")
                 {
                     item["WII_PC_CATE_CODE"] = "第一类";
