@@ -293,7 +293,7 @@ namespace DrabeVia
         private void DoChanged()
         {
             //当前库存
-            StoreInfo cl_curStore = WebAccess.WarehouseHelper.Default.GetCurStore(Convert.ToString(chemcial), select_Storage1.GetSelectStorageID());
+            StoreInfo cl_curStore = WebAccess.WarehouseHelper.Default.GetCurStore(chemcial, select_Storage1.GetSelectStorageID());
             lblQty.Text = cl_curStore.strQty;
             if (cl_curStore.Unit != "")
             {

@@ -20,8 +20,8 @@ namespace DrabeVia
 
         private void Certificate_List_HandlerOne(object sender, PIS.Utils.EventArgs<frmBase, frmBase> e)
         {
-            frmShow = e.Arg as frmBase;
-            ((frmBase)e.Arg1).Close();
+            frmShow = e.Arg;
+            e.Arg1.Close();
             timer1.Start();
             
         }
@@ -52,7 +52,7 @@ namespace DrabeVia
             }
             else
             {
-                ucDataGridView1.DataSource = (List<object>)br.Query1(strWhere);
+                ucDataGridView1.DataSource = br.Query1(strWhere);
             }
         }
 

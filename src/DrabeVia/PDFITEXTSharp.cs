@@ -329,7 +329,7 @@ namespace DrabeVia
                     string sqlstore1 = "select SUM(wii_qty) from BS_WAREHOUSE_INPUT WHERE " +
                         " EM_ID='" + supid + "'" +
                         " AND  WII_PC_CATE_CODE='" + pcno + "'" +
-                        " AND WII_UNIT='" + unitt.ToString() +
+                        " AND WII_UNIT='" + unitt +
                         "' AND  CREATEDATE < '" + (DateTime.Now.Year - 1) + "-12-31 23:59:59'";
 
                     string inputBefore = SqliteOperateDataHelper.ExecuteScalar(sqlstore1);
@@ -339,7 +339,7 @@ namespace DrabeVia
                     string sqlOutputBefore = "select SUM(WO_QTY) from BS_WAREHOUSE_OUTPUT WHERE  " +
                         "CREATEDATE < '" + (DateTime.Now.Year - 1) + "-12-31 23:59:59' AND EM_ID='" + supid + "'" +
                         " AND WO_PC_CATE_CODE='" + pcno + "'" +
-                        "AND  WO_UNIT='" + unitt.ToString() + "'";
+                        "AND  WO_UNIT='" + unitt + "'";
 
                     string outputBefore = SqliteOperateDataHelper.ExecuteScalar(sqlOutputBefore);
                     if (outputBefore == "")
@@ -362,7 +362,7 @@ namespace DrabeVia
                     string sqlShengchan = "select SUM(WII_QTY) from bs_warehouse_input WHERE WII_TYPE='0701' AND " +
                         " WII_DATE >'" + DateTime.Now.Year + "-01-01 00:00:00'  AND  EM_ID='" + emId + "'" +
                         " AND WII_PC_CATE_CODE='" + pcno + "'" +
-                        "  AND  WII_UNIT='" + unitt.ToString() + "' AND  WII_DATE <'" + DateTime.Now.Year + "-12-31 23:59:59' ";
+                        "  AND  WII_UNIT='" + unitt + "' AND  WII_DATE <'" + DateTime.Now.Year + "-12-31 23:59:59' ";
                     string shengcs = SqliteOperateDataHelper.ExecuteScalar(sqlShengchan);
                     if (shengcs == "")
                     {
@@ -496,7 +496,7 @@ namespace DrabeVia
             catch (Exception ex)
             {
 
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
 
             foreach (DataRow item in dataTable.Rows)

@@ -292,12 +292,12 @@ namespace DrabeVia
             string filePath;
             if (PIS.Utils.Statics.ReportYear != 0)
             { 
-                 filePath =Application.StartupPath.ToString() + "\\"+ PIS.Utils.Statics.ReportYear + "ReportYear.xml";
+                 filePath =Application.StartupPath + "\\"+ PIS.Utils.Statics.ReportYear + "ReportYear.xml";
             }
             else
             {
 
-                filePath = Application.StartupPath.ToString()+"\\"+System.DateTime.Now.Year+ "ReportYear.xml";
+                filePath = Application.StartupPath+"\\"+System.DateTime.Now.Year+ "ReportYear.xml";
             }
             FileInfo fio = new FileInfo(filePath);
             if (!fio.Exists)
@@ -335,7 +335,7 @@ namespace DrabeVia
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString());
+                MessageBox.Show(e.Message);
             }
 
             

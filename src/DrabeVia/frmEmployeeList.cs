@@ -52,7 +52,7 @@ namespace DrabeVia
             }
             else
             {
-                 this.ucDataGridView1.DataSource = (List<object>)em.Query1("1=1");
+                 this.ucDataGridView1.DataSource = em.Query1("1=1");
             }
         }
         #endregion//绑定数据

@@ -39,7 +39,7 @@ namespace DrabeVia
         /// </summary>
         private void BindData()
         {
-            string pdfPath = Application.StartupPath.ToString() + "\\XuBiao.PDF";
+            string pdfPath = Application.StartupPath + "\\XuBiao.PDF";
             uC_PDFControl_Adobe1.setPafPath(pdfPath);
         }
 

@@ -95,7 +95,7 @@ namespace DrabeVia
             {
                  strFilter = ucSeniorQueryReturnW1.GetQueryFilter("APPLYDATE", "STATUS", "BR_LICENSE_NO", "SEQ_NO", "PC_CATE_CODE", "BUY_TYPE" );
             }
-            strFilter += " AND EM_ID = '" + Convert.ToString(Statics.EM_ID).Replace("'", "''") + "'";
+            strFilter += " AND EM_ID = '" + Statics.EM_ID.Replace("'", "''") + "'";
             if (this.InvokeRequired)
             {
                 this.BeginInvoke(new KernelUtils.BindData(BindData));
