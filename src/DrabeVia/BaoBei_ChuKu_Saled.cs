@@ -270,7 +270,7 @@ namespace DrabeVia
             if (this.ds != null)
             {
                 this.baoBei_Output_Saled_SaleInfo1.RemoveWarehouseEvent();
-                if (IsCopyAdd || ds.STATUS == "9101" || ds.STATUS == "9104")
+                if (IsCopyAdd || ds.STATUS == WebAccessBase.StatusDraft || ds.STATUS == "9104")
                 {
                     this.baoBei_BuyLicence1.ShowForm(ds, true);
                 }
@@ -289,7 +289,7 @@ namespace DrabeVia
                     string filter = "ID=" + "'" + ds.ID + "'";
                     output = helper.GetApply(filter);
                     bool flag = false;
-                    if (ds.STATUS == "9101")
+                    if (ds.STATUS == WebAccessBase.StatusDraft)
                     {
                         flag = true;
                     }
@@ -303,7 +303,7 @@ namespace DrabeVia
                 {
                     this.baoBei_BuyLicence1.SHow();
                 }
-                if (ds.WO_ALERT_REASON != null && ds.WO_ALERT_REASON != "" && !IsCopyAdd && ds.STATUS != "9101")
+                if (ds.WO_ALERT_REASON != null && ds.WO_ALERT_REASON != "" && !IsCopyAdd && ds.STATUS != WebAccessBase.StatusDraft)
                 {
                     this.baoBei_Output_Saled_SaleInfo1.beizhu();
                 }
