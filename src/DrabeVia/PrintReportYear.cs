@@ -99,7 +99,7 @@ namespace DrabeVia
                 Paragraph p1 = new Paragraph(" ",f3);
                 p1.Leading = lineHeight;
                 Paragraph p2 = new Paragraph("易制毒化学品企业 " + (PIS.Utils.Statics.ReportYear != 0 ? PIS.Utils.Statics.ReportYear : System.DateTime.Now.Year)+ "年度情况上报表", f1);
-                p2.Alignment = 1;
+                p2.Alignment = Element.ALIGN_CENTER;
                 p2.Leading = 2.0F;
                 doc.Add(p2);
 
@@ -107,7 +107,7 @@ namespace DrabeVia
                 //一行空格
                 Paragraph pBlank = new Paragraph("   ", fBlank);
                 pBlank.Leading = 12.0f;
-                pBlank.Alignment = 1;
+                pBlank.Alignment = Element.ALIGN_CENTER;
                 doc.Add(pBlank);
 
                 PdfPTable reportTable = CreateTable();
@@ -172,7 +172,7 @@ namespace DrabeVia
             cell.PaddingTop = 6F;
             cell.PaddingBottom = 6F;
             cell.PaddingLeft = 10F;
-            cell.VerticalAlignment=5;
+            cell.VerticalAlignment=Element.ALIGN_MIDDLE;
             return cell;
         }
 
@@ -213,8 +213,8 @@ namespace DrabeVia
             {
                 cell.Colspan = colSpan;
             }
-            cell.HorizontalAlignment = 1;
-            cell.VerticalAlignment = 5;
+            cell.HorizontalAlignment = Element.ALIGN_CENTER;
+            cell.VerticalAlignment = Element.ALIGN_MIDDLE;
             cell.BackgroundColor = bgColor;
             return cell;
         }
@@ -232,7 +232,7 @@ namespace DrabeVia
             table.LockedWidth = true;
 
             //设置表格的对齐方式
-            table.HorizontalAlignment = 3;
+            table.HorizontalAlignment = Element.ALIGN_JUSTIFIED;
 
             //设置每列宽度比
             float[] widths = new float[] {150f,90f,65f,65f,65f,70f,90f,70f,70f,70f };
@@ -254,17 +254,17 @@ namespace DrabeVia
             string  id = Elvonex.Data.SqliteOperateDataHelper.ExecuteScalar("select(id) from bs_enterprise_info where em_id='" + emId + "'");
             string eiName = SqliteOperateDataHelper.ExecuteScalar
                            (" select (ei_name) from bs_enterprise_info  WHERE Em_ID ='" + emId + "' ");
-            table.AddCell(CreateCell("企业名称: " +eiName, font3, 0, 5, padBottom, padBottom));
+            table.AddCell(CreateCell("企业名称: " +eiName, font3, Element.ALIGN_LEFT, 5, padBottom, padBottom));
             string eiBrNo =SqliteOperateDataHelper.ExecuteScalar("select (EI_BR_NO) from bs_enterprise_info  WHERE Em_ID ='" + emId + "'");
-            table.AddCell(CreateCell("工商注册号:" + eiBrNo, font3, 0, 5, padBottom, padBottom));
+            table.AddCell(CreateCell("工商注册号:" + eiBrNo, font3, Element.ALIGN_LEFT, 5, padBottom, padBottom));
             string eiAddress =SqliteOperateDataHelper.ExecuteScalar("select (EI_ADDRESS) from bs_enterprise_info  WHERE Em_ID ='" + emId + "'");
-            table.AddCell(CreateCell("注册地址:" + eiAddress, font3, 0, 5, padBottom, padBottom));
-            table.AddCell(CreateCell("经营地址:", font3, 0, 5, padBottom, padBottom));
+            table.AddCell(CreateCell("注册地址:" + eiAddress, font3, Element.ALIGN_LEFT, 5, padBottom, padBottom));
+            table.AddCell(CreateCell("经营地址:", font3, Element.ALIGN_LEFT, 5, padBottom, padBottom));
 
             string eiLrName = SqliteOperateDataHelper.ExecuteScalar("select (EI_LR_NAME) from bs_enterprise_info  WHERE Em_ID ='" + emId + "'");
-            table.AddCell(CreateCell("企业法人:" + eiLrName, font3, 0, 5, padBottom, padBottom));
+            table.AddCell(CreateCell("企业法人:" + eiLrName, font3, Element.ALIGN_LEFT, 5, padBottom, padBottom));
             string eiPhone = SqliteOperateDataHelper.ExecuteScalar("select (EI_PHONE) from bs_enterprise_info  WHERE Em_ID ='" + emId + "'");
-            table.AddCell(CreateCell("联系电话:" + eiPhone, font3, 0, 5, padBottom, padBottom));
+            table.AddCell(CreateCell("联系电话:" + eiPhone, font3, Element.ALIGN_LEFT, 5, padBottom, padBottom));
 
             table.AddCell(CreateCellHeader("易制毒化学品名称", font3, 0, padBottom, padBottom, bgColor));
             table.AddCell(CreateCellHeader("年初库存数量", font3, 0, padBottom, padBottom, bgColor));
@@ -358,7 +358,7 @@ namespace DrabeVia
                 cell.Rowspan = 10;
                 {
                     PdfPTable table1 = new PdfPTable(15);
-                    table1.HorizontalAlignment = 0;
+                    table1.HorizontalAlignment = Element.ALIGN_LEFT;
                     {
                         PdfPCell cell1 = new PdfPCell(new Phrase(" （表格复印有效）", font2));
                         cell1.Colspan = 3;
