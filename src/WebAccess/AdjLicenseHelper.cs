@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using PIS.Entities;
+using PIS.Utils;
 
 namespace WebAccess
 {
@@ -16,7 +17,7 @@ namespace WebAccess
         /// <summary>本类证件（VL_X_LICENSE，TYPE_CODE 8003）的核准与使用情况</summary>
         public List<object> QueryLicense(string where)
         {
-            return Select(typeof(VL_X_LICENSE), Elvonex.Data.SqliteHelper.NormalizeWhere(where) + " AND TYPE_CODE='8003'", null);
+            return Select(typeof(VL_X_LICENSE), Elvonex.Data.SqliteHelper.NormalizeWhere(where) + " AND TYPE_CODE='" + Helper.GetEnumStr(SysEnums.BR_Type.ADJUST) + "'", null);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Elvonex.Data;
 using PIS.Entities;
+using PIS.Utils;
 
 namespace WebAccess
 {
@@ -38,7 +39,7 @@ namespace WebAccess
         /// <summary>本类证件（VL_X_LICENSE，TYPE_CODE 8001）的核准与使用情况</summary>
         public List<object> QueryLicense(string where)
         {
-            return Select(typeof(VL_X_LICENSE), Elvonex.Data.SqliteHelper.NormalizeWhere(where) + " AND TYPE_CODE='8001'", null);
+            return Select(typeof(VL_X_LICENSE), Elvonex.Data.SqliteHelper.NormalizeWhere(where) + " AND TYPE_CODE='" + Helper.GetEnumStr(SysEnums.BR_Type.COMPANY_LICENSE) + "'", null);
         }
     }
 }

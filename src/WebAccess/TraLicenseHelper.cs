@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using PIS.Entities;
+using PIS.Utils;
 
 namespace WebAccess
 {
@@ -16,7 +17,7 @@ namespace WebAccess
         /// <summary>本类证件（VL_X_LICENSE，TYPE_CODE 8002）的核准与使用情况</summary>
         public List<object> QueryLicense(string where)
         {
-            return Select(typeof(VL_X_LICENSE), Elvonex.Data.SqliteHelper.NormalizeWhere(where) + " AND TYPE_CODE='8002'", null);
+            return Select(typeof(VL_X_LICENSE), Elvonex.Data.SqliteHelper.NormalizeWhere(where) + " AND TYPE_CODE='" + Helper.GetEnumStr(SysEnums.BR_Type.TRANSPORT) + "'", null);
         }
 
         /// <summary>取回平台下发的相关证件（登录后的增量数据），经 OnQueryEnd 返回带相关证件的申请</summary>

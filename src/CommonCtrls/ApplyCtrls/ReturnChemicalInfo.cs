@@ -54,7 +54,7 @@ namespace CommonCtrls
 
         public void ShowForm(BS_RETLICENSE_APPLY ds)
         {
-            cbBuyType.SelectedIndex = ds.BUY_TYPE == "8003" ? 1 : 0;
+            cbBuyType.SelectedIndex = ds.BUY_TYPE == Helper.GetEnumStr(SysEnums.BR_Type.ADJUST) ? 1 : 0;
             ((BCComboBox)custBRLicenseCombox1).Text = ds.BR_LICENSE_NO;
             ShowChemical(ds.PC_CATE_CODE, ds.PC_QTY, ds.PC_UNIT);
         }
@@ -62,7 +62,7 @@ namespace CommonCtrls
         public void Save(BS_RETLICENSE_APPLY ds)
         {
             Stamp(ds, "EM_ID");
-            ds.BUY_TYPE = cbBuyType.SelectedIndex == 1 ? "8003" : "8001";
+            ds.BUY_TYPE = cbBuyType.SelectedIndex == 1 ? Helper.GetEnumStr(SysEnums.BR_Type.ADJUST) : Helper.GetEnumStr(SysEnums.BR_Type.COMPANY_LICENSE);
             ds.BR_LICENSE_NO = custBRLicenseCombox1.Text;
             ds.PC_CATE_CODE = CATE_CODE;
             ds.PC_CATE_NAME = CATE_NAME;

@@ -110,8 +110,8 @@ namespace CommonCtrls
         public void ShowForm(BS_TRALICENSE_APPLY ds, bool isCopyAdd)
         {
             string type = string.IsNullOrEmpty(ds.TA_BUYLICENSE_NO) ? null : WebAccessBase.Select<VL_X_LICENSE>("LICENSE_NO='"
-                + ds.TA_BUYLICENSE_NO.Replace("'", "''") + "'").Select(l => l.TYPE_CODE).FirstOrDefault() ?? "8001";
-            cbSource.EditValue = type == null ? Own : type == "8003" ? FromAdj : type == "8004" ? FromRet : FromBuy;
+                + ds.TA_BUYLICENSE_NO.Replace("'", "''") + "'").Select(l => l.TYPE_CODE).FirstOrDefault() ?? Helper.GetEnumStr(SysEnums.BR_Type.COMPANY_LICENSE);
+            cbSource.EditValue = type == null ? Own : type == Helper.GetEnumStr(SysEnums.BR_Type.ADJUST) ? FromAdj : type == Helper.GetEnumStr(SysEnums.BR_Type.APPLY_RETURN) ? FromRet : FromBuy;
             SourceChanged(false);
             if (cbSource.Text == FromBuy) cbBuy.Text = ds.TA_BUYLICENSE_NO;
             if (cbSource.Text == FromAdj) cbAdj.Text = ds.TA_BUYLICENSE_NO;
