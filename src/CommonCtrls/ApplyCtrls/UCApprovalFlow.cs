@@ -31,7 +31,7 @@ namespace CommonCtrls
         /// <summary>标题带上业务编号与状态</summary>
         public void ShowTitle()
         {
-            group.Caption = "审批流程" + (seqNo == "" ? "" : "  业务编号：" + seqNo) + (status == "" ? "" : "  " + SqliteName(status));
+            group.Caption = "审批流程" + (seqNo == "" ? "" : "  业务编号：" + seqNo) + (status == "" ? "" : "  " + NameOrCode(status));
         }
 
         /// <summary>显示申请的审批记录</summary>
@@ -54,7 +54,7 @@ namespace CommonCtrls
             ShowForm(null, SysEnums.BR_Type._8001, "", "");
         }
 
-        static string SqliteName(string code)
+        static string NameOrCode(string code)
         {
             string name = Elvonex.Data.SqliteOperateDataHelper.GetNameWithCode(code);
             return string.IsNullOrEmpty(name) ? code : name;
