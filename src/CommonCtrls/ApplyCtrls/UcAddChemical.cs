@@ -19,7 +19,7 @@ namespace CommonCtrls
         readonly BCComboBox cbChemical = new BCComboBox { Width = 200 };
         readonly BCTextBox txtQty = new BCTextBox { Width = 80 };
         readonly BCComboBox cbUnit = new BCComboBox { Width = 70 };
-        readonly BCButton btn = new BCButton { Text = "删除", Width = 50 };
+        readonly BCButton btnAction = new BCButton { Text = "删除", Width = 50 };
         bool first;
 
         public event EventHandler OnAddNew;
@@ -31,8 +31,8 @@ namespace CommonCtrls
             cbUnit.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             cbUnit.Items.AddRange(new object[] { "千克", "吨", "克", "升", "毫升" });
             FlowLayoutPanel p = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, Margin = Padding.Empty };
-            p.Controls.AddRange(new Control[] { cbChemical, new BCLabel { Text = "数量", AutoSize = true, Margin = new Padding(3, 6, 3, 0) }, txtQty, cbUnit, btn });
-            btn.Click += btn_Click;
+            p.Controls.AddRange(new Control[] { cbChemical, new BCLabel { Text = "数量", AutoSize = true, Margin = new Padding(3, 6, 3, 0) }, txtQty, cbUnit, btnAction });
+            btnAction.Click += btnAction_Click;
             Controls.Add(p);
             Size = new Size(480, 25);
         }
@@ -44,10 +44,10 @@ namespace CommonCtrls
         public void SetFirst()
         {
             first = true;
-            btn.Text = "添加";
+            btnAction.Text = "添加";
         }
 
-        void btn_Click(object sender, EventArgs e)
+        void btnAction_Click(object sender, EventArgs e)
         {
             if (first)
             {
