@@ -141,8 +141,8 @@ namespace CommonCtrls
                 {
                     if (c.Visible && (bool)must.GetValue(c, null) && string.IsNullOrEmpty(c.Text.Trim()))
                     {
-                        PropertyInfo msg = c.GetType().GetProperty("MustInputMsg");
-                        string m = msg == null ? null : msg.GetValue(c, null) as string;
+                        PropertyInfo mustMsg = c.GetType().GetProperty("MustInputMsg");
+                        string m = mustMsg == null ? null : mustMsg.GetValue(c, null) as string;
                         sb.AppendLine(string.IsNullOrEmpty(m) ? "[" + c.Name + "]不能为空！" : m.EndsWith("！") ? m : m + "不能为空！");
                     }
                     continue;
