@@ -112,19 +112,19 @@ namespace CommonCtrls
             Rectangle area = new Rectangle(10, 40, Math.Max(50, chart.Width - 20), Math.Max(50, chart.Height - 50));
             if (isRadio)
             {
-                int d = Math.Min(area.Height, area.Width / 2);
+                int diameter = Math.Min(area.Height, area.Width / 2);
                 float start = -90;
                 for (int i = 0; i < series.Count; i++)
                 {
                     float sweep = total <= 0 ? 0 : (float)(series[i].Value / total * 360);
-                    using (Brush b = new SolidBrush(Colors[i % Colors.Length])) g.FillPie(b, area.X, area.Y, d, d, start, sweep);
+                    using (Brush b = new SolidBrush(Colors[i % Colors.Length])) g.FillPie(b, area.X, area.Y, diameter, diameter, start, sweep);
                     start += sweep;
                 }
                 for (int i = 0; i < series.Count; i++)
                 {
                     int y = area.Y + i * 22;
-                    using (Brush b = new SolidBrush(Colors[i % Colors.Length])) g.FillRectangle(b, area.X + d + 20, y + 3, 14, 14);
-                    g.DrawString(series[i].Key + "  " + series[i].Value + (total > 0 ? "  (" + (series[i].Value / total).ToString("P1") + ")" : ""), Font, Brushes.Black, area.X + d + 40, y + 2);
+                    using (Brush b = new SolidBrush(Colors[i % Colors.Length])) g.FillRectangle(b, area.X + diameter + 20, y + 3, 14, 14);
+                    g.DrawString(series[i].Key + "  " + series[i].Value + (total > 0 ? "  (" + (series[i].Value / total).ToString("P1") + ")" : ""), Font, Brushes.Black, area.X + diameter + 40, y + 2);
                 }
                 return;
             }

@@ -19,8 +19,8 @@ namespace WebAccess
         public static bool CheckIsSign(SysEnums.PolicyType type)
         {
             INFO_RESCON ds = new InfoResconHelper(null).GetOneByType(type.GetEnumStr());
-            INFO_RESCON_ENTERPRISE dsr = ds == null ? null : new InfoResconDetailHelper(null).GetOneByPID(ds.ID);
-            return dsr != null && dsr.SIGN_STATUS == SysEnums.SignStatus.YQD.GetEnumStr();
+            INFO_RESCON_ENTERPRISE signRecord = ds == null ? null : new InfoResconDetailHelper(null).GetOneByPID(ds.ID);
+            return signRecord != null && signRecord.SIGN_STATUS == SysEnums.SignStatus.YQD.GetEnumStr();
         }
     }
 }

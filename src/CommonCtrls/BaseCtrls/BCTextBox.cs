@@ -41,9 +41,9 @@ namespace CommonCtrls.BaseCtrls
         {
             if (no.Length == 15) return IsDigits(no);
             if (no.Length != 18 || !IsDigits(no.Substring(0, 17))) return false;
-            int[] w = { 7, 9, 10, 5, 8, 4, 2, 1, 6, 3, 7, 9, 10, 5, 8, 4, 2 };
+            int[] weights = { 7, 9, 10, 5, 8, 4, 2, 1, 6, 3, 7, 9, 10, 5, 8, 4, 2 };
             int sum = 0;
-            for (int i = 0; i < 17; i++) sum += (no[i] - '0') * w[i];
+            for (int i = 0; i < 17; i++) sum += (no[i] - '0') * weights[i];
             return "10X98765432"[sum % 11] == char.ToUpperInvariant(no[17]);
         }
 

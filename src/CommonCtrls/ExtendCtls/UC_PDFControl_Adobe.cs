@@ -89,8 +89,8 @@ namespace CommonCtrls.ExtendCtls
                     // 按原尺寸（页面单位 1/100 英寸）居中，超出可打印区时等比缩小
                     Image img = pages[next++];
                     float w = img.Width * 100f / Dpi, h = img.Height * 100f / Dpi;
-                    float k = Math.Min(1f, Math.Min(e.PageBounds.Width / w, e.PageBounds.Height / h));
-                    e.Graphics.DrawImage(img, (e.PageBounds.Width - w * k) / 2, (e.PageBounds.Height - h * k) / 2, w * k, h * k);
+                    float scale = Math.Min(1f, Math.Min(e.PageBounds.Width / w, e.PageBounds.Height / h));
+                    e.Graphics.DrawImage(img, (e.PageBounds.Width - w * scale) / 2, (e.PageBounds.Height - h * scale) / 2, w * scale, h * scale);
                     e.HasMorePages = next < pages.Count;
                 };
                 doc.Print();
