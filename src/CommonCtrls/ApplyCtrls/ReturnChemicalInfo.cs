@@ -55,7 +55,7 @@ namespace CommonCtrls
         public void ShowForm(BS_RETLICENSE_APPLY ds)
         {
             cbBuyType.SelectedIndex = ds.BUY_TYPE == Helper.GetEnumStr(SysEnums.BR_Type.ADJUST) ? 1 : 0;
-            ((BCComboBox)custBRLicenseCombox1).Text = ds.BR_LICENSE_NO;
+            custBRLicenseCombox1.Text = ds.BR_LICENSE_NO;
             ShowChemical(ds.PC_CATE_CODE, ds.PC_QTY, ds.PC_UNIT);
         }
 
