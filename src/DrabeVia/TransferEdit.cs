@@ -171,7 +171,7 @@ namespace DrabeVia
                     {
                         ucSaveControl1.IsShowLicense = WebAccess.BRLicenseHelper.Default.IsHaveLicense(view.ID);
                     }
-                    if (view.STATUS == PIS.Utils.Helper.GetEnumStr(PIS.Utils.SysEnums.ApplyStatus._9106) && this.ds.RelateDoc.Count == 0)
+                    if (view.STATUS == "9106" && this.ds.RelateDoc.Count == 0)
                     {
                         ucRelatedDoc1.ShowDownSteuff = true;
                     }

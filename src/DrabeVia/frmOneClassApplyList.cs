@@ -57,7 +57,7 @@ namespace DrabeVia
         /// <summary>
         /// 标记点击次数
         /// </summary>
-        private int IntFlag;
+        private int PageIndex;
 
         #endregion
 
@@ -187,16 +187,16 @@ namespace DrabeVia
         {
             if (PageSkipCount < FindCount)
             {
-                if ((IntFlag * PageSkipCount) < FindCount)
+                if ((PageIndex * PageSkipCount) < FindCount)
                 {
-                    IntFlag++;
+                    PageIndex++;
                 }
-                if ((IntFlag * PageCount) >= FindCount)
+                if ((PageIndex * PageCount) >= FindCount)
                 {
-                    IntFlag--;
+                    PageIndex--;
                 }
-                BindPage(IntFlag * PageSkipCount, PageCount);
-                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(IntFlag * PageSkipCount, PageCount) + "页";
+                BindPage(PageIndex * PageSkipCount, PageCount);
+                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(PageIndex * PageSkipCount, PageCount) + "页";
             }
         }
 
@@ -207,12 +207,12 @@ namespace DrabeVia
         {
             if (PageSkipCount < FindCount)
             {
-                if (IntFlag != 0)
+                if (PageIndex != 0)
                 {
-                    IntFlag--;
+                    PageIndex--;
                 }
-                BindPage(IntFlag * PageSkipCount, PageCount);
-                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(IntFlag * PageSkipCount, PageCount) + "页";
+                BindPage(PageIndex * PageSkipCount, PageCount);
+                ucDataGridView1.lb1.Text = "当前是第" + ucDataGridView1.GetNowPage(PageIndex * PageSkipCount, PageCount) + "页";
             }
         }
 
@@ -268,7 +268,7 @@ namespace DrabeVia
             ucDataGridView1.lb2.Text = "共" + AllPage + "页";
             ucDataGridView1.lb1.Text = "当前是第1页";
             PageSkipCount = PageCount;
-            IntFlag = 0;
+            PageIndex = 0;
             if (this.InvokeRequired)
             {
                 this.BeginInvoke(new BindData(BindData));

@@ -363,9 +363,9 @@ namespace DrabeVia
 
                 #endregion
                 ucRelatedDoc1.Save(SysEnums.BR_Type.外地购买证相关资料, ds);//列表附件
-                ClassForSaveToDB csdb = new ClassForSaveToDB();
-                csdb.IsSubmit = isSubmit;
-                brcert.Save1(ds,csdb);
+                ClassForSaveToDB classForSaveToDB = new ClassForSaveToDB();
+                classForSaveToDB.IsSubmit = isSubmit;
+                brcert.Save1(ds,classForSaveToDB);
             }
             return true;
         }

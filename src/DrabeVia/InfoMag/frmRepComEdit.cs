@@ -65,7 +65,7 @@ namespace DrabeVia
         {
             if (bcPanel1.Height > 25)
             {
-                ShrinkOneRow();
+                ShrinkForRemovedUpload();
             }
             else
             {
@@ -188,7 +188,7 @@ namespace DrabeVia
             }
         }
 
-        private void ShrinkOneRow()
+        private void ShrinkForRemovedUpload()
         {
             this.Height -= 23;
             this.bcGroupBox1.Height -= 23;
