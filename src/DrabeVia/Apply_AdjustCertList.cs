@@ -86,7 +86,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string QueryFilter = "";
             int width = Screen.PrimaryScreen.WorkingArea.Width;

@@ -155,7 +155,6 @@ namespace DrabeVia
         }
         private void BindData(int skip, int top)
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
 
             string filter = "";
@@ -189,7 +188,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
 
             string filter = "";

@@ -67,7 +67,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            br.OnQueryEnd -= new KernelUtils.QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new KernelUtils.QueryEnd(br_OnQueryEnd);
             string filter = "";
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)

@@ -88,7 +88,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
 
             string sWhere = (Screen.PrimaryScreen.WorkingArea.Width <= 1024 ? ucSenQuery1 : ucSenQueryW1).GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME", "WII_FROM_NAME", "WII_PC_CATE_CODE", "SECURITYNUMBER", "STATUS");

@@ -75,7 +75,6 @@ namespace DrabeVia
         
         private void BindData()
         {           
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string wc = (Screen.PrimaryScreen.WorkingArea.Width <= 1024 ? ucSenQuery1 : ucSenQueryW1).GetQueryFilter("CREATEDATE", "WII_LICENSE_NO", "WI_NAME", "WII_FROM_NAME", "WII_PC_CATE_CODE", "SECURITYNUMBER", "STATUS");
             wc += " AND WII_TYPE='" + PIS.Utils.Helper.GetEnumStr(PIS.Utils.SysEnums.WarehouseInputType.IMPORT_TRANSFER) + "'";

@@ -59,7 +59,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string filter = "";
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)

@@ -33,7 +33,6 @@ namespace DrabeVia
         //绑定数据
         private void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string strWhere = this.ucDateQueryControl1.GetQueryFilter("CREATEDATE");
             if (strWhere != "")

@@ -54,7 +54,6 @@ namespace DrabeVia
 
         void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string where = " WII_TYPE='" + Helper.GetEnumStr(SysEnums.WarehouseInputType.期初化学品) + "'";
             br.Query(where);

@@ -52,7 +52,6 @@ namespace DrabeVia
         /// </summary>
         private void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string filter = this.ucDateQueryControl1.GetQueryFilter("APPLYDATE");
             filter += " AND BA_TYPE = '0402'";

@@ -218,7 +218,6 @@ namespace DrabeVia
 
         private void BindPage(int skip, int top)
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string filter = "";
 
@@ -246,7 +245,6 @@ namespace DrabeVia
         /// </summary>
         private void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string filter = "";
 

@@ -102,7 +102,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string sqlWhere = ucDateTypeSelect1.GetDateTimeFilterP(Fields.WII_DATE);
             sqlWhere += ucSenQueryProRep1.GetQueryFilter(Fields.WII_PC_CATE_CODE, Fields.WI_NAME);

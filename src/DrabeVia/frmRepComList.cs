@@ -40,7 +40,6 @@ namespace DrabeVia
         }
         private void BindData()
         {
-            br.OnQueryEnd -= br_OnQueryEnd;
             br.OnQueryEnd += br_OnQueryEnd;
             string filter = "";
             filter = ucSenQueryRep1.GetQueryFilter("APPLYDATE", "TYPE", "STATUS");

@@ -138,7 +138,6 @@ namespace DrabeVia
         }
         private void BindData()
         {
-            br.OnQueryEnd -= new KernelUtils.QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new KernelUtils.QueryEnd(br_OnQueryEnd);
             string filter = this.ucDateTypeSelect1.GetDateTimeFilter("WO_OUTPUT_DATE");
 

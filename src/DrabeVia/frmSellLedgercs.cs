@@ -29,7 +29,6 @@ namespace DrabeVia
         #region private event
         private void BindData()
         {
-            this.br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             this.br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string queryCondition = "";
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)

@@ -27,7 +27,6 @@ namespace DrabeVia
         
         private void BindData()
         {
-            this.br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             this.br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             this.br.Query(this.ucDateQueryControl1.GetQueryFilter("CREATEDATE"));
         }

@@ -56,7 +56,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            this.br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             this.br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string strWhere = "";
 

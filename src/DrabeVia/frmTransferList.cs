@@ -164,7 +164,6 @@ namespace DrabeVia
         //分页
         private void BindData(int skip, int top)
         {
-            br.OnQueryEnd -= new KernelUtils.QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new KernelUtils.QueryEnd(br_OnQueryEnd);
             string where = "";
             //分辨率控制高度
@@ -191,7 +190,6 @@ namespace DrabeVia
         //初相分页
         private void BindData()
         {
-            br.OnQueryEnd -= new KernelUtils.QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new KernelUtils.QueryEnd(br_OnQueryEnd);
             string where = "";
             //分辨率控制高度

@@ -23,7 +23,6 @@ namespace DrabeVia
         #region 绑定数据
         private void BindData()
         {
-            br.OnQueryEnd -= br_OnQueryEnd;
             br.OnQueryEnd += br_OnQueryEnd;
             string strWhere = "";
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)

@@ -32,7 +32,14 @@ namespace WebAccess
         protected readonly Type ReadType;
         protected readonly Type WriteType;
 
-        public event QueryEnd OnQueryEnd;
+        QueryEnd onQueryEnd;
+
+        /// <summary>查询结束；同一处理方法只挂一次（列表每次查询、刷新都会再挂一次）</summary>
+        public event QueryEnd OnQueryEnd
+        {
+            add { onQueryEnd -= value; onQueryEnd += value; }
+            remove { onQueryEnd -= value; }
+        }
 
         public WebAccessBase() : this(null) { }
         public WebAccessBase(object owner) : this(owner, null, null) { }
@@ -91,7 +98,7 @@ namespace WebAccess
                 MethodInvoker raise = delegate
                 {
                     if (error != null) throw new InvalidOperationException("查询失败：" + error.Message, error);
-                    QueryEnd h = OnQueryEnd;
+                    QueryEnd h = onQueryEnd;
                     if (h != null) h(result);
                 };
                 if (owner != null && owner.IsDisposed) return;

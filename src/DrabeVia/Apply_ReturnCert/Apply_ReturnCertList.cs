@@ -84,7 +84,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string strFilter = "";
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)

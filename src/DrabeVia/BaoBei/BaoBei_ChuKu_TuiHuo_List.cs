@@ -72,7 +72,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            this.br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             this.br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string filter = "";
             filter = filter + " AND WO_TYPE='" + Helper.GetEnumStr(SysEnums.WarehouseOutputType.退货) + "'";

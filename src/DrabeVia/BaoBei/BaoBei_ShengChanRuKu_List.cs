@@ -80,7 +80,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            this.br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             this.br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string filter = "";
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)

@@ -46,7 +46,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
 
             string filter = ucDateQueryControl1.GetQueryFilter("APPLYDATE");

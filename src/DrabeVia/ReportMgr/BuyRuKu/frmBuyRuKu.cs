@@ -142,7 +142,6 @@ namespace DrabeVia
 
         private void BindData()
         {
-            br.OnQueryEnd -= new QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new QueryEnd(br_OnQueryEnd);
             string strFilter = this.ucDateTypeSelect1.GetDateTimeFilter("WII_INPUT_DATE");
             if (Screen.PrimaryScreen.WorkingArea.Width <= 1024)
