@@ -88,6 +88,10 @@ namespace DrabeVia
             var where = "";
 
             int wCount = Screen.PrimaryScreen.WorkingArea.Width;
+            if (wCount <= 1024)
+                where = ucSenQuery1.GetQueryFilter("CREATEDATE", "WO_LICENSE_NO", "WI_NAME", "WO_TO_NAME", "WO_PC_CATE_CODE", "SECURITYNUMBER", "STATUS");
+            else
+                where = ucSenQueryW1.GetQueryFilter("CREATEDATE", "WO_LICENSE_NO", "WI_NAME", "WO_TO_NAME", "WO_PC_CATE_CODE", "SECURITYNUMBER", "STATUS");
 
             where += " AND WO_TYPE='" + PIS.Utils.Helper.GetEnumStr(SysEnums.WarehouseOutputType.Transfer) + "'";
 

@@ -272,6 +272,7 @@ namespace DrabeVia.Tests
             foreach (string t in lists.Keys) Db.Move(false, t, "丙酮", 1, "2026-01-0" + t[3] + " 10:00:00", "9102", "0302", "仓" + t);
             Db.Move(false, "0801", "丙酮", 2, "2026-02-01 10:00:00", "9102", "0302", "仓0801乙");
             Db.Move(false, "0804", "丙酮", 2, "2026-02-01 10:00:00", "9102", "0302", "仓0804乙");
+            Db.Move(false, "0803", "丙酮", 2, "2026-02-01 10:00:00", "9102", "0302", "仓0803乙");
             Db.Sql("UPDATE BS_WAREHOUSE_OUTPUT SET ISDELETE=0, WO_LICENSE_NO='NO'||ROWID");
             var main = AppState.Frame();
             try
@@ -281,10 +282,10 @@ namespace DrabeVia.Tests
                     var f = AppState.Menu(main, "出库备案", l.Value);
                     Ui.WaitFor(() => Ui.Shows(f, "仓" + l.Key));
                     Assert.All(Ui.Rows(Ui.Grid(f)), r => Assert.StartsWith("仓" + l.Key, r["WI_NAME"]));
-                    if (l.Key == "0801" || l.Key == "0804")
+                    if (l.Key == "0801" || l.Key == "0803" || l.Key == "0804")
                     {
                         Assert.Equal(2, Ui.Rows(Ui.Grid(f)).Count);
-                        var panel = new[] { "ucSenQueryProInW1", "ucSenQueryProIn1" }.Select(n => Ui.Field<Control>(f, n)).Single(p => p.Visible);
+                        var panel = Ui.Descendants(f).OfType<UCQueryPanel>().Single(p => p.Visible);
                         string no = Db.Scalar("SELECT WO_LICENSE_NO FROM BS_WAREHOUSE_OUTPUT WHERE WO_TYPE='" + l.Key + "' AND WO_QTY=2");
                         Ui.Descendants(panel).OfType<TextBox>().First().Text = no;
                         Ui.Click(Ui.Field<Control>(f, "btnQuery"));
