@@ -361,8 +361,8 @@ namespace DrabeVia
 
                     //购买数量合计
                     string year = DateTime.Now.ToString("yyyy");
-                    string where = "EM_ID='" + SqlValue(Statics.EM_ID) + "' AND YEAR='" + year + "'";
-                    decimal all = br.GetTotal(where);
+                    string where = "EM_ID='" + SqlValue(Statics.EM_ID) + "' AND YEAR='" + year + "' AND ECC_PC_CATE_CODE='" + SqlValue(cate) + "' AND ID<>'" + SqlValue(ds.ID) + "'";
+                    decimal all = br.GetTotal(where) + BuyLicenseHelper.ToTon(qty, unit);
 
 
                     if (Statics.EI_CLASS == "B级")

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using Elvonex.Data;
 using PIS.Entities;
 using PIS.Utils;
@@ -16,12 +17,25 @@ namespace WebAccess
             WithChildren = true;
         }
 
-        /// <summary>申请购买数量合计；where 可用 EM_ID、YEAR（申请年份）</summary>
+        /// <summary>申请购买数量合计（吨）；where 可用 ID、EM_ID、YEAR（申请年份）、ECC_PC_CATE_CODE</summary>
         public decimal GetTotal(string where)
         {
-            object sum = SqliteHelper.ExecuteScalar("SELECT SUM(ECC_QTY) FROM (SELECT A.EM_ID, SUBSTR(A.APPLYDATE, 1, 4) AS YEAR, C.ECC_QTY"
-                + " FROM BS_BUYLICENSE_APPLY A JOIN BS_BUYLICENSE_CCATE C ON C.PID = A.ID) WHERE " + SqliteHelper.NormalizeWhere(where));
-            return sum == null || sum == DBNull.Value ? 0 : Convert.ToDecimal(sum);
+            decimal total = 0;
+            foreach (DataRow row in SqliteHelper.ExecuteDataTable("SELECT ECC_QTY, ECC_UNIT FROM (SELECT A.ID, A.EM_ID, SUBSTR(A.APPLYDATE, 1, 4) AS YEAR, C.ECC_PC_CATE_CODE, C.ECC_QTY, C.ECC_UNIT"
+                + " FROM BS_BUYLICENSE_APPLY A JOIN BS_BUYLICENSE_CCATE C ON C.PID = A.ID) WHERE " + SqliteHelper.NormalizeWhere(where)).Rows)
+                total += ToTon(row.IsNull("ECC_QTY") ? 0 : Convert.ToDecimal(row["ECC_QTY"]), row["ECC_UNIT"] as string);
+            return total;
+        }
+
+        /// <summary>数量折算为吨（升、毫升按千克、克计；未知单位按吨）</summary>
+        public static decimal ToTon(decimal qty, string unit)
+        {
+            switch (unit)
+            {
+                case "千克": case "升": return qty / 1000;
+                case "克": case "毫升": return qty / 1000000;
+                default: return qty;
+            }
         }
 
         /// <summary>取回平台下发的相关证件（登录后的增量数据），经 OnQueryEnd 返回带相关证件的申请</summary>

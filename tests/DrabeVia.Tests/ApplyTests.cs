@@ -351,12 +351,14 @@ namespace DrabeVia.Tests
             finally { AppState.Close(main); }
         });
 
+        // the year's tons of the same chemical (丙酮 0302) with this request, 1 千克 unless named
         [Theory]
-        [InlineData("B级", "15", true)]
-        [InlineData("B级", "16", false)]
-        [InlineData("C级", "3", false)]
-        [InlineData("A级", "1000", true)]
-        public void ClassQuotaOfTheYear(string eiClass, string appliedBefore, bool accepted) => Ui.Run(() =>
+        [InlineData("B级", "14", "0302", "1", "吨", true)]
+        [InlineData("B级", "15", "0302", "1", "千克", false)]
+        [InlineData("B级", "16", "0301", "1", "千克", true)]
+        [InlineData("C级", "0", "0302", "3", "吨", false)]
+        [InlineData("A级", "1000", "0302", "1", "千克", true)]
+        public void ClassQuotaOfTheYear(string eiClass, string appliedBefore, string chemicalBefore, string qty, string unit, bool accepted) => Ui.Run(() =>
         {
             Db.Demo();
             Db.OnPlatform("UPDATE BS_ENTERPRISE_INFO SET EI_CLASS='" + eiClass + "' WHERE EM_ID='E0001'");
@@ -368,10 +370,16 @@ namespace DrabeVia.Tests
                 // the year's applications are this one only, whatever the logon brought down
                 Db.Sql("DELETE FROM BS_BUYLICENSE_CCATE;DELETE FROM BS_BUYLICENSE_APPLY;"
                     + "INSERT INTO BS_BUYLICENSE_APPLY (ID,EM_ID,STATUS,APPLYDATE) VALUES ('old','E0001','9106','" + DateTime.Now.ToString("yyyy") + "-01-02 00:00:00');"
-                    + "INSERT INTO BS_BUYLICENSE_CCATE (ID,PID,ECC_PC_CATE_CODE,ECC_QTY) VALUES ('old-c','old','0302'," + appliedBefore + ")");
+                    + "INSERT INTO BS_BUYLICENSE_CCATE (ID,PID,ECC_PC_CATE_CODE,ECC_QTY,ECC_UNIT) VALUES ('old-c','old','" + chemicalBefore + "'," + appliedBefore + ",'吨')");
                 using (var d = new Dialogs().Answer("确定提交吗").Answer("销售企业不经营丙酮，是否继续？"))
                 {
-                    d.When<frmOneClassApplyEdit>(e => { FillPurchase(e, "1"); Ui.SaveBar(e, "btnSubmit"); if (e.Visible) e.Close(); });
+                    d.When<frmOneClassApplyEdit>(e =>
+                    {
+                        FillPurchase(e, qty);
+                        Set(Ui.Field<ApplyBuyChemicalInfo>(e, "applyBuyChemicalInfo1"), "数量单位", unit);
+                        Ui.SaveBar(e, "btnSubmit");
+                        if (e.Visible) e.Close();
+                    });
                     var list = AppState.Menu(main, "许可申请", "购买申请");
                     Ui.Click(Ui.Grid(list).Buttons["add"]);
                     Assert.Equal(accepted ? "2" : "1", Db.Scalar("SELECT COUNT(*) FROM BS_BUYLICENSE_APPLY"));
