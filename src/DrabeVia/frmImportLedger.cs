@@ -38,6 +38,9 @@ namespace DrabeVia
             br.OnQueryEnd -= new KernelUtils.QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new KernelUtils.QueryEnd(br_OnQueryEnd);
             string strWhere = ucDateQueryControl1.GetQueryFilter("CREATEDATE");
+            // 进口：带进口许可证号的采购入库，不含已作废
+            strWhere += " AND WII_TYPE='" + Helper.GetEnumStr(SysEnums.WarehouseInputType.采购) + "' AND IMPORT_NO IS NOT NULL";
+            strWhere += " AND (STATUS <> '9109' OR STATUS IS NULL)";
             br.Query(strWhere);
         }
 

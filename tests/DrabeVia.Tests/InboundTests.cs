@@ -116,6 +116,8 @@ namespace DrabeVia.Tests
                     Assert.Contains("提交成功！", d.Messages);
                 }
                 Assert.Equal("0702|0301|40|千克|一号仓库|9102", Row("1=1"));
+                // no import licence number given: not an import (进口台账, 年度统计 take IMPORT_NO IS NOT NULL)
+                Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM BS_WAREHOUSE_INPUT WHERE IMPORT_NO IS NOT NULL"));
             }
             finally { AppState.Close(main); }
         });

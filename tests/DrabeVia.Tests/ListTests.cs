@@ -178,13 +178,15 @@ namespace DrabeVia.Tests
             finally { AppState.Close(main); }
         });
 
-        // the import, export and storage ledgers make the same query: 进口台账 stands for the three
+        // the export and storage ledgers make the same query: 出口台账 stands for the two;
+        // 进口台账 lists the purchase inputs with an import licence number, cancelled ones left out
         [Theory]
         [InlineData("销售台账", "O0802", "O0801")]
         [InlineData("使用台账", "O0801", "O0802")]
         [InlineData("生产台账", "I0701", "I0702")]
         [InlineData("运输台账", "I0702运,O0802运", "I0702")]
-        [InlineData("进口台账", "I0701,I0702", "O0802")]
+        [InlineData("进口台账", "I0702进", "I0701,I0702,I0702废")]
+        [InlineData("出口台账", "I0701,I0702", "O0802")]
         public void EachLedgerListsItsMovements(string ledger, string shown, string hidden) => Ui.Run(() =>
         {
             Db.Demo();
@@ -193,12 +195,15 @@ namespace DrabeVia.Tests
             foreach (string t in new[] { "0801", "0802" }) Db.Move(false, t, "O" + t, 5, "2024-06-02 10:00:00");
             Db.Move(true, "0702", "I0702运", 7, "2024-06-03 10:00:00", tunit: "YS001");
             Db.Move(false, "0802", "O0802运", 3, "2024-06-04 10:00:00", tunit: "YS001");
+            Db.Move(true, "0702", "I0702进", 6, "2024-06-05 10:00:00");
+            Db.Move(true, "0702", "I0702废", 6, "2024-06-05 10:00:00", "9109");
+            Db.Sql("UPDATE BS_WAREHOUSE_INPUT SET IMPORT_NO='JK001' WHERE WII_PC_CATE_NAME IN ('I0702进','I0702废')");
             var main = AppState.Frame();
             try
             {
                 var f = AppState.Menu(main, "台账", ledger);
                 Ui.WaitFor(() => shown.Split(',').All(s => Ui.Rows(Ui.Grid(f)).Any(r => r.Values.Contains(s))));
-                Assert.DoesNotContain(Ui.Rows(Ui.Grid(f)), r => r.Values.Contains(hidden));
+                Assert.DoesNotContain(Ui.Rows(Ui.Grid(f)), r => hidden.Split(',').Any(h => r.Values.Contains(h)));
             }
             finally { AppState.Close(main); }
         });

@@ -51,12 +51,12 @@ namespace CommonCtrls.UserCtrls.DataBaoBei
 
         public void Save(BS_WAREHOUSE_INPUT ds)
         {
-            ds.IMPORT_NO = txtNo.Text.Trim();
+            ds.IMPORT_NO = txtNo.Text.Trim() == "" ? null : txtNo.Text.Trim(); // 未填为空：统计与台账以 IS NOT NULL 认定进/出口
         }
 
         public void Save(BS_WAREHOUSE_OUTPUT ds)
         {
-            ds.OUTPORT_NO = txtNo.Text.Trim();
+            ds.OUTPORT_NO = txtNo.Text.Trim() == "" ? null : txtNo.Text.Trim();
         }
 
         /// <summary>许可证号是否必填</summary>
