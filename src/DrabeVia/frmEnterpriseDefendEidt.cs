@@ -106,6 +106,7 @@ namespace DrabeVia
                 else
                 {
                     Statics.E_ID = bs.EM_ID;
+                    res = true;   //选中已保存的企业类型
                     ChangForm();
                     
                     
