@@ -114,5 +114,6 @@ namespace PIS.Entities
     /// <summary>记忆备份的单位信息（与关系网单位同样的栏目）</summary>
     public class REM_ENTERPRISE : BS_ENTERPRISE_RELATION
     {
+        public DateTime CREATEDATE { get; set; }
     }
 }

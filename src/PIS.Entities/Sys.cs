@@ -187,6 +187,7 @@ namespace PIS.Entities
         public string REM_INFO_TYPENAME { get; set; }
         public string REM_INFO_CONTENT { get; set; }
         public string REM_INFO_MARKS { get; set; }
+        public DateTime CREATEDATE { get; set; }
         public string TYPE => REM_INFO_TYPENAME;
     }
 }

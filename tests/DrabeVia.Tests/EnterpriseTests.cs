@@ -289,7 +289,8 @@ namespace DrabeVia.Tests
         public void SavedValueIsAddedListedAndUnitEdited() => Ui.Run(() =>
         {
             Db.Demo();
-            Db.Sql("INSERT INTO REM_ENTERPRISE (ID,EM_ID,EI_NAME,EI_BR_NO) VALUES ('U1','" + Statics.EM_ID + "','丙化学品公司','9144C')");
+            Db.Sql("INSERT INTO REM_ENTERPRISE (ID,EM_ID,EI_NAME,EI_BR_NO,CREATEDATE) VALUES ('U1','" + Statics.EM_ID + "','丙化学品公司','9144C','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')");
+            Db.Sql("INSERT INTO REM_INFO (ID,EM_ID,REM_INFO_TYPE,REM_INFO_TYPENAME,REM_INFO_CONTENT,CREATEDATE) VALUES ('R0','" + Statics.EM_ID + "','2001','日常提醒','去年的提醒','2020-01-01 09:00:00')");
             var main = AppState.Frame();
             try
             {
@@ -303,7 +304,14 @@ namespace DrabeVia.Tests
                     Assert.Equal("提交成功！", d.Messages.Last());
 
                     var f = AppState.Menu(main, "单位信息", "记忆备份");
-                    Ui.WaitFor(() => Ui.Shows(f, "每月五日前核对库存"));
+                    Ui.WaitFor(() => Ui.Shows(f, "每月五日前核对库存") && Ui.Shows(f, "去年的提醒"));
+                    var from = Ui.Descendants(Ui.Field<Control>(f, "ucDateQueryControl1")).OfType<DateTimePicker>().First();
+                    from.Value = DateTime.Today;
+                    from.Checked = true;
+                    var query = Ui.Field<Control>(f, "btnQuery");
+                    Assert.Same(query.Parent, f.GetChildAtPoint(query.Parent.Location + new System.Drawing.Size(query.Left + 1, query.Top + 1)));   // not under the lists
+                    Ui.Click(query);
+                    Ui.WaitFor(() => !Ui.Shows(f, "去年的提醒"));
                     Assert.Equal("日常提醒", Ui.Rows(Ui.Grid(f)).Single()["TYPE"]);
                     Ui.Field<TabControl>(f, "bcTabControl1").SelectedIndex = 1;   // the 单位信息 tab
                     var units = Ui.Field<UCDataGridView>(f, "ucDataGridView2");

@@ -52,6 +52,7 @@ namespace DrabeVia
             // 
             this.bcPanel1.Controls.Add(this.btnQuery);
             this.bcPanel1.Controls.Add(this.ucDateQueryControl1);
+            this.bcPanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.bcPanel1.Location = new System.Drawing.Point(0, 0);
             this.bcPanel1.Name = "bcPanel1";
             this.bcPanel1.Size = new System.Drawing.Size(916, 37);
@@ -65,6 +66,7 @@ namespace DrabeVia
             this.btnQuery.TabIndex = 13;
             this.btnQuery.Text = "查询(&Q)";
             this.btnQuery.UseVisualStyleBackColor = false;
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // ucDateQueryControl1
             // 

@@ -22,6 +22,11 @@ namespace DrabeVia
             UnitBindData();
             BindData();
         }
+        private void btnQuery_Click(object sender, EventArgs e)
+        {
+            RefreshData();
+        }
+
         private void frmRemBackup_Load(object sender, EventArgs e)
         {
             br = new WebAccess.InfoReminfoHelper(this);
@@ -65,7 +70,7 @@ namespace DrabeVia
         {
             br.OnQueryEnd -= new KernelUtils.QueryEnd(br_OnQueryEnd);
             br.OnQueryEnd += new KernelUtils.QueryEnd(br_OnQueryEnd);
-            br.Query(" 1=1");
+            br.Query(ucDateQueryControl1.GetQueryFilter("CREATEDATE"));
         }
 
         void br_OnQueryEnd(List<object> result)
@@ -105,7 +110,7 @@ namespace DrabeVia
         {
             brE.OnQueryEnd -= new KernelUtils.QueryEnd(brE_OnQueryEnd);
             brE.OnQueryEnd += new KernelUtils.QueryEnd(brE_OnQueryEnd);
-            brE.Query(" 1=1");
+            brE.Query(ucDateQueryControl1.GetQueryFilter("CREATEDATE"));
         }
 
         void brE_OnQueryEnd(List<object> result)
